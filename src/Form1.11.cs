@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using LibUsbDotNet;
-using LibUsbDotNet.Main;
 using System.Text;
 using System.Drawing.Imaging;
 using System.IO;
-using LibUsbDotNet.Info;
 using System.Threading.Tasks;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -14,20 +14,12 @@ using System.Resources;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DPFP;
-using MivoLia.Utils;
-using DeviceModel;
 
-using portTest;
-using ProductModel;
-using static portTest.ComTest;
 using System.DirectoryServices;
 using System.Management;
 using IPAddressControlLib;
-using MivoLia.Bean;
 using System.IO.Compression;
 using ICSharpCode.SharpZipLib.Zip;
-using sprake;
 using System.Web;
 using System.Runtime;
 

@@ -8,41 +8,6 @@ namespace MivoLia
 {
     public partial class Form1 : Form
     {
-        string statusLabel = null;
-        private IPAddressControlLib.IPAddressControl ipAddressControl2;
-        private GroupBox groupBox_function_select;
-        private GroupBox groupBox_basicfunction;
-        private GroupBox tspl_basic_set;
-        public Label label94_printer_state;
-        private GroupBox groupBox24_fanhui;
-        private ComboBox comboBox_esc;
-        private ComboBox comboBox_modechanged;
-
-        private GroupBox groupBox_zpl;
-        private Label label_zplWidth;
-        private Label label_zplHeight;
-        private RadioButton radioButton_zplCM;
-        private RadioButton radioButton_zplMM;
-        private RadioButton radioButton_zplINCH;
-        private TextBox textBox_zplWidth;
-        private TextBox textBox_zplHeight;
-
-        private TabControl tabControl4;
-        private TabPage tabPage16;
-        private TabPage tabPage17;
-        private IPAddressControlLib.IPAddressControl ipAddressControl_same_segment_subnet_mask;
-        private IPAddressControlLib.IPAddressControl ipAddressControl_same_segment_gateway;
-        private TabPage tabPage18;
-        private Button button_one_click_setup_ALLIP;
-        private TabPage tabPage21;
-        private GroupBox groupBox26;
-        private TextBox STANameP;
-        private GroupBox groupBox28;
-        private TextBox STAName;
-        private ComboBox comboBox1;
-        private TabPage tabPage22;
-        private TextBox textBox26;
-        private CheckBox cB_enable_dhcp;
         public bool g_is_chn;//标记当前软件是否为中文版
         public bool g_is_eng = false;//标记当前软件是否为英文版
         public bool gb_is_tspl = false;//标记当前连接的是否是tspl打印机

@@ -1,4 +1,3 @@
-using MivoLia.Language;
 using System;
 using System.Linq;
 using System.Text;

@@ -1,5 +1,4 @@
 using GP80SettingTool;
-using NativeWifi;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -624,6 +623,13 @@ namespace MivoLia
             msgptr = ArrToPtr(data);
             SendToDriver.SendBytesToPrinter(comboBox_DriverList.Text, msgptr, data.Length);
         }
+        /// <summary>
+        /// 串口发送，失败时抛出异常
+        /// </summary>
+        private void UartSendData(byte[] data, int length)
+        {
+            serialPort1.Write(data, 0, length);
+        }
         private void SendData2USB(byte[] str)
         {
             NewUsb.SendData2USB(str,str.Length);
@@ -636,6 +642,63 @@ namespace MivoLia
 
         private void button3_Click_2(object sender, EventArgs e)
         {
+        }
+
+        //界面语言等设置，启动时读回
+        private static readonly string SettingsFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings.ini");
+
+        /// <summary>
+        /// 保存设置：界面语言
+        /// </summary>
+        private void SaveSettings()
+        {
+            try
+            {
+                System.IO.File.WriteAllText(SettingsFile, "Language=" + (g_is_eng ? "English" : "Chinese") + Environment.NewLine);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 读回保存的界面语言；没有保存过时按系统界面语言
+        /// </summary>
+        private bool IsChineseSetting()
+        {
+            try
+            {
+                foreach (string line in System.IO.File.ReadAllLines(SettingsFile))
+                {
+                    if (line.StartsWith("Language="))
+                        return line.Substring("Language=".Length).Trim() == "Chinese";
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "zh";
+        }
+
+        /// <summary>
+        /// 切换界面语言：语言标志、界面文化（ML按它选择语言文件）、下拉列表和提示文字
+        /// </summary>
+        private void SetLanguage(bool chinese)
+        {
+            g_is_chn = chinese;
+            g_is_eng = !chinese;
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(chinese ? "zh-CN" : "en-US");
+            refreshcombobox();
+        }
+
+        private void toolStripMenuItem_cn_Click(object sender, EventArgs e)
+        {
+            SetLanguage(true);
+        }
+
+        private void toolStripMenuItem_en_Click(object sender, EventArgs e)
+        {
+            SetLanguage(false);
         }
 
         protected override void OnClosing(CancelEventArgs e)

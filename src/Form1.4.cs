@@ -497,6 +497,17 @@ namespace MivoLia
         /// seconds. It returns only what the first read delivered, which is empty on timeout or
         /// when the peer closed.
         /// </summary>
+        /// <summary>
+        /// 异步接收的状态
+        /// </summary>
+        public class ReceiveObject
+        {
+            public Socket Client { get; set; }
+            public byte[] Buffer = new byte[1024];
+            public ManualResetEvent ReceiveDone = new ManualResetEvent(false);
+            public MemoryStream Stream = new MemoryStream();
+        }
+
         public static byte[] ReceiveData(Socket socket)
         {
             var obj = new ReceiveObject

@@ -1,5 +1,4 @@
 using ICSharpCode.SharpZipLib.Zip;
-using libUsbControl;
 using ManagedNativeWifi;
 using Microsoft.Win32;
 using RestSharp;

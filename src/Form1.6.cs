@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -166,6 +167,8 @@ public partial class Form1 : Form
     /// Runs on thdContinueTest, but Invoke marshals RunContinueTest onto the UI thread and blocks
     /// this thread until it returns, so the whole repeat-print loop executes on the UI thread.
     /// </summary>
+    public delegate void ContinueTest();
+
     public void SetContinueTest()
     {
         Invoke(new ContinueTest(RunContinueTest));
@@ -613,6 +616,53 @@ public partial class Form1 : Form
         var strbyte = HexStrToByte(str);
         sb = encode.GetString(strbyte);
         return sb;
+    }
+
+    /// <summary>
+    ///     十六进制字符串（无分隔，偶数位）转字节数组，如"1B40"转为1B 40
+    /// </summary>
+    public byte[] HexToByte(string hex)
+    {
+        var buf = new byte[hex.Length / 2];
+        for (var i = 0; i < buf.Length; i++) buf[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+        return buf;
+    }
+
+    /// <summary>
+    ///     每个元素为一个十六进制字节，如{"41","42"}；空元素跳过，非十六进制抛出异常
+    /// </summary>
+    public byte[] HexStrToByte(string[] str)
+    {
+        var list = new List<byte>();
+        foreach (var s in str)
+            if (s.Trim() != "")
+                list.Add(Convert.ToByte(s.Trim(), 16));
+        return list.ToArray();
+    }
+
+    /// <summary>
+    ///     十六进制字符串转字节数组，如"0483"转为04 83
+    /// </summary>
+    public byte[] HexStrToByte(string str)
+    {
+        return HexToByte(str.Replace(" ", ""));
+    }
+
+    /// <summary>
+    ///     低字节在前：bytes[0]为低8位，bytes[1]为高8位
+    /// </summary>
+    public void ConvertIntToByteArray(int value, ref byte[] bytes)
+    {
+        bytes[0] = (byte)(value & 0xFF);
+        bytes[1] = (byte)((value >> 8) & 0xFF);
+    }
+
+    /// <summary>
+    ///     是否为非负整数
+    /// </summary>
+    public bool validateNum(string str)
+    {
+        return Regex.IsMatch(str, @"^[0-9]+$");
     }
 
     /// <summary>

@@ -17,68 +17,30 @@ namespace MivoLia
 {
     public partial class Form1 : Form
     {
-        private string udpStatus;
-        private string ipStatus;
-
-        fm1_lan_parameters laninfo;
-        private string checkIP;
-        private string prefix;
-        private string online;
-        private string idle;
-        private string ipSetfail;
-
-        private string updateErrornet;
-        private string updateLatest;
-        private string isUpdate;
-        private string hint;
-        private string statusDownloading;
-        private string downloadDone;
-        private string isOpen;
-        private string errorDownload;
-
-
-        private RadioButton radioButton_LAN;
-        private Label label_mainstatus;
-        private ListBox listBox_searchprinterip_fm1;
-        public ComboBox comboBox_ips_fm1;
-        private GroupBox groupBox_esc_ip_setting;
-        private IPAddressControlLib.IPAddressControl ipAddressControl_udp_setting_ip_fm1;
-        public IPAddressControlLib.IPAddressControl ipAddressControl_udp_setting_gateway_fm1;
-        public IPAddressControlLib.IPAddressControl ipAddressControl_udp_setting_netmask_fm1;
-        private ListBox listBox_searchip_fm1;
-        private CheckBox checkBox_enable_dhcp;
-        private Label label_ping_result;
-        private Button button_ping_test;
-        private TextBox textBox_dhcp_timeout;
-
-             
-        //ESC_PRO 指令
-        private GroupBox groupBox_esc_pro_function;
-        private CheckBox checkBox_DIP8;
-        private CheckBox checkBox_DIP5;
-        private CheckBox checkBox_DIP6;
-        private CheckBox checkBox_DIP7;
-        private CheckBox checkBox_DIP3;
-        private CheckBox checkBox_DIP1;
-        private CheckBox checkBox_DIP4;
-        private CheckBox checkBox_DIP2;        
-        private ComboBox comboBox_beep_times;
-        private ProgressBar progressBar_appdownload;
-        private GroupBox tspl_senior_set;
-        private GroupBox groupBox_zplAdvanceSet;
-        private Label label_hit_selectip_MAC;
-
         //byte array可供button和checkbox用
         private byte[] selftest = new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 0x00, 0x1f, 0x12, 0x08, 0x12, 0x0C };
         private byte[] cls = new byte[] { 0x1b, 0x40 };
         private byte[] cashdrawer1 = new byte[] { 0x1f, 0x1b, 0x1f, 0xb2, 0x0F, 0x1F, 0x1E, 0x1D, 0x1C, 0x1B, 0x1A, 0x19, 0x18, 0x17, 0x16, 0x15, 0x14, 0x13, 0x12, 0x11, 0x10 };
         private byte[] lf = new byte[] { 0x0a };
         private byte[] rebootprinter = new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 0x45 };
-        public bool gb_is_tspl;
-        public bool gb_is_esc;
-        public bool gb_is_zpl;
-        public bool g_is_chn;
-        public bool g_is_eng;
+        private byte[] cutpaper = new byte[] { 0x1d, 0x56, 0x41, 0x32 };//GS V A 走纸切纸
+        private byte[] hexmode = new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 0x48 };//进入十六进制模式
+        private byte[] lfwith1B40 = new byte[] { 0x0a, 0x1b, 0x40 };
+        private const string CRLF = "\r\n";
+        private int dpi = 8;//每毫米点数：203dpi为8，300dpi为12
+
+        //WiFi模块设置：[9]为模式/加密方式/长度
+        private byte[] ModeSet = new byte[] { 0x1f, 0x1b, 0x1f, 0xd0, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
+        private byte[] APSet = new byte[] { 0x1f, 0x1b, 0x1f, 0xd1, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
+        private byte[] STANameC = new byte[] { 0x1f, 0x1b, 0x1f, 0xd2, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
+        private byte[] STAPWDC = new byte[] { 0x1f, 0x1b, 0x1f, 0xd3, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
+        private byte[] END = new byte[] { 0x1f, 0x1b, 0x1f, 0xd4, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
+        //网络设置前缀，后面跟长度和文本
+        private byte[] IP_PREFIX = new byte[] { 0x1f, 0x1b, 0x1f, 0xd5, 0x11, 0x12, 0x13, 0x14, 0x15 };
+        private byte[] MASK_PREFIX = new byte[] { 0x1f, 0x1b, 0x1f, 0xd6, 0x11, 0x12, 0x13, 0x14, 0x15 };
+        private byte[] GATEWAY_PREFIX = new byte[] { 0x1f, 0x1b, 0x1f, 0xd7, 0x11, 0x12, 0x13, 0x14, 0x15 };
+        private byte[] STA_PREFIX = new byte[] { 0x1f, 0x1b, 0x1f, 0xd8, 0x11, 0x12, 0x13, 0x14, 0x15 };
+        private Encoding GB18030 = Encoding.GetEncoding(54936);
         bool oem;
         private string gs_version_current;
         private string gs_version_lastest;
@@ -93,6 +55,10 @@ namespace MivoLia
 
         IPEndPoint TargetEndpoint;
         UdpClient uc;
+        IPEndPoint ipep;
+        IPEndPoint ResourceEndpoint;
+        Thread threadGettingUDPREC;
+        bool b_udpconnectstatus;
                
 
 

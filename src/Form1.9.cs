@@ -10,8 +10,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Winform;
-using Winform.Model;
 
 namespace MivoLia
 {

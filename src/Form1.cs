@@ -25,6 +25,22 @@ namespace MivoLia
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            NewUsb = new libUsbContorl.UsbPrinterPort(GetUSBDevicePaths);
+            g_has_languages = MultiLanguage.ML.HasLanguageFiles();
+        }
+
+        /// <summary>
+        /// 启动：按保存的或系统的界面语言设置语言标志，填充下拉列表，显示对应的功能区
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            SetLanguage(IsChineseSetting());
+        }
+
         /// <summary>
         /// Public, so code outside this form can read or replace it. Closing the socket while
         /// another thread is blocked in Receive or Send on it ends that call with an exception, so
@@ -38,11 +54,40 @@ namespace MivoLia
         /// </summary>
         private ManualResetEvent timeoutObject;
         private bool isConn;
+        private bool Is_ContinueTest;//连续打印测试进行中
+        private bool Is_Count;//计数中
+        private bool CountingStaus;
+        private int countNUM;
+        private bool Is_RecData;//发送后读取回复
+        private bool WaitForReply;//正在等待回复
+        private bool IS_LongConnect;//长连接已建立
+        private GP80SettingTool.SocketClientManager _scm;
+        private bool gb_not_same_gateway;//不在同一网段
+        private bool IsSerialBusy;
+        private string selectedport;
+        private bool model_is_selected;
+        private byte[] received;//打印机回复
+        private byte[] receiveData;//DIP读取回复
+        private int EncodingType = 54936;//发送文本的代码页
+        private int printcont1;//定时重复发送的剩余次数
+        private const int SendData_Count = 1024;
+        private string filewayy = "";
+        private libUsbContorl.UsbPrinterPort NewUsb;//USB和并口
         private bool Is_handshake;
         private Task readtask;
         private bool ActivateL300;
         private bool ActivateL250;
         string selectFiles;
+        string successSet;
+        string successSettitle;
+        string bmpTitle;
+        string bmpContent;
+        string label86Tooltip;
+        string label101Tooltip;
+        string delFontTitle;
+        string delFontLable;
+        string okbutton;
+        bool g_has_languages;//语言文件是否存在
         string outRange;
         string outRangeTitle;
         object g_languageobject;//语言类
@@ -68,6 +113,11 @@ namespace MivoLia
         /// result back into a Byte.
         /// </summary>
         const Byte KEY_INC_MAX = 200;
+        private byte enc_key_inc;
+        private byte[] enc_key = new byte[64];
+        //CRC-32半字节查找表（多项式0xEDB88320）
+        private uint[] CRCtbl = new uint[16] { 0x00000000, 0x1DB71064, 0x3B6E20C8, 0x26D930AC, 0x76DC4190, 0x6B6B51F4, 0x4DB26158, 0x5005713C,
+                                               0xEDB88320, 0xF00F9344, 0xD6D6A3E8, 0xCB61B38C, 0x9B64C2B0, 0x86D3D2D4, 0xA00AE278, 0xBDBDF21C };
 
         private bool SelectBinFile;
         /// <summary>
@@ -115,6 +165,10 @@ namespace MivoLia
             public String IP;
             public String NETMASK;
             public String GATEWAY;
+            public string mac;
+            public string ip;
+            public string netmask;
+            public string gateway;
         }
         /// <summary>
         /// Created with the form, so laninfo itself is never null. Its three fields stay null until
@@ -1068,6 +1122,23 @@ namespace MivoLia
         private RadioButton rdoDhcpClose1;
         private RadioButton rdoDhcpOpen1;
 
+
+        /// <summary>
+        /// 列出USB打印机设备接口路径（GUID_DEVINTERFACE_USBPRINT），存入DevicePathList
+        /// </summary>
+        private List<string> GetUSBDevicePaths()
+        {
+            Guid usbPrint = new Guid("28d78fad-5a12-11d1-ae5b-0000f803a8c2");
+            UInt32 size;
+            DevicePathList.Clear();
+            if (CM_Get_Device_Interface_List_Size(out size, ref usbPrint, null, 0) == 0 && size > 1)
+            {
+                char[] buffer = new char[size];
+                if (CM_Get_Device_Interface_List(ref usbPrint, null, buffer, size, 0) == 0)
+                    DevicePathList.AddRange(new string(buffer).Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+            return DevicePathList;
+        }
 
         [DllImport("CfgMgr32.dll", CharSet = CharSet.Unicode)]
         static extern UInt32 CM_Get_Device_Interface_List(
