@@ -22,6 +22,10 @@ namespace MivoLia.Tests
         private static readonly Control invoker;
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.OK;
+        /// <summary>Files the next file dialogs choose, one a dialog; an empty queue cancels.</summary>
+        public static readonly Queue<string> NextFiles = new Queue<string>();
+        /// <summary>Called with any other modal form (Form2, an input box ...) before it is closed with Answer.</summary>
+        public static Action<Form> OnModal;
 
         static Ui()
         {
@@ -49,8 +53,24 @@ namespace MivoLia.Tests
         {
             foreach (Form open in new List<Form>(EnumerateForms()))
             {
-                if (open.GetType().Name != "MessageBoxForm")
+                if (open.GetType().Name == "DialogForm")
+                {
+                    FinishFileDialog(open);
                     continue;
+                }
+                if (open.GetType().Name != "MessageBoxForm")
+                {
+                    if (open.Modal && open.Visible)
+                    {
+                        OnModal?.Invoke(open);
+                        if (!open.IsDisposed && open.Visible)
+                        {
+                            open.DialogResult = Answer;
+                            open.Close();
+                        }
+                    }
+                    continue;
+                }
                 string text = null;
                 foreach (FieldInfo field in open.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                 {
@@ -60,6 +80,29 @@ namespace MivoLia.Tests
                 lock (Messages)
                     Messages.Add(text ?? open.Text);
                 open.DialogResult = Answer;
+                open.Close();
+            }
+        }
+
+        private static void FinishFileDialog(Form open)
+        {
+            CommonDialog dialog = null;
+            foreach (FieldInfo field in open.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (typeof(CommonDialog).IsAssignableFrom(field.FieldType))
+                    dialog = (CommonDialog)field.GetValue(open);
+            }
+            var fileDialog = dialog as FileDialog;
+            if (fileDialog != null && NextFiles.Count > 0)
+            {
+                // Mono's dialog: type the name and press its open button.
+                var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog);
+                name.Text = NextFiles.Dequeue();
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fileDialog, new object[] { null, EventArgs.Empty });
+            }
+            else
+            {
+                open.DialogResult = DialogResult.Cancel;
                 open.Close();
             }
         }
@@ -96,6 +139,8 @@ namespace MivoLia.Tests
             lock (Messages)
                 Messages.Clear();
             Answer = DialogResult.OK;
+            NextFiles.Clear();
+            OnModal = null;
             var form = Run(() =>
             {
                 var f = new Form1();
