@@ -90,6 +90,7 @@ namespace MivoLia
             IPEndPoint point = new IPEndPoint(IPAddress.Parse(strIP), portNum);
 
             // socket socket connect インスタンス化
+            if (m_socket != null) m_socket.Close();
             m_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             // A fresh event is made on every call, so a Set left over from an earlier attempt
             // cannot end this wait early.

@@ -149,6 +149,7 @@ public partial class Form1 : Form
             txtSend.Text = "";
             var sFilePath = ofd.FileName;
             var sr = new StreamReader(sFilePath);
+            sr.Close();
             textBox_debugfPath.Text = sFilePath;
         }
     }
@@ -267,6 +268,7 @@ public partial class Form1 : Form
                 for (; SetInitiallyValue < Calc_LeftCount; SetInitiallyValue++) mudulo_arr[SetInitiallyValue] = SetInitiallyValue + 1;
                 foreach (var ic_mudulo in mudulo_arr)
                 {
+                    if (!Is_Count) break;
                     SetInitiallyValue = 1 + ic_mudulo;
                     // ic_mudulo runs from 1 to Calc_LeftCount, so the printed number is
                     // StartCountNum + ic_mudulo - 1: with begin 5 and end 8 the numbers are 5, 6,
@@ -490,6 +492,7 @@ public partial class Form1 : Form
             label_countNUM.Enabled = true;
             btntocount.Enabled = false;
             Is_Count = true;
+            CountingStaus = true;
             isConn = true;
         }
     }
@@ -776,8 +779,9 @@ public partial class Form1 : Form
 
     private void ShutdownLongConnect()
     {
-        // When the socket is already disconnected, the flags below are left as they were.
-        if (!_scm._socket.Connected) return;
+        // With no long connection, or a socket already disconnected, the flags below are left as
+        // they were.
+        if (_scm == null || !_scm._socket.Connected) return;
         _scm._isConnected = false;
         _scm._socket.Shutdown(SocketShutdown.Both);
         _scm._socket.Close();

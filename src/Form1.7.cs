@@ -36,9 +36,9 @@ namespace MivoLia
                 }
             }
 
-            // The text step runs in either mode. Buffer 1 is copied unless it is empty while
-            // buffer 2 holds data; only in that case is the user asked before buffer 2 is cleared.
-            if (txtBoxBuffer1.Text != "" || ((txtBoxBuffer1.Text == "") && (txtBoxBuffer2.Text == "")))
+            // Buffer 1 is copied unless it is empty while buffer 2 holds data; only in that case is
+            // the user asked before buffer 2 is cleared.
+            else if (txtBoxBuffer1.Text != "" || ((txtBoxBuffer1.Text == "") && (txtBoxBuffer2.Text == "")))
             {
                 txtBoxBuffer2.Text = "";
                 txtBoxBuffer2.Text = txtBoxBuffer1.Text;
@@ -151,10 +151,10 @@ namespace MivoLia
         private void chkbox_OpenRecData_CheckedChanged(object sender, EventArgs e)
         {
             txtbox_RecData.Text = "";
-            // The branch follows txtbox_RecData.Visible, not the check box, and the received text
-            // is cleared either way.
-            if (txtbox_RecData.Visible == false)
+            // The received text is cleared either way.
+            if (Checkbox_OpenRecData.Checked)
             {
+                txtbox_RecData.Enabled = true;
                 chkbox_HexRec.Visible = true;
                 btn_CleanRec.Visible = true;
                 label_ms.Visible = true;
@@ -182,7 +182,7 @@ namespace MivoLia
                 radioButton_PAR.Enabled = true;
                 button_speedtest.Visible = true;
                 radioButton_DRV.Enabled = true;
-                Is_RecData = true;    //接收数据
+                Is_RecData = false;
             }
         }
 
@@ -338,10 +338,9 @@ namespace MivoLia
         private void ExittimeThread()
         {
             // Counting from 2, the first Close_Printer call comes about one second after start.
-            // The loop has no exit, so the call repeats every second until the thread is aborted
-            // or the process ends.
+            // The loop ends once the reply wait is over.
             long timecnt = 2;
-            while (true)
+            while (WaitForReply)
             {
                 timecnt--;
                 if (timecnt <= 0)
@@ -514,6 +513,7 @@ namespace MivoLia
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
             // Only the first of several dropped files is kept.
             label_filepath.Text = files[0];
+            SelectBinFile = true;
         }
 
         private void button_DRVPrint_Click(object sender, EventArgs e)

@@ -852,6 +852,7 @@ namespace MivoLia
                 Is_ContinueTest = true;
                 label_countNUM.Enabled = true;
                 Is_Count = true;
+                CountingStaus = true;
                 isConn = true;
             }
         }
