@@ -94,6 +94,7 @@ namespace MivoLia
             // A fresh event is made on every call, so a Set left over from an earlier attempt
             // cannot end this wait early.
             timeoutObject = new ManualResetEvent(false);
+            isConn = false;//上次连接的结果不能留到这次
             m_socket.BeginConnect(point, new AsyncCallback(CallbackMethod), m_socket);//コールバック方式で接続
             // WaitOne returns false on timeout. While Is_ContinueTest is true, the socket is not
             // closed after a timeout.
@@ -103,7 +104,7 @@ namespace MivoLia
                 label_mainstatus.Text = strCN;
             }
 
-            // isConn is written only by CallbackMethod.
+            // isConn is cleared above and set only by CallbackMethod.
             return isConn;
 
         }

@@ -541,7 +541,15 @@ namespace MivoLia
         {
             var obj = (ReceiveObject)ar.AsyncState;
 
-            int nSize = obj.Client.EndReceive(ar);
+            int nSize = 0;
+            try
+            {
+                nSize = obj.Client.EndReceive(ar);
+            }
+            catch (Exception)
+            {
+                //超时后socket已被关闭：按0字节处理（线程池里未捕获的异常会结束程序）
+            }
             // A size of 0 means the remote side closed the connection. The event is still set so
             // the caller gets an empty array.
             if (nSize > 0)

@@ -370,9 +370,10 @@ namespace MivoLia
             _scm = new GP80SettingTool.SocketClientManager(isreportip, 9100);
             _scm.OnFaildConnect += OnFaildConnect;
             _scm.OnConnected += OnConnected;
-            _scm.Start();
-            // IS_LongConnect stays false until the manager raises OnConnected.
+            // IS_LongConnect stays false until the manager raises OnConnected. (Set before Start:
+            // set after it, it wiped the flag OnConnected had just set.)
             IS_LongConnect = false;
+            _scm.Start();
         }
 
         private void checkBox_LongConnect_CheckedChanged(object sender, EventArgs e)
@@ -1141,7 +1142,7 @@ namespace MivoLia
                 if (!Connected)
                 {
                     string localip = "192.168.123.254";
-                    string remoteip = "255.255.255.255";
+                    string remoteip = System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255";//App.config设置的搜索地址
                     ResourceEndpoint = new IPEndPoint(IPAddress.Parse(localip), 3014);
                     ipep = new IPEndPoint(IPAddress.Parse(remoteip), 3014);  //创建发送广播的ipep对象，这个是对方的地址
                     // The client binds local port 3014, taken from ipep, and replies are received
@@ -1190,7 +1191,7 @@ namespace MivoLia
                 if (!Connected)
                 {
                     string localip = "192.168.123.254";
-                    string remoteip = "255.255.255.255";
+                    string remoteip = System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255";//App.config设置的搜索地址
                     ResourceEndpoint = new IPEndPoint(IPAddress.Parse(localip), 3014);
                     ipep = new IPEndPoint(IPAddress.Parse(remoteip), 3014);  //创建发送广播的ipep对象，这个是对方的地址
                     uc = new UdpClient(ipep.Port);

@@ -39,6 +39,10 @@ namespace MivoLia
         {
             base.OnLoad(e);
             SetLanguage(IsChineseSetting());
+            //驱动端口：列出已安装的打印机
+            comboBox_DriverList.Items.AddRange(SendToDriver.InstalledPrinters());
+            if (comboBox_DriverList.Items.Count > 0)
+                comboBox_DriverList.SelectedIndex = 0;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -16,6 +17,21 @@ namespace GP80SettingTool
             [MarshalAs(UnmanagedType.LPWStr)] public string pOutputFile;
             [MarshalAs(UnmanagedType.LPWStr)] public string pDataType;
         }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private struct PRINTER_INFO_4
+        {
+            public string pPrinterName;
+            public string pServerName;
+            public int Attributes;
+        }
+
+        private const int PRINTER_ENUM_LOCAL = 0x00000002;
+        private const int PRINTER_ENUM_CONNECTIONS = 0x00000004;
+
+        [DllImport("winspool.drv", EntryPoint = "EnumPrintersW", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern bool EnumPrinters(int flags, string name, int level, IntPtr pPrinterEnum, int cbBuf,
+            out int pcbNeeded, out int pcReturned);
 
         [DllImport("winspool.drv", EntryPoint = "OpenPrinterW", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern bool OpenPrinter(string printerName, out IntPtr hPrinter, IntPtr pDefault);
@@ -37,6 +53,37 @@ namespace GP80SettingTool
 
         [DllImport("winspool.drv", SetLastError = true)]
         private static extern bool WritePrinter(IntPtr hPrinter, IntPtr pBytes, int dwCount, out int dwWritten);
+
+        /// <summary>
+        /// 已安装的打印机名（本机和连接的），取不到时为空
+        /// </summary>
+        public static string[] InstalledPrinters()
+        {
+            List<string> names = new List<string>();
+            try
+            {
+                int needed, returned;
+                EnumPrinters(PRINTER_ENUM_LOCAL | PRINTER_ENUM_CONNECTIONS, null, 4, IntPtr.Zero, 0, out needed, out returned);
+                IntPtr buffer = Marshal.AllocHGlobal(needed);
+                try
+                {
+                    if (EnumPrinters(PRINTER_ENUM_LOCAL | PRINTER_ENUM_CONNECTIONS, null, 4, buffer, needed, out needed, out returned))
+                    {
+                        int size = Marshal.SizeOf(typeof(PRINTER_INFO_4));
+                        for (int i = 0; i < returned; i++)
+                            names.Add(((PRINTER_INFO_4)Marshal.PtrToStructure(buffer + i * size, typeof(PRINTER_INFO_4))).pPrinterName);
+                    }
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(buffer);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return names.ToArray();
+        }
 
         /// <summary>
         /// 打开打印机，作为一个RAW文档写入count个字节，再关闭

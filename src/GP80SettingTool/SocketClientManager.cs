@@ -27,35 +27,29 @@ namespace GP80SettingTool
         }
 
         /// <summary>
-        /// 异步连接，连接结果通过OnConnected / OnFaildConnect通知
+        /// 连接（最多等2秒），返回前通过OnConnected / OnFaildConnect通知结果
         /// </summary>
         public void Start()
         {
             try
             {
                 _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                _socket.BeginConnect(new IPEndPoint(IPAddress.Parse(_ip), _port), ConnectCallback, _socket);
-            }
-            catch (Exception)
-            {
-                _isConnected = false;
-                OnFaildConnect?.Invoke();
-            }
-        }
-
-        private void ConnectCallback(IAsyncResult ar)
-        {
-            try
-            {
-                ((Socket)ar.AsyncState).EndConnect(ar);
+                IAsyncResult ar = _socket.BeginConnect(new IPEndPoint(IPAddress.Parse(_ip), _port), null, null);
+                if (!ar.AsyncWaitHandle.WaitOne(2000))
+                {
+                    _socket.Close();
+                    throw new TimeoutException();
+                }
+                _socket.EndConnect(ar);
                 _isConnected = true;
-                OnConnected?.Invoke();
             }
             catch (Exception)
             {
                 _isConnected = false;
                 OnFaildConnect?.Invoke();
+                return;
             }
+            OnConnected?.Invoke();
         }
 
         public void SendMsg(byte[] data)
