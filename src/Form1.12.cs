@@ -779,7 +779,7 @@ namespace MivoLia
             }
             else if (g_is_eng)
             {
-                contentNull = "请输入内容";
+                contentNull = "Please check your typing";
                 contentInvaild = "Please enter 4 digits";
             }
             // The connection is opened before validation, so every rejecting branch closes it
@@ -814,6 +814,7 @@ namespace MivoLia
                     }
                     SendData_Printer(new byte[]{ 0x1F, 0x1B, 0x1f, 0xB1, 0x02, 0x03, 0x04 });
                     SendData_Printer(pincodeHex);
+                    Close_Printer();
                 }
             }
         }

@@ -205,7 +205,8 @@ namespace MivoLia
                 ValidateInvalidCharacters(staPassword, "STA密码");
             }
 
-            if (string.IsNullOrWhiteSpace(IP))
+            // 空的IP控件读出"..."
+            if (string.IsNullOrWhiteSpace(IP.Replace(".", "")))
             {
                 throw new ArgumentException("请填写IP地址！");
             }
@@ -444,6 +445,7 @@ namespace MivoLia
                 if (Connect_Printer())
                 {
                     SendData_Printer(combinedCommand);
+                    Close_Printer();
                     MessageBox.Show(g_is_eng ? "Mask set successfully" : "子网掩码设置成功",
                                    g_is_eng ? "Info" : "提示",
                                    MessageBoxButtons.OK,
@@ -509,6 +511,7 @@ namespace MivoLia
                 if (Connect_Printer())
                 {
                     SendData_Printer(combinedCommand);
+                    Close_Printer();
                     MessageBox.Show(g_is_eng ? "IP address set successfully" : "IP地址设置成功",
                                    g_is_eng ? "Info" : "提示",
                                    MessageBoxButtons.OK,
@@ -607,6 +610,7 @@ namespace MivoLia
                 if (Connect_Printer())
                 {
                     SendData_Printer(combinedCommand);
+                    Close_Printer();
                     MessageBox.Show(g_is_eng ? "Gateway set successfully" : "网关设置成功",
                                    g_is_eng ? "Info" : "提示",
                                    MessageBoxButtons.OK,
@@ -648,6 +652,7 @@ namespace MivoLia
                 if (Connect_Printer())
                 {
                     SendData_Printer(finalCommand);
+                    Close_Printer();
                     MessageBox.Show(g_is_eng ? "IP, Mask, Gateway set successfully" : "IP、子网掩码、网关全部设置成功",
                                    g_is_eng ? "Info" : "提示",
                                    MessageBoxButtons.OK,
@@ -705,6 +710,7 @@ namespace MivoLia
                 if (Connect_Printer())
                 {
                     SendData_Printer(fullCommand);
+                    Close_Printer();
                     MessageBox.Show(g_is_eng ? "STA mode and network parameters set successfully" : "STA模式及网络参数全部设置成功",
                                    g_is_eng ? "Info" : "提示",
                                    MessageBoxButtons.OK,
@@ -757,6 +763,7 @@ namespace MivoLia
                 if (Connect_Printer())
                 {
                     SendData_Printer(combinedCommand);
+                    Close_Printer();
                     MessageBox.Show(g_is_eng ? "STA mode WiFi parameters set successfully" : "STA模式WiFi参数设置成功",
                                    g_is_eng ? "Info" : "提示",
                                    MessageBoxButtons.OK,
@@ -793,7 +800,7 @@ namespace MivoLia
             if (Connect_Printer())
             {
                 SendData_Printer(str);
-
+                Close_Printer();
             }
         }
 

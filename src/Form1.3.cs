@@ -701,8 +701,15 @@ namespace MivoLia
             SetLanguage(false);
         }
 
+        private bool exit_confirmed;//退出按钮已确认；Mono的Application.Exit还会调用OnClosing，不再问第二次
+
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (exit_confirmed)
+            {
+                base.OnClosing(e);
+                return;
+            }
             string strCN = closingtip_chn;
 
             if (g_is_chn)
@@ -741,6 +748,7 @@ namespace MivoLia
             if (result == DialogResult.OK)
             {
                 SaveSettings();
+                exit_confirmed = true;
                 Application.Exit();
             }
         }

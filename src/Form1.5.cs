@@ -842,8 +842,8 @@ namespace MivoLia
             else
                 is_receipt = true;
 
-            int wResolution = Screen.PrimaryScreen.Bounds.Height;
-            int hResolution = Screen.PrimaryScreen.Bounds.Width;
+            int wResolution = Screen.PrimaryScreen.Bounds.Width;
+            int hResolution = Screen.PrimaryScreen.Bounds.Height;
             label_test.Text = "DPI= " + wResolution + " x " + hResolution;
 
             if (radioButton_COM.Checked)

@@ -1141,7 +1141,7 @@ namespace MivoLia
                 if (!Connected)
                 {
                     string localip = "192.168.123.254";
-                    string remoteip = "255.255.255.255";
+                    string remoteip = System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255";
                     ResourceEndpoint = new IPEndPoint(IPAddress.Parse(localip), 3014);
                     ipep = new IPEndPoint(IPAddress.Parse(remoteip), 3014);  //创建发送广播的ipep对象，这个是对方的地址
                     // The client binds local port 3014, taken from ipep, and replies are received
@@ -1215,7 +1215,7 @@ namespace MivoLia
             return b_udpconnectstatus;
         }
 
-        private void search_ip_printer()
+        public void search_ip_printer()
         {
             if (g_is_chn)
             {

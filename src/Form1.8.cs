@@ -50,7 +50,7 @@ namespace MivoLia
 
         public bool gb_had_search_printer;
         public bool gb_enter_to_setting;
-        public string selectedmodel;
+        public string selectedmodel = "";
 
 
         IPEndPoint TargetEndpoint;

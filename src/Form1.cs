@@ -445,7 +445,7 @@ namespace MivoLia
         private TextBox testbox;
         private Button button_cleantestbox;
         private Button button_searchprinterip;
-        private ListBox listBox_searchprinterip_fm1;
+        public ListBox listBox_searchprinterip_fm1;
         private Button button_searchprinter_fm1;
         private Button button_test_udp;
         private Button button_openFm2;
