@@ -1216,7 +1216,7 @@ namespace MivoLia
             return b_udpconnectstatus;
         }
 
-        private void search_ip_printer()
+        public void search_ip_printer()
         {
             if (g_is_chn)
             {
