@@ -108,19 +108,11 @@ namespace MivoLia
                 }
 
                 NewUsb.FindUSBPrinter();
-                SendData2USB("CLS\n");
-                // SIZE treats 8 dots as 1 mm and adds a margin: 208 dots wide gives 26 + 4 = 30
-                // mm. BITMAP takes the width in bytes and the height in dots. The raw bytes follow
-                // the trailing comma with no line break.
-                SendData2USB("SIZE " + (picWidth / 8 + 4).ToString() + " mm," + (picHeight / 8 + 3).ToString() + " mm\n");
-                SendData2USB("BITMAP 24,20," + (picWidth / 8).ToString() + "," + picHeight + ",0,");
-                SendData2USB(iByte);
-                SendData2USB("PRINT 1\n");
-
-                NewUsb.FindUSBPrinter();
 
                 // Every port found gets the same job. Each port is closed before the next one is
-                // tried.
+                // tried. SIZE treats 8 dots as 1 mm and adds a margin: 208 dots wide gives 26 + 4 =
+                // 30 mm. BITMAP takes the width in bytes and the height in dots. The raw bytes
+                // follow the trailing comma with no line break.
                 for (int i = 0; i < NewUsb.USBPortCount; i++)
                 {
                     // 打开USB路径
@@ -287,6 +279,8 @@ namespace MivoLia
         /// </summary>
         private void button22_Click_4(object sender, EventArgs e)
         {
+            if (g_is_chn) invaildWarn = "标签规格设置不正确！";
+            else if (g_is_eng) invaildWarn = "Incorrect label specification settings！";
             string tspl = "";
             int mul = 8;
             int raster_w = 400;
@@ -479,6 +473,7 @@ namespace MivoLia
                 Close_Printer();
             }
 
+            timer1.Tag = textBox_sendtxt;
             timer1.Enabled = true;
             timer1.Interval = Convert.ToInt32(textBox_dinshi.Text);
             printcont1 = Convert.ToInt32(textBox_count1.Text);
@@ -487,8 +482,8 @@ namespace MivoLia
 
         /// <summary>
         /// The click already sent once, so a count of N gives N-1 more sends here. The timer stops
-        /// once the counter reaches 1. Repeats are always sent as encoded text; checkBox_hex is not
-        /// consulted.
+        /// once the counter reaches 1. Repeats send the box of the page that armed the timer
+        /// (timer1.Tag), as hex when that page's hex box is checked.
         /// </summary>
         private void timer1_Tick_1(object sender, EventArgs e)
         {
@@ -496,7 +491,12 @@ namespace MivoLia
             {
                 if (Connect_Printer())
                 {
-                    byte[] tmp = System.Text.Encoding.GetEncoding(EncodingType).GetBytes(textBox_sendtxt.Text);
+                    bool zpl = timer1.Tag == textBox_zplsend;
+                    string text = zpl ? textBox_zplsend.Text : textBox_sendtxt.Text;
+                    string hexdata = text.Trim().Replace(" ", "").Replace("\r\n", "");
+                    byte[] tmp = System.Text.Encoding.GetEncoding(EncodingType).GetBytes(text);
+                    if (zpl ? checkBox_zplhex.Checked : checkBox_hex.Checked)
+                        tmp = hexdata.Length % 2 == 0 ? HexToByte(hexdata) : new byte[0];
                     SendData_Printer(tmp);
 
                     Close_Printer();
@@ -938,7 +938,7 @@ namespace MivoLia
             }
             else if (g_is_eng)
             {
-                contentNull = "请输入内容";
+                contentNull = "Please check your typing";
                 contentInvaild = "Please enter 4 digits";
             }
 
@@ -976,7 +976,7 @@ namespace MivoLia
 
                     SendData_Printer(head);
                     SendData_Printer(pinenByte);
-
+                    Close_Printer();
 
                 }
             }

@@ -394,8 +394,8 @@ namespace MivoLia
         //关闭前馈按钮
         private void button_ResetFunction_Click(object sender, EventArgs e)
         {
-            // The two commands differ only in the last byte: 0x00 closes, 0x01 opens. With no
-            // selection only cls is sent.
+            // The two commands differ only in the last byte: 0x00 closes, 0x01 opens. Index 0 is
+            // "Enable" and index 1 "Disable". With no selection only cls is sent.
             byte[] data1 = new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x51, 0x00 };    //7.3.1 设置关闭反馈功能 
             byte[] data2 = new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x51, 0x01 };  //7.3.2 设置开启反馈功能 
             if (Connect_Printer())
@@ -403,8 +403,8 @@ namespace MivoLia
                 SendData_Printer(cls);
                 switch (comboBox_ResetFunction.SelectedIndex)
                 {
-                    case 0: SendData_Printer(data1); break;
-                    case 1: SendData_Printer(data2); break;
+                    case 0: SendData_Printer(data2); break;
+                    case 1: SendData_Printer(data1); break;
                 }
                 Close_Printer();
             }
@@ -450,17 +450,17 @@ namespace MivoLia
             if (Connect_Printer())
             {
                 
-                string str = textBox26_pin.Text;
+                string str = textBox25.Text;
                 // Encoding.Default can yield more bytes than characters. Every byte of a non-ASCII
                 // character is 0x80 or above and fails the digit check below.
                 byte[] buff = System.Text.Encoding.Default.GetBytes(str);
 
-                if (textBox26_pin.TextLength == 0)
+                if (textBox25.TextLength == 0)
                 {
                     MessageBox.Show(contentNull);
                     Close_Printer();
                 }
-                else if (textBox26_pin.TextLength != 4)
+                else if (textBox25.TextLength != 4)
                 {
                     MessageBox.Show(contentInvaild);
                     Close_Printer();
@@ -484,6 +484,7 @@ namespace MivoLia
                     SendData_Printer(Btpin);
                     // PIN "1234" goes out as 0x31 0x32 0x33 0x34 after the 7-byte prefix.
                     SendData_Printer(buff);
+                    Close_Printer();
                 }
             }
 
@@ -663,7 +664,7 @@ namespace MivoLia
                 dpi = 12;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
@@ -681,10 +682,9 @@ namespace MivoLia
                 dpi = 8;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    // The inch product is a double. 2 inches at 203 dpi gives 2 × 8 × 25.4 =
-                    // 406.4, written with its fraction and the current culture's decimal
-                    // separator.
-                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    // The inch product is a double, rounded to whole dots: 2 inches at 203 dpi
+                    // gives 2 × 8 × 25.4 = 406.4, sent as 406.
+                    str += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
@@ -715,7 +715,7 @@ namespace MivoLia
                 dpi = 12;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
@@ -731,7 +731,7 @@ namespace MivoLia
                 dpi = 8;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
@@ -881,9 +881,9 @@ namespace MivoLia
         //切纸偏移
         private void button_zplTearshift_Click(object sender, EventArgs e)
         {
-            // Allowed range is -119 to 119. int.Parse throws on empty or non-numeric text before
+            // Allowed range is -120 to 120. int.Parse throws on empty or non-numeric text before
             // the check.
-            if ((int.Parse(textBox_zplTearshift.Text.Trim()) > 119) || (int.Parse(textBox_zplTearshift.Text.Trim()) < -119))
+            if ((int.Parse(textBox_zplTearshift.Text.Trim()) > 120) || (int.Parse(textBox_zplTearshift.Text.Trim()) < -120))
             {
                 
                 MessageBox.Show(outRange, outRangeTitle);
@@ -982,8 +982,8 @@ namespace MivoLia
             allCmd1 += ("~SD" + comboBox_zplDensity.SelectedItem.ToString() + CRLF);
             if (radioButton_zplINCH.Checked)
             {
-                allCmd1 += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
-                allCmd1 += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
+                allCmd1 += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
+                allCmd1 += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
 
 
             }
@@ -1003,8 +1003,8 @@ namespace MivoLia
 
             if (radioButton_zplINCH.Checked)
             {
-                allCmd1 += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
-                allCmd1 += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
+                allCmd1 += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
+                allCmd1 += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
 
 
             }

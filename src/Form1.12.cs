@@ -389,6 +389,7 @@ namespace MivoLia
             }
             // The repeat timer is armed after the first send whether or not the printer connected.
             // Its interval and copy count are read from the text fields.
+            timer1.Tag = textBox_zplsend;
             timer1.Enabled = true;
             timer1.Interval = Convert.ToInt32(textBox_zplInterval.Text);
             printcont1 = Convert.ToInt32(textBox_zplCopies.Text);

@@ -824,13 +824,12 @@ namespace MivoLia
                     SendData_Printer(cls);
                     SendData_Printer(PageModeTest);
                 }
-                // With no box checked, nothing is sent after cls and Close_Printer is not called.
+                // With no box checked, nothing is sent after cls.
                 if (!GCComTestchkbox.Checked & !QRCodeTestchkbox.Checked & !PageModechkbox.Checked)
                 {
                     MessageBox.Show("Please Select Commands Types!", "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                else
-                    Close_Printer();
+                Close_Printer();
             }
         }
 
@@ -1008,9 +1007,9 @@ namespace MivoLia
             //IP不能为255网域
             if (tmp[3] == 255)
             {
-                // The answer to this warning is not read, so an address ending in 255 is still
-                // sent.
-                System.Windows.Forms.MessageBox.Show(iperror1, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                // Answering No keeps the address from being sent.
+                if (System.Windows.Forms.MessageBox.Show(iperror1, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                    return;
             }
 
             if (Connect_Printer())
@@ -1118,14 +1117,16 @@ namespace MivoLia
                     SendData_Printer(buf);
                     SendData_Printer(lf);
                 }
-                // The second pass sends normal (ESC ! 1) where the first sent ESC ! 0, and it
-                // sends no ESC t.
+                // The second pass sends normal (ESC ! 1) where the first sent ESC ! 0. cls has
+                // reset the code table, so ESC t is sent again.
                 SendData_Printer(cls);
                 SendData_Printer(close2byte);// cancel gb2312
                 SendData_Printer(rowgap);//RowGap
                 temp[0] = (byte)0x50;
                 SendData_Printer(temp);
                 SendData_Printer(normal);
+                SendData_Printer(selectCodepage);
+                SendData_Printer(new byte[] { System.Convert.ToByte(splitFeed[0]) });
                 SendData_Printer(enlarge);//Enlarge;
                 SendData_Printer(comboBox_SetCodepage.Text);
                 SendData_Printer(lf);

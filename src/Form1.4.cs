@@ -345,8 +345,8 @@ namespace MivoLia
                 {
                     ContinuousSend(cutpaper, Convert.ToInt32(txtbox_timescutpaper.Text));
                     SendData_Printer(cls);
-                    Close_Printer();
                 }
+                Close_Printer();
             }
         }
 
@@ -423,6 +423,8 @@ namespace MivoLia
             Byte[] SET = new byte[] { 0x1f, 0x1b, 0x1f, 0xaf, 0x10, 0x20, 0x30, 0x10, 0x20, 0x30 };
             Byte[] readstate = null;
 
+            if (Connect_Printer() == false)
+                return;
             SendData_Printer(this.cls);
             SendData_Printer(SET);
             if (radioButton_USB.Checked == true)
@@ -480,6 +482,7 @@ namespace MivoLia
                 receiveData = ReceiveData(m_socket);
                 this.Display();
             }
+            Close_Printer();
         }
 
         private void checkBox7_CheckedChanged(object sender, EventArgs e)

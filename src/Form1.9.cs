@@ -18,8 +18,7 @@ namespace MivoLia
         /// <summary>
         /// Sends the tear-off offset. The 12-byte command carries the offset in byte 10 (low) and
         /// byte 11 (high). At 300 dot each index gives index * 12, so index 5 sends 60. At 200 dot,
-        /// cases 0-19 give index * 8, so index 5 sends 40. Cases 20-25 step by 8 from 168 up to
-        /// 208.
+        /// every index gives index * 8, so index 5 sends 40.
         /// </summary>
         private void button15_Click_2(object sender, EventArgs e)
         {
@@ -46,11 +45,9 @@ namespace MivoLia
                         }
                         else
                         {
+                            // At 300 dot, index 0 sends the same zero offset as at 200 dot.
                             Printer_cpcl_set_tearoff[10] = 0;
                             SendData_Printer(Printer_cpcl_set_tearoff);
-                            // At 300 dot, index 0 sends the same zero offset as at 200 dot. It
-                            // then switches the resolution radio button to 200 dot.
-                            radioButton_200dot.Checked = true;
                             break;
                         }
                     case 1:
@@ -311,7 +308,7 @@ namespace MivoLia
                     case 20:
                         if (radioButton_200dot.Checked)
                         {
-                            Printer_cpcl_set_tearoff[10] = 168;
+                            Printer_cpcl_set_tearoff[10] = 160;
                             SendData_Printer(Printer_cpcl_set_tearoff);
                             break;
                         }
@@ -324,7 +321,7 @@ namespace MivoLia
                     case 21:
                         if (radioButton_200dot.Checked)
                         {
-                            Printer_cpcl_set_tearoff[10] = 176;
+                            Printer_cpcl_set_tearoff[10] = 168;
                             SendData_Printer(Printer_cpcl_set_tearoff);
                             break;
                         }
@@ -338,7 +335,7 @@ namespace MivoLia
                     case 22:
                         if (radioButton_200dot.Checked)
                         {
-                            Printer_cpcl_set_tearoff[10] = 184;
+                            Printer_cpcl_set_tearoff[10] = 176;
                             SendData_Printer(Printer_cpcl_set_tearoff);
                             break;
                         }
@@ -358,7 +355,7 @@ namespace MivoLia
                     case 23:
                         if (radioButton_200dot.Checked)
                         {
-                            Printer_cpcl_set_tearoff[10] = 192;
+                            Printer_cpcl_set_tearoff[10] = 184;
                             SendData_Printer(Printer_cpcl_set_tearoff);
                             break;
                         }
@@ -373,7 +370,7 @@ namespace MivoLia
                     case 24:
                         if (radioButton_200dot.Checked)
                         {
-                            Printer_cpcl_set_tearoff[10] = 200;
+                            Printer_cpcl_set_tearoff[10] = 192;
                             SendData_Printer(Printer_cpcl_set_tearoff);
                             break;
                         }
@@ -388,7 +385,7 @@ namespace MivoLia
                     case 25:
                         if (radioButton_200dot.Checked)
                         {
-                            Printer_cpcl_set_tearoff[10] = 208;
+                            Printer_cpcl_set_tearoff[10] = 200;
                             SendData_Printer(Printer_cpcl_set_tearoff);
                             break;
                         }
@@ -536,10 +533,10 @@ namespace MivoLia
             byte[] printer_tspl_SET_PEEL_ON = new byte[] { 0x53, 0x45, 0x54, 0x20, 0x50, 0x45, 0x45, 0x4C, 0x20, 0x4F, 0x4E };
             byte[] printer_tspl_SET_RIBBON_ON = new byte[] { 0x53, 0x45, 0x54, 0x20, 0x52, 0x49, 0x42, 0x42, 0x4F, 0x4E, 0x20, 0x4F, 0x4E };
             // These stay empty when no matching control is checked. The empty array is still
-            // passed to SendData_Printer.
+            // passed to SendData_Printer. tspl_end_cmd ends the mode line.
             byte[] paper_mode_cmd = new byte[] { };
             byte[] tspl_mode_cmd = new byte[] { };
-            byte[] tspl_end_cmd = new byte[] { };
+            byte[] tspl_end_cmd = new byte[] { 0x0a };
             if (Connect_Printer())
             {
                 //判断是否使用CPCL指令
@@ -579,7 +576,6 @@ namespace MivoLia
 
                 SendData_Printer(paper_mode_cmd);
                 SendData_Printer(tspl_mode_cmd);
-                // tspl_end_cmd is never filled, so this call always passes an empty array.
                 SendData_Printer(tspl_end_cmd);
                 Close_Printer();
             }
@@ -641,8 +637,8 @@ namespace MivoLia
         }
         /// <summary>
         /// Cases 0-8 patch only byte 8. Cases 9-14 patch both bytes 8 and 9. In cases 0-8, byte 9
-        /// keeps its initial 0x00, and that byte is sent as part of the command. With no selection
-        /// the command is the same as for index 0.
+        /// keeps its initial 0x00, which is dropped before sending. With no selection the command
+        /// is the same as for index 0.
         /// </summary>
         private void button_test_density_Click(object sender, EventArgs e)
         {
@@ -701,6 +697,7 @@ namespace MivoLia
                     Printer_tspl_set_density[9] = 0x35;
                     break;
             }
+            Printer_tspl_set_density = Array.FindAll(Printer_tspl_set_density, b => b != 0x00);
             if (Connect_Printer())
             {
                 SendData_Printer(Printer_tspl_set_density);
@@ -891,7 +888,7 @@ namespace MivoLia
         private void button15_Click_3(object sender, EventArgs e)
         {
 
-            button_clear_box.Text = "";
+            textBox_input.Text = "";
         }
 
         /// <summary>
@@ -961,6 +958,7 @@ namespace MivoLia
             {
                 this.textBox_input.Text = "";
                 string fileOpenPath = ofd.FileName;//获取选择文件的绝对路径
+                filewayy = fileOpenPath;
                 filename.Text = "文件名：" + Path.GetFileName(ofd.FileName);
                 StreamReader sr = new StreamReader(fileOpenPath);
                 string fileOpenString;
@@ -971,6 +969,7 @@ namespace MivoLia
                     // them.
                     textBox_input.AppendText(fileOpenString);
                 }
+                sr.Close();
             }
             else { return; }
         }
