@@ -226,8 +226,17 @@ namespace MivoLia.Tests
             byte[] got = lan.Send("GCComTestchkbox=1; QRCodeTestchkbox=0; PageModechkbox=1", "button5");
             Assert.Equal("1B401B40" + LanPrinter.Hex(LanPrinter.Resource("GCComTest")) + "1B40" + LanPrinter.Hex(LanPrinter.Resource("PageModeTest")), LanPrinter.Hex(got));
             Assert.Equal("1B40" + LanPrinter.Hex(LanPrinter.Resource("PrintBlackBar")), LanPrinter.Hex(lan.Send("", "button40")));
+            Assert.Equal(LanPrinter.Hex(LanPrinter.Resource("Black_Mark_Testing")), LanPrinter.Hex(lan.Send("", "button_BMTestTicket")));
             Assert.Equal(LanPrinter.Expect("1B40 1D0C 'Find black mark and then print test' 0A"), LanPrinter.Hex(lan.Send("", "button23")));
             Assert.Equal(LanPrinter.Expect("1B40 'Find black mark and then cut paper test' 0A 1D5630"), LanPrinter.Hex(lan.Send("", "button24")));
+        }
+
+        [Fact]
+        public void FontFlashImageFollowsItsSizeHeader()
+        {
+            // E33 "Font - 8M": the 8 MiB header, a pause, then the image
+            byte[] got = lan.Send("comboBox_GernalSetting=13", "button_GernalSetting");
+            Assert.Equal(LanPrinter.Expect("1F1B1F20100120020000 8000") + LanPrinter.Hex(LanPrinter.Resource("W25Q64_ZK_8M")), LanPrinter.Hex(got));
         }
 
         [Fact]

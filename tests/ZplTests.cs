@@ -50,6 +50,17 @@ namespace MivoLia.Tests
         }
 
         [Fact]
+        public void UnitChoiceRelabelsTheSizes()
+        {
+            lan.Set("radioButton_zplINCH=1");
+            Assert.Equal("Label Width(inch):", lan.Read("label_zplWidth", c => c.Text));
+            lan.Set("radioButton_zplCM=1");
+            Assert.Equal("Label Height(cm):", lan.Read("label_zplHeight", c => c.Text));
+            Assert.Equal("", lan.Read("textBox_zplWidth", c => c.Text));
+            lan.Set("radioButton_zplMM=1; textBox_zplWidth=40; textBox_zplHeight=30");
+        }
+
+        [Fact]
         public void ThresholdFrameReachesThePrinter()
         {
             Assert.Equal(LanPrinter.Expect("1B40 1F1B1F6C14151616151413"), LanPrinter.Hex(lan.Send("", "button_zplSetThreshold")));
