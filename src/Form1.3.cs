@@ -533,9 +533,8 @@ namespace MivoLia
         }
 
         /// <summary>
-        /// This overload handles serial, network, USB and driver only. With the parallel option
-        /// checked it sends nothing and returns false. It does not update the byte counter or the
-        /// status line.
+        /// This overload handles serial, network, USB, parallel and driver. It does not update the
+        /// byte counter or the status line.
         /// </summary>
         public bool SendData_Printer(String str)
         {           
@@ -562,9 +561,14 @@ namespace MivoLia
             if (radioButton_LAN.Checked)
             {
                 
-                    // The network path sends only on a connected plain socket and never uses the
-                    // long-connect session.
-                    if (m_socket != null && m_socket.Connected)
+                    // In long-connect mode text goes through _scm, like bytes. Otherwise it needs a
+                    // connected plain socket.
+                    if (IS_LongConnect)
+                    {
+                        _scm.SendMsg(msg);
+                        ret = true;
+                    }
+                    else if (m_socket != null && m_socket.Connected)
                     {
                         m_socket.Send(msg);
                         ret = true;
@@ -574,6 +578,11 @@ namespace MivoLia
             if (radioButton_USB.Checked)
             {
                 SendData2USB(str);
+                ret = true;
+            }
+            if (radioButton_PAR.Checked)
+            {
+                SendData2LPT(str);
                 ret = true;
             }
             if (radioButton_DRV.Checked)

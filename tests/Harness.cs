@@ -47,6 +47,18 @@ namespace MivoLia.Tests
             thread.Start();
             ready.WaitOne();
             invoker = created;
+            // End the UI thread before the test domain unloads; a thread aborted while it paints
+            // breaks the unload and the runner's results.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                Run(() =>
+                {
+                    foreach (Form open in new List<Form>(EnumerateForms()))
+                        open.Dispose();
+                    Application.ExitThread();
+                });
+                thread.Join(5000);
+            };
         }
 
         private static void CloseMessageBoxes()
@@ -143,6 +155,9 @@ namespace MivoLia.Tests
             OnModal = null;
             var form = Run(() =>
             {
+                // A test that failed before closing its window leaves it running; it goes now.
+                foreach (Form open in new List<Form>(EnumerateForms()))
+                    open.Dispose();
                 var f = new Form1();
                 f.Show();
                 return f;
