@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -72,6 +74,14 @@ namespace MivoLia.Tests
                 Ui.Click(form, "button_ping_test");
                 string shown = PortTests.WaitText(form, "label_ping_result", t => t.EndsWith("Online") || t.EndsWith("已在线"));
                 Assert.Contains(shown, new[] { "Status:Online", "目前状态:已在线" });
+
+                string log = Path.Combine(Path.GetTempPath(), "mivolia-ping.log");
+                File.Delete(log);
+                string stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "ping"));
+                Environment.SetEnvironmentVariable("PATH", stub + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+                Environment.SetEnvironmentVariable("MIVOLIA_PING_LOG", log);
+                Ui.Click(form, "button_ping_ip");
+                Assert.Contains("Reply from 127.0.0.1", File.ReadAllText(log));
                 Ui.Close(form);
             }
         }
