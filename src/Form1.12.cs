@@ -341,8 +341,8 @@ namespace MivoLia
                     Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Languages");
                     Delay(100);
 
-                    HttpDownloadFile("https://files.example/Languages/Chinese.lng", "Chinese.lng");
-                    HttpDownloadFile("https://files.example/Languages/English.lng", "English.lng");
+                    HttpDownloadFile(System.Configuration.ConfigurationManager.AppSettings["LanguageFiles"] + "Chinese.lng", "Chinese.lng");
+                    HttpDownloadFile(System.Configuration.ConfigurationManager.AppSettings["LanguageFiles"] + "English.lng", "English.lng");
                     DialogResult res2 = MessageBox.Show("已下载最新语言文件，确认是否重启软件?\r\n(Languages data downloaded,confirm to restart tool?)", "提示(Tips)", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);          //标题)，第一个选项按钮，第二个选项按钮，消息类型。
                     if (res2 == DialogResult.OK)
                     {

@@ -41,8 +41,8 @@ namespace MivoLia
         private byte[] GATEWAY_PREFIX = new byte[] { 0x1f, 0x1b, 0x1f, 0xd7, 0x11, 0x12, 0x13, 0x14, 0x15 };
         private byte[] STA_PREFIX = new byte[] { 0x1f, 0x1b, 0x1f, 0xd8, 0x11, 0x12, 0x13, 0x14, 0x15 };
         private Encoding GB18030 = Encoding.GetEncoding(54936);
-        bool oem;
-        private string gs_version_current;
+        bool oem = true;//中性版：新版本下载为“中性设置工具”+版本号+“.exe”，下载后可直接打开
+        private string gs_version_current = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         private string gs_version_lastest;
         private string gs_download_url_lastest;
         
@@ -562,7 +562,7 @@ namespace MivoLia
         {
             string back = "";
             IRestResponse resp = null;
-            string ota_url = "http://updates.printer-vendor.example:8888/Version/getLatestVersion";
+            string ota_url = System.Configuration.ConfigurationManager.AppSettings["UpdateService"];
             var client = new RestClient(ota_url);
             client.Timeout = 500;//设置头500毫秒 
             var request = new RestRequest(Method.POST);
@@ -579,11 +579,15 @@ namespace MivoLia
             {
                 back = "Read error.";
             }
+            //应答两行：最新版本号、下载地址；其他应答（连不上、出错）都当作查不到
+            string[] answer = resp.StatusCode == HttpStatusCode.OK ? back.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+            gs_version_lastest = answer.Length == 2 ? answer[0] : "";
+            gs_download_url_lastest = answer.Length == 2 ? answer[1] : "";
             return back;
         }
         private void button_test_Click(object sender, EventArgs e)
         {                   
-            HttpDownloadFile("http://downloads.printer-vendor.example/setting-tool/setting-tool1.0.1.3.exe", gs_version_lastest);
+            HttpDownloadFile(System.Configuration.ConfigurationManager.AppSettings["DownloadSite"] + "setting-tool1.0.1.3.exe", gs_version_lastest);
         }
 
         private void button_blackmark_dn_Click(object sender, EventArgs e)
@@ -773,27 +777,35 @@ namespace MivoLia
 
         public void goto_website(string url)
         {
-            Process.Start(url);
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Win32Exception)
+            {
+                //Mono在Linux上找到xdg-open后并不调用它，这里直接交给xdg-open打开
+                Process.Start("xdg-open", url);
+            }
         }
 
         private void ToolStripMenuItem_drvdl_Click(object sender, EventArgs e)
         {
-            goto_website("http://www.printer-vendor.example/qudong.html");
+            goto_website(System.Configuration.ConfigurationManager.AppSettings["WebSite"] + "qudong.html");
         }
 
         private void ToolStripMenuItem_tooldl_Click(object sender, EventArgs e)
         {
-            goto_website("http://www.printer-vendor.example/gjxz.html");
+            goto_website(System.Configuration.ConfigurationManager.AppSettings["WebSite"] + "gjxz.html");
         }
 
         private void ToolStripMenuItem_usermanualdl_Click(object sender, EventArgs e)
         {
-            goto_website("http://www.printer-vendor.example/shouce.html");
+            goto_website(System.Configuration.ConfigurationManager.AppSettings["WebSite"] + "shouce.html");
         }
 
         private void ToolStripMenuItem_videodl_Click(object sender, EventArgs e)
         {
-            goto_website("http://www.printer-vendor.example/spzn.html");
+            goto_website(System.Configuration.ConfigurationManager.AppSettings["WebSite"] + "spzn.html");
         }
 
         private void ToolStripMenuItem_ForHelp_Click(object sender, EventArgs e)
@@ -815,6 +827,8 @@ namespace MivoLia
             progressBar_appdownload.Step = 1;
 
             string url = AppDomain.CurrentDomain.BaseDirectory + "中性设置工具" + VER + ".exe";
+            if (VER.EndsWith(".lng"))//语言文件放到ML读取的Languages目录，名字不变
+                url = Path.Combine(MultiLanguage.ML.LanguageFolder, VER);
             //创建本地文件写入流
             Stream stream = new FileStream(url, FileMode.Create);
 
@@ -834,6 +848,7 @@ namespace MivoLia
 
         private void ToolStripMenuItem_checkupdate_Click(object sender, EventArgs e)
         {
+            get_lastest_version();
             if (g_is_chn)
             {
                 updateErrornet = "设备网络异常，无法查询最新版本!";
@@ -884,7 +899,7 @@ namespace MivoLia
                             progressBar_appdownload.Visible = false;
                             if (oem)
                             {
-                                Process.Start("中性设置工具" + gs_version_lastest + ".exe", AppDomain.CurrentDomain.BaseDirectory);
+                                Process.Start(AppDomain.CurrentDomain.BaseDirectory + "中性设置工具" + gs_version_lastest + ".exe");
                             }
                             Application.Exit();
                         }
