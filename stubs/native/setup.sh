@@ -4,7 +4,8 @@
 #    given to mono with LD_PRELOAD) with gcc;
 #  - in each MivoLia.exe.config given (default: the program's and the tests' build output) maps
 #    CfgMgr32.dll, kernel32.dll and winspool.drv to that library (Mono reads <exe>.config for
-#    dllmap; ~/.mono/assemblies is not read by this Mono) and points BroadcastAddress at 127.0.0.1.
+#    dllmap; ~/.mono/assemblies is not read by this Mono), points BroadcastAddress at 127.0.0.1 and the
+#    web addresses at the web stand-in (stubs/web/server.py) on 127.0.0.1:8888.
 # Run it again after every build: the build copies App.config over MivoLia.exe.config.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -24,6 +25,9 @@ for cfg in sys.argv[2:]:
     text = open(cfg, encoding="utf-8").read()
     text = re.sub(r'[ \t]*<dllmap [^>]*libwinstub[^>]*/>\n', "", text)
     text = re.sub(r'(key="BroadcastAddress" value=")[^"]*', r"\g<1>127.0.0.1", text)
+    for key, path in (("WebSite", ""), ("UpdateService", "Version/getLatestVersion"),
+                      ("DownloadSite", "setting-tool/"), ("LanguageFiles", "Languages/")):
+        text = re.sub(r'(key="%s" value=")[^"]*' % key, r"\g<1>http://127.0.0.1:8888/" + path, text)
     text = text.replace("</configuration>", maps + "</configuration>")
     open(cfg, "w", encoding="utf-8").write(text)
 PY
