@@ -20,6 +20,7 @@ namespace MivoLia.Tests
     public static class Ui
     {
         private static readonly Control invoker;
+        private static System.Globalization.CultureInfo culture;
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.OK;
         /// <summary>Files the next file dialogs choose, one a dialog; an empty queue cancels.</summary>
@@ -31,22 +32,36 @@ namespace MivoLia.Tests
         {
             var ready = new ManualResetEvent(false);
             Control created = null;
+            Exception failure = null;
+            System.Globalization.CultureInfo uiCulture = null;
             var thread = new Thread(() =>
             {
-                created = new Control();
-                created.CreateControl();
-                var handle = created.Handle;
-                var closer = new System.Windows.Forms.Timer { Interval = 50 };
-                closer.Tick += (s, e) => CloseMessageBoxes();
-                closer.Start();
+                try
+                {
+                    created = new Control();
+                    created.CreateControl();
+                    var handle = created.Handle;
+                    uiCulture = Thread.CurrentThread.CurrentUICulture;
+                    var closer = new System.Windows.Forms.Timer { Interval = 50 };
+                    closer.Tick += (s, e) => CloseMessageBoxes();
+                    closer.Start();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
                 ready.Set();
-                Application.Run();
+                if (failure == null)
+                    Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            if (failure != null)
+                throw new InvalidOperationException("The UI thread could not start (no X display?)", failure);
             invoker = created;
+            culture = uiCulture;
             // End the UI thread before the test domain unloads; a thread aborted while it paints
             // breaks the unload and the runner's results.
             AppDomain.CurrentDomain.DomainUnload += (s, e) =>
@@ -155,9 +170,11 @@ namespace MivoLia.Tests
             OnModal = null;
             var form = Run(() =>
             {
-                // A test that failed before closing its window leaves it running; it goes now.
+                // A test that failed before closing its window leaves it running; it goes now. Each
+                // window starts from the machine's interface language, whatever the last one chose.
                 foreach (Form open in new List<Form>(EnumerateForms()))
                     open.Dispose();
+                Thread.CurrentThread.CurrentUICulture = culture;
                 var f = new Form1();
                 f.Show();
                 return f;
