@@ -136,10 +136,19 @@ namespace MivoLia.Tests
                 Ui.Check(form, "checkBoxtimestamp", false);
                 Ui.SetText(form, "txtboxcountend", "1000");
                 int before = Count(printer.Bytes, new byte[] { 0x58 });
+                // The stop press comes as the user's does, as an event the running loop takes in.
+                Ui.Run(() =>
+                {
+                    var press = new System.Windows.Forms.Timer { Interval = 500 };
+                    press.Tick += (s, e) =>
+                    {
+                        press.Stop();
+                        Ui.Raise(Ui.Get<Button>(form, "btnendtocount"), "Click");
+                    };
+                    press.Start();
+                });
                 Ui.Click(form, "btntocount");
-                Ui.Pump(500);
-                Ui.Click(form, "btnendtocount");
-                Ui.Pump(800);
+                Ui.Pump(1300);
                 int printed = Count(printer.Bytes, new byte[] { 0x58 }) - before;
                 Assert.InRange(printed, 1, 100);
                 Ui.Pump(500);
