@@ -946,6 +946,8 @@ namespace MivoLia
             {
                 button_CommandsList.Visible = true;
                 tabPage_Pro.Parent = tabControl1;
+                tabPage5.Parent = tabControl1;
+                tabPage6.Parent = tabControl1;
                 button_hex2bin.Visible = true;
                 checkBox_Hex2Bin.Visible = true;
                 button_CombineHexFile.Visible = true;

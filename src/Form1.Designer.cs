@@ -2719,6 +2719,8 @@ namespace MivoLia
             this.tabPage_ct.Controls.Add(this.onekeytestchkbox);
             this.tabPage_ct.Controls.Add(this.DrvTestDatachkbox);
             this.tabPage_ct.Controls.Add(this.label31);
+            this.tabPage_ct.Controls.Add(this.button_begin_count);
+            this.tabPage_ct.Controls.Add(this.button_end_count);
             this.tabPage_ct.Location = new System.Drawing.Point(4, 22);
             this.tabPage_ct.Name = "tabPage_ct";
             this.tabPage_ct.Padding = new System.Windows.Forms.Padding(3);
@@ -5601,8 +5603,6 @@ namespace MivoLia
             this.tabpage_tsplDebug.Controls.Add(this.button_openfile1);
             this.tabpage_tsplDebug.Controls.Add(this.button_sendfile1);
             this.tabpage_tsplDebug.Controls.Add(this.textBox_filename1);
-            this.tabpage_tsplDebug.Controls.Add(this.button_begin_count);
-            this.tabpage_tsplDebug.Controls.Add(this.button_end_count);
             this.tabpage_tsplDebug.Location = new System.Drawing.Point(4, 22);
             this.tabpage_tsplDebug.Name = "tabpage_tsplDebug";
             this.tabpage_tsplDebug.Padding = new System.Windows.Forms.Padding(3);
@@ -5715,7 +5715,7 @@ namespace MivoLia
             // 
             // button_begin_count
             // 
-            this.button_begin_count.Location = new System.Drawing.Point(620, 250);
+            this.button_begin_count.Location = new System.Drawing.Point(320, 46);
             this.button_begin_count.Name = "button_begin_count";
             this.button_begin_count.Size = new System.Drawing.Size(80, 28);
             this.button_begin_count.TabIndex = 11;
@@ -5725,7 +5725,7 @@ namespace MivoLia
             // 
             // button_end_count
             // 
-            this.button_end_count.Location = new System.Drawing.Point(704, 250);
+            this.button_end_count.Location = new System.Drawing.Point(404, 46);
             this.button_end_count.Name = "button_end_count";
             this.button_end_count.Size = new System.Drawing.Size(80, 28);
             this.button_end_count.TabIndex = 12;

@@ -324,10 +324,15 @@ namespace MivoLia.Tests
         {
             Form1 form = Ui.ShowForm1();
             Ui.Pump(700);
-            Assert.Null(Ui.Run(() => Ui.Get<TabPage>(form, "tabPage_Pro").Parent));
+            string[] pages = { "tabPage_Pro", "tabPage5", "tabPage6" };
+            Assert.All(pages, p => Assert.Null(Ui.Run(() => Ui.Get<TabPage>(form, p).Parent)));
             Ui.SetText(form, "textBox_CMD", "pro");
             Ui.Pump(700);
-            Assert.True(Ui.Run(() => Ui.Get<TabPage>(form, "tabPage_Pro").Parent != null && Ui.Get<Button>(form, "button_CommandsList").Visible));
+            Assert.All(pages, p => Assert.Same(Ui.Get<TabControl>(form, "tabControl1"), Ui.Run(() => Ui.Get<TabPage>(form, p).Parent)));
+            Assert.True(Ui.Run(() => Ui.Get<Button>(form, "button_CommandsList").Visible));
+            Ui.SetText(form, "txtSend", "one");
+            Ui.Click(form, "button_Copy1");
+            Assert.Equal("one", Ui.Run(() => Ui.Get<TextBox>(form, "txtBoxBuffer1").Text));
             string[] shown = null;
             Ui.OnModal = f => shown = f.Controls.OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()).Select(o => o.ToString()).ToArray();
             Ui.Click(form, "button_CommandsList");

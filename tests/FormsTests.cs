@@ -162,14 +162,34 @@ namespace MivoLia.Tests
         [Fact]
         public void HelpMenuOpensTheHelpWindowWithTheDownloadLinks()
         {
-            Form1 form = Ui.ShowForm1();
-            string[] links = null;
-            Ui.OnModal = f => links = f.Controls.OfType<LinkLabel>().Select(l => l.Text).ToArray();
-            Ui.Click(form, "ToolStripMenuItem_ForHelp");
-            string[] menus = Ui.Run(() => new[] { "ToolStripMenuItem_drvdl", "ToolStripMenuItem_tooldl", "ToolStripMenuItem_usermanualdl", "ToolStripMenuItem_videodl" }
-                .Select(n => Ui.Get<ToolStripMenuItem>(form, n).Text).ToArray());
-            Assert.Equal(menus, links);
-            Ui.Close(form);
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "browser.log");
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/browser")) + ":" + path);
+            Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", log);
+            try
+            {
+                Form1 form = Ui.ShowForm1();
+                string[] links = null;
+                Ui.OnModal = f =>
+                {
+                    LinkLabel[] labels = f.Controls.OfType<LinkLabel>().ToArray();
+                    links = labels.Select(l => l.Text).ToArray();
+                    Ui.Raise(labels[2], "LinkClicked", new LinkLabelLinkClickedEventArgs(labels[2].Links[0]));
+                };
+                Ui.Click(form, "ToolStripMenuItem_ForHelp");
+                string[] menus = Ui.Run(() => new[] { "ToolStripMenuItem_drvdl", "ToolStripMenuItem_tooldl", "ToolStripMenuItem_usermanualdl", "ToolStripMenuItem_videodl" }
+                    .Select(n => Ui.Get<ToolStripMenuItem>(form, n).Text).ToArray());
+                Assert.Equal(menus, links);
+                SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllLines(log).Length > 0, 5000);
+                Assert.Equal(new[] { "http://127.0.0.1:18888/shouce.html" }, File.ReadAllLines(log));
+                Ui.Close(form);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", null);
+                File.Delete(log);
+            }
         }
 
         [Theory]

@@ -13,13 +13,13 @@ namespace GP80SettingTool.Using_Forms
         private Label label_help;
         private Button button_close;
 
-        //与主界面“资料下载”菜单相同的网页
+        //与主界面“资料下载”菜单相同的网页，网址取自设置WebSite
         private static readonly string[] urls =
         {
-            "http://www.printer-vendor.example/qudong.html",
-            "http://www.printer-vendor.example/gjxz.html",
-            "http://www.printer-vendor.example/shouce.html",
-            "http://www.printer-vendor.example/spzn.html"
+            "qudong.html",
+            "gjxz.html",
+            "shouce.html",
+            "spzn.html"
         };
 
         public Form5_helper(Form1 owner)
@@ -81,7 +81,7 @@ namespace GP80SettingTool.Using_Forms
 
         private void link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            owner.goto_website((string)((LinkLabel)sender).Tag);
+            owner.goto_website(System.Configuration.ConfigurationManager.AppSettings["WebSite"] + (string)((LinkLabel)sender).Tag);
         }
     }
 }
