@@ -162,11 +162,7 @@ namespace MivoLia.Tests
         [Fact]
         public void HelpMenuOpensTheHelpWindowWithTheDownloadLinks()
         {
-            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "browser.log");
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/browser")) + ":" + path);
-            Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", log);
-            try
+            string[] opened = LanguageTests.WithBrowser(log =>
             {
                 Form1 form = Ui.ShowForm1();
                 string[] links = null;
@@ -181,15 +177,9 @@ namespace MivoLia.Tests
                     .Select(n => Ui.Get<ToolStripMenuItem>(form, n).Text).ToArray());
                 Assert.Equal(menus, links);
                 SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllLines(log).Length > 0, 5000);
-                Assert.Equal(new[] { "http://127.0.0.1:18888/shouce.html" }, File.ReadAllLines(log));
                 Ui.Close(form);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", null);
-                File.Delete(log);
-            }
+            });
+            Assert.Equal(new[] { "http://127.0.0.1:18888/shouce.html" }, opened);
         }
 
         [Theory]

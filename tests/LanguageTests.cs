@@ -133,14 +133,33 @@ namespace MivoLia.Tests
             }
         }
 
-        [Fact]
-        public void VendorLinksReachTheBrowser()
+        /// <summary>
+        /// Runs body with the browser stand-in first on PATH and returns the addresses it was handed;
+        /// body gets the stand-in's log to wait for them.
+        /// </summary>
+        internal static string[] WithBrowser(Action<string> body)
         {
             string log = Path.Combine(Bin, "browser.log");
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", Stubs + "/browser:" + path);
             Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", log);
             try
+            {
+                body(log);
+                return File.ReadAllLines(log);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", null);
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
+        public void VendorLinksReachTheBrowser()
+        {
+            string[] opened = WithBrowser(log =>
             {
                 Form1 form = Ui.ShowForm1();
                 string[] items = { "ToolStripMenuItem_drvdl", "ToolStripMenuItem_tooldl", "ToolStripMenuItem_usermanualdl", "ToolStripMenuItem_videodl" };
@@ -149,15 +168,9 @@ namespace MivoLia.Tests
                     Ui.Click(form, items[i]);
                     SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllLines(log).Length > i, 5000);
                 }
-                Assert.Equal(new[] { "qudong", "gjxz", "shouce", "spzn" }, Array.ConvertAll(File.ReadAllLines(log), a => a.Replace("http://127.0.0.1:18888/", "").Replace(".html", "")));
                 Ui.Close(form);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Environment.SetEnvironmentVariable("MIVOLIA_BROWSER_LOG", null);
-                File.Delete(log);
-            }
+            });
+            Assert.Equal(new[] { "qudong", "gjxz", "shouce", "spzn" }, Array.ConvertAll(opened, a => a.Replace("http://127.0.0.1:18888/", "").Replace(".html", "")));
         }
 
         [Fact]
