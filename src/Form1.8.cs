@@ -827,7 +827,7 @@ namespace MivoLia
             progressBar_appdownload.Step = 1;
 
             string url = AppDomain.CurrentDomain.BaseDirectory + "中性设置工具" + VER + ".exe";
-            if (VER.EndsWith(".lng"))//语言文件放到ML读取的Languages目录，名字不变
+            if ((VER + "").EndsWith(".lng"))//语言文件放到ML读取的Languages目录，名字不变
                 url = Path.Combine(MultiLanguage.ML.LanguageFolder, VER);
             //创建本地文件写入流
             Stream stream = new FileStream(url, FileMode.Create);

@@ -181,10 +181,13 @@ namespace MivoLia.Tests
             Directory.CreateDirectory(Path.Combine(Site, "setting-tool"));
             File.WriteAllBytes(Path.Combine(Site, "setting-tool", "setting-tool1.0.1.3.exe"), newVersion);
             string saved = Bin + "中性设置工具1.0.1.3.exe";
+            string unversioned = Bin + "中性设置工具.exe";
             Process web = StartWeb();
             try
             {
                 Form1 form = Ui.ShowForm1();
+                Ui.Click(form, "button_test");
+                Assert.Equal(newVersion, File.ReadAllBytes(unversioned));
                 Ui.Click(form, "toolStripMenuItem_en");
                 AnswerOkThenCancel();
                 Ui.Click(form, "ToolStripMenuItem_checkupdate");
@@ -196,6 +199,7 @@ namespace MivoLia.Tests
             finally
             {
                 File.Delete(saved);
+                File.Delete(unversioned);
                 Stop(web);
             }
         }
