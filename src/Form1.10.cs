@@ -106,6 +106,8 @@ namespace MivoLia
                     }
 
                 }
+                b1.Dispose();
+                iSrc.Dispose();
 
                 NewUsb.FindUSBPrinter();
 
@@ -154,10 +156,8 @@ namespace MivoLia
             byte[] iByte1 = new byte[] { 0x1C, 0x71 };
             byte[] iByte2 = new byte[1];
 
-            // Non-numeric text throws FormatException here. A negative value passes the 254 check
-            // and then makes Convert.ToByte throw OverflowException.
-            int logoNum = Convert.ToInt32(textBox_PrintLogos.Text);
-            if (logoNum > 254)
+            // An empty, non-numeric or negative entry gets the same message as one over 254.
+            if (!int.TryParse(textBox_PrintLogos.Text, out int logoNum) || logoNum < 0 || logoNum > 254)
             {
                 MessageBox.Show("The vaule cannot over 254.", "error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
@@ -179,6 +179,7 @@ namespace MivoLia
                         Bitmap bm = new Bitmap(openFileDialog1.FileName);
                         pictureBox_NVLogo.Width = bm.Width;
                         pictureBox_NVLogo.Height = bm.Height;
+                        pictureBox_NVLogo.Image?.Dispose();//上一张图片释放文件
                         pictureBox_NVLogo.Image = bm;
 
                         //pixel line comprise 8 raster lines
@@ -361,14 +362,13 @@ namespace MivoLia
 
 
 
-            // Only FormatException is caught. A number too large for Int32 throws
-            // OverflowException out of this handler.
+            // Text that is not a number, or one too large for Int32, gets the warning.
             try
             {
                 raster_w = Convert.ToInt32(textBox_width.Text.Trim()) * mul;
                 raster_h = Convert.ToInt32(textBox_high.Text.Trim()) * mul;
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show(invaildWarn, "Tips");
                 return;
@@ -377,7 +377,7 @@ namespace MivoLia
             {
                 printNum = Convert.ToInt32(textBox_tsplPrintPICs.Text.Trim());
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show(invaildWarn, "Tips");
                 return;

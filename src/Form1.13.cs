@@ -269,6 +269,8 @@ namespace MivoLia
                     label_zplHeight.Text = "Label Height(inch):";
                     label_zplWidth.Text = "Label Width(inch):";
                 }
+                textBox_zplWidth.Text = "";
+                textBox_zplHeight.Text = "";
             }
             else if (radioButton_zplMM.Checked)
             {

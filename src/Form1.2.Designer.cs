@@ -227,7 +227,7 @@ namespace MivoLia
             byte IPLength = (byte)ipBytes.Length;
 
             // 创建并合并STA命令
-            byte[] fullCommand = new byte[STANameC.Length + ssidBytes.Length + ipBytes.Length + 1 + STAPWDC.Length + passwordBytes.Length + 1];
+            byte[] fullCommand = new byte[STANameC.Length + ssidBytes.Length + ipBytes.Length + 1 + STAPWDC.Length + passwordBytes.Length];
 
             // 将数据复制到fullCommand中
             int pos = 0;

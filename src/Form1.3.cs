@@ -405,6 +405,7 @@ namespace MivoLia
                 IntPtr pStr = new IntPtr(0);
                 pStr = Marshal.StringToHGlobalAnsi(comboBox_DriverList.Text);
                 SendToDriver.ClosePrinter(pStr);
+                Marshal.FreeHGlobal(pStr);
                 return ret = true;
             }
             else return ret;
@@ -607,11 +608,12 @@ namespace MivoLia
             try
             {
                 Marshal.Copy(bytes, 0, buffer, size);
-                return buffer;
+                return buffer;//调用者用完后FreeHGlobal
             }
-            finally
+            catch
             {
                 Marshal.FreeHGlobal(buffer);
+                throw;
             }
 
         }
@@ -630,9 +632,16 @@ namespace MivoLia
         private void SendDataToDRV(byte[] data)
         {
             IntPtr msgptr;
-
-            msgptr = ArrToPtr(data);
-            SendToDriver.SendBytesToPrinter(comboBox_DriverList.Text, msgptr, data.Length);
+            GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);//发送期间数组不能被GC移动
+            try
+            {
+                msgptr = ArrToPtr(data);
+                SendToDriver.SendBytesToPrinter(comboBox_DriverList.Text, msgptr, data.Length);
+            }
+            finally
+            {
+                pinned.Free();
+            }
         }
         /// <summary>
         /// 串口发送，失败时抛出异常

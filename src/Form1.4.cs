@@ -95,10 +95,8 @@ namespace MivoLia
             //指令
             Byte[] Dot = new Byte[] { 0x1C, 0x71 };
             Byte[] image = new Byte[1];
-            // A non-numeric entry throws FormatException here. Only the upper limit is checked,
-            // and Convert.ToByte below throws OverflowException for a negative value.
-            int imagenumber = Convert.ToInt32(textBox_PrintLogos.Text);
-            if (imagenumber > 254)
+            // An empty, non-numeric or negative entry gets the same message as one over 254.
+            if (!int.TryParse(textBox_PrintLogos.Text, out int imagenumber) || imagenumber < 0 || imagenumber > 254)
             {
                 MessageBox.Show("The vaule cannot over 254.", "error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
@@ -118,6 +116,7 @@ namespace MivoLia
                     Bitmap image2 = new Bitmap(openFileDialog1.FileName);
                     pictureBox_NVLogo.Width = image2.Width;
                     pictureBox_NVLogo.Height = image2.Height;
+                    pictureBox_NVLogo.Image?.Dispose();//上一张图片释放文件
                     pictureBox_NVLogo.Image = (Image)image2;
                     //get pic width&height
                     Pic_width = image2.Width;
@@ -339,11 +338,10 @@ namespace MivoLia
         {
             if (Connect_Printer() == true)
             {
-                // An empty box sends nothing. A count of 0 or less also sends no cut, and
-                // non-numeric text throws FormatException.
-                if (txtbox_timescutpaper.Text != "")
+                // An empty or non-numeric box sends nothing. A count of 0 or less also sends no cut.
+                if (int.TryParse(txtbox_timescutpaper.Text, out int times))
                 {
-                    ContinuousSend(cutpaper, Convert.ToInt32(txtbox_timescutpaper.Text));
+                    ContinuousSend(cutpaper, times);
                     SendData_Printer(cls);
                 }
                 Close_Printer();
@@ -640,9 +638,7 @@ namespace MivoLia
 
         private void serialPort1_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            // The parameterless Win32Exception takes its message from the thread's last Win32
-            // error code, not from e.EventType.
-            MessageBox.Show(new Win32Exception().Message, "message", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(e.EventType.ToString(), "message", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

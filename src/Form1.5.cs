@@ -363,7 +363,7 @@ namespace MivoLia
 
         public static bool IsHexInput(string input)
         {
-            var hexPattern = new System.Text.RegularExpressions.Regex(@"([A-F][a-f][0-9])+$");
+            var hexPattern = new System.Text.RegularExpressions.Regex(@"^[0-9A-Fa-f]+$");
             return hexPattern.IsMatch(input);
         }
         /// <summary>
@@ -427,7 +427,7 @@ namespace MivoLia
                     byte[] data3 = new byte[serialPort1.BytesToRead];
                     if (data3 != null) 
                     {
-                        int buflen = serialPort1.BytesToRead;
+                        int buflen = data3.Length;//读取期间又到的字节留到下次
                         int k = 0;
                         for (int l = 0; l < buflen; l++)
                         {
@@ -519,10 +519,10 @@ namespace MivoLia
             byte[] datalength2 = Encoding.GetEncoding("GB18030").GetBytes(datalength1);
 
             // The QR width is checked on every send, even in hex or text mode. Non-numeric text
-            // throws FormatException here, and a value above 16 cancels the send before any
-            // connection is made.
+            // throws FormatException here, and a value above 16 or below 0 cancels the send before
+            // any connection is made.
             long datalength4 = Convert.ToInt32(txtboxQRCodeWidth.Text);
-            if (datalength4 > 16) 
+            if (datalength4 > 16 || datalength4 < 0) 
             {
                 MessageBox.Show("Less than 16！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -543,8 +543,7 @@ namespace MivoLia
                     // encoded bytes give 13. Above 32764 data bytes, Convert.ToInt16 throws
                     // OverflowException.
                     ConvertIntToByteArray(Convert.ToInt16(datalength + 3), ref getdatalength);
-                    // Convert.ToByte throws OverflowException on negative widths. 0 passes the
-                    // range check above.
+                    // 0 passes the range check above.
                     getwidth[0] = Convert.ToByte(txtboxQRCodeWidth.Text);
                     SendData_Printer(qrcodeDefine2);
                     SendData_Printer(getwidth);
@@ -901,10 +900,9 @@ namespace MivoLia
 
             label_txtsendnumber.Text = "字符个数：" + Convert.ToString(txtSend.TextLength);
 
-            if (txtboxcountend.Text != "")
+            if (validateNum(txtboxcountend.Text))
             {
-                // Both texts go through Convert.ToInt32 on every tick, so non-numeric content in
-                // either throws FormatException each time.
+                // Only a whole number in the end box is compared with the count shown.
                 if (Convert.ToInt32(label_countNUM.Text) == Convert.ToInt32(txtboxcountend.Text))
                 {
                     if (g_is_chn)

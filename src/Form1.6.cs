@@ -34,6 +34,8 @@ public partial class Form1 : Form
 
         //执行ping命令
         process.StandardInput.WriteLine("ping " + pingAddress);
+        process.StandardInput.Close();//输入结束，cmd执行完ping后退出
+        process.Close();
     }
 
     /// <summary>
@@ -177,8 +179,8 @@ public partial class Form1 : Form
 
     public void RunContinueTest()
     {
-        // Combo indexes 0 to 2 pick a code page; any other index keeps the first. Convert.ToInt32
-        // below throws FormatException on empty or non-numeric box text.
+        // Combo indexes 0 to 2 pick a code page; any other index keeps the first. Empty or
+        // non-numeric box text ends the count below, as the stop button does, with a message.
         var encode = 54936;
         switch (comboBox_encoding.SelectedIndex)
         {
@@ -197,9 +199,16 @@ public partial class Form1 : Form
         var BlackLayout = Resources.PrintBlackBar;
         var OneKeyTestData = Resources.onekeytestdata;
         var Data = Encoding.GetEncoding(encode).GetBytes(txtSend.Text);
-        var Convert2Number = Convert.ToInt32(txtTime.Text);
-        var Count_Begin = Convert.ToInt32(txtboxcountbegin.Text);
-        var Count_End = Convert.ToInt32(txtboxcountend.Text);
+        int Convert2Number, Count_Begin, Count_End;
+        if (!int.TryParse(txtTime.Text, out Convert2Number) || !int.TryParse(txtboxcountbegin.Text, out Count_Begin) || !int.TryParse(txtboxcountend.Text, out Count_End))
+        {
+            //异常不能经Invoke传到计数线程（会结束程序）
+            MessageBox.Show("Input error！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Is_ContinueTest = false;
+            Close_Printer();
+            buttonendtocount_Click_1(this, EventArgs.Empty);
+            return;
+        }
         DoContinueTest(Data, Convert2Number, Count_Begin, Count_End);
         // Reached when stop cleared Is_Count or isConn was dropped; the counters are zeroed and
         // the worker thread is aborted.
@@ -366,7 +375,7 @@ public partial class Form1 : Form
                                     MessageBox.Show("Need select file!", "Warnning", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                                     Is_ContinueTest = false;
-
+                                    Close_Printer();
                                     return;
                                 }
                             }
@@ -979,12 +988,12 @@ public partial class Form1 : Form
             // ones 16.
             for (var i = c[1] & 0x0F; !bw.CancellationPending && i < 16 && curr < num; i++)
             {
-                SendData_Printer(c);
                 // Once the trail byte has passed to[1], the row for this lead byte is finished.
                 if (c[1] == to[1] + 1)
                 {
                     break;
                 }
+                SendData_Printer(c);
 
                 // next char
                 c[1]++;
@@ -1044,9 +1053,9 @@ public partial class Form1 : Form
 
     private void button_CheckFontLibrary_Click(object sender, EventArgs e)
     {
-        // RunWorkerAsync throws InvalidOperationException while the worker is still busy from an
-        // earlier click.
-        backgroundWorker1.RunWorkerAsync();
+        // A click while the worker is still busy from an earlier click is ignored (RunWorkerAsync
+        // would throw InvalidOperationException).
+        if (!backgroundWorker1.IsBusy) backgroundWorker1.RunWorkerAsync();
     }
 
     #endregion
@@ -1056,7 +1065,7 @@ public partial class Form1 : Form
         Delay(100);
         radioButton_COM.Checked = true;
         reFindUSB();
-        var hard = Registry.LocalMachine.OpenSubKey(@"Hardware\DeviceMap\SerialComm");
+        using var hard = Registry.LocalMachine.OpenSubKey(@"Hardware\DeviceMap\SerialComm");
         // Without the key the list keeps its old entries, but the buttons are still swapped below.
         if (hard != null)
         {

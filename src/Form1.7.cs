@@ -145,6 +145,10 @@ namespace MivoLia
                     simp.Close();
                     inf.Close();
                 }
+                else
+                {
+                    simp.Close();
+                }
             }
         }
 
@@ -316,14 +320,20 @@ namespace MivoLia
                         GP80SettingTool.Hex2Bin.HexFileToBinFile(sNewfilePath1);
                     }
                 }
+                else
+                {
+                    simp.Close();
+                }
             }
 
         }
 
+        private Thread exittimethread;//等待回复时只开一个超时线程
         private void timer3_Tick(object sender, EventArgs e)
         {
-            Thread exittimethread = new Thread(new ThreadStart(ExittimeThread));
-            if (WaitForReply == true)
+            if (exittimethread == null || !exittimethread.IsAlive)
+                exittimethread = new Thread(new ThreadStart(ExittimeThread));
+            if (WaitForReply == true && !exittimethread.IsAlive)
             {
                 exittimethread.IsBackground = true;
                 exittimethread.Start();
@@ -415,7 +425,7 @@ namespace MivoLia
                 if (arrNum[j] == tmp)
                 {
                     tmp = (byte)ra.Next(minValue, maxValue);
-                    getNum_new(arrNum, tmp, minValue, maxValue, ra);
+                    return getNum_new(arrNum, tmp, minValue, maxValue, ra);//新数也要从头再查
                 }
             }
             return tmp;
@@ -531,6 +541,7 @@ namespace MivoLia
             }
             finally
             {
+                this.Close_Printer();
             }
         }
 
@@ -623,10 +634,8 @@ namespace MivoLia
                 string CRC32_Value = GP80SettingTool.CRC32.GetFileCRC32(FileName);
                 if (CRC32_Value.Length < 8)
                 {
-                    // A single '0' is prepended, so only a 7-digit value reaches 8 digits, e.g.
-                    // "1A2B3C4" becomes "01A2B3C4". A shorter value stays short, and if its length
-                    // is odd, button_CreateCRCFile_Click refuses it.
-                    label_CRC32Value.Text = "CRC Value:" + CRC32_Value.Insert(0, "0");
+                    // Zeros are prepended up to 8 digits, e.g. "1A2B3C4" becomes "01A2B3C4".
+                    label_CRC32Value.Text = "CRC Value:" + CRC32_Value.PadLeft(8, '0');
                     ReadCRCFile = true;
                 }
                 else
@@ -674,8 +683,8 @@ namespace MivoLia
                     bin.CopyTo(ReadFileBuf, Head.Length + Data.Length);
                     Break.CopyTo(ReadFileBuf, Head.Length + Data.Length + bin.Length);
                     CRC_.CopyTo(ReadFileBuf, Head.Length + Data.Length + bin.Length + 1);
-                    string SaveFileName = FileName.Replace(".bin", "_OK.bin");
-                    FileStream SaveFile = new FileStream(SaveFileName, FileMode.OpenOrCreate);
+                    string SaveFileName = Path.ChangeExtension(FileName, null) + "_OK.bin";
+                    FileStream SaveFile = new FileStream(SaveFileName, FileMode.Create);
                     BinaryWriter br_Save = new BinaryWriter(SaveFile);
                     br_Save.Write(ReadFileBuf, 0, ReadFileBuf.Length);
                     br_Save.Flush();
@@ -784,17 +793,16 @@ namespace MivoLia
                 //读取Bin文件
                 byte[] bin = ReadBinFile(FileName);
 
-                // "X2" only sets a minimum of two digits, so the length text grows with the file.
-                // Example: a 1,048,576-byte file gives "100000", which LowToHigh turns into 00 00
-                // 10, lowest byte first.
-                string len = bin.Length.ToString("X2");
+                // "X6" gives at least three length bytes, lowest byte first. Example: a 1,048,576-byte
+                // file gives "100000", which LowToHigh turns into 00 00 10.
+                string len = bin.Length.ToString("X6");
                 byte[] dog = LowToHigh(len);
                 byte[] break_ = new byte[1];
                 if (Connect_Printer())
                 {
-                    // Files above 16 MiB already give four length bytes. Otherwise break_, a
-                    // single zero byte, follows the length bytes.
-                    if (bin.Length > 16 * 1024 * 1024)
+                    // Files of 16 MiB and more already give four length bytes. Otherwise break_, a
+                    // single zero byte, follows the three length bytes.
+                    if (bin.Length >= 16 * 1024 * 1024)
                         SendData_Printer(CB(Head, dog));
                     else
                         SendData_Printer(CB(CB(Head, dog), break_));
@@ -1245,6 +1253,7 @@ namespace MivoLia
             }
             catch
             {
+                if (Connected) disconnect_udp();//发送失败也关闭UDP
                 label_mainstatus.Text = udpStatus;
             }
         }

@@ -99,6 +99,7 @@ namespace MivoLia
             }
             catch
             {
+                if (Connected) disconnect_udp();//发送失败也关闭UDP
                 label_mainstatus.Text = udpStatus;
             }
         }
@@ -389,7 +390,7 @@ namespace MivoLia
             bool boolReturn = false;
             try
             {
-                Ping pingSender = new Ping();
+                using Ping pingSender = new Ping();
                 int i_iCounter = retry;
                 while (i_iCounter > 0)
                     {
@@ -489,13 +490,14 @@ namespace MivoLia
                 byte[] commanddchpoff = combine_laninfo_command(laninfo.mac, "DHCPDN", "");
                 byte[] dchptimeout = combine_laninfo_command(laninfo.mac, "DHCPTIMEOUT", "");
                 byte[] timeouttimes = new byte[1];
-                timeouttimes[0] = Convert.ToByte(textBox_dhcp_timeout.Text);
+                timeouttimes[0] = checkBox_enable_dhcp.Checked ? Convert.ToByte(textBox_dhcp_timeout.Text) : (byte)0;//超时只在开DHCP时发送
                 if (connect_udp())
                 {
                     
 
                     if (checkBox_enable_dhcp.Checked == false)
                     {
+                        senddata_udp(commanddchpoff);
                         senddata_udp(commandip);
                         senddata_udp(commandmask);
                         senddata_udp(commandgw);
@@ -529,8 +531,8 @@ namespace MivoLia
                 {
                     beepcmd[2] = Convert.ToByte(comboBox_beep_times.Text);
                     SendData_Printer(beepcmd);
-                    Close_Printer();
                 }
+                Close_Printer();
             }
         }
 
@@ -819,8 +821,8 @@ namespace MivoLia
             // 设置参数
             HttpWebRequest request = WebRequest.Create(remoteUrl) as HttpWebRequest;
             //发送请求并获取相应回应数据
-            HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-            Stream responseStream = response.GetResponseStream();
+            using HttpWebResponse response = request.GetResponse() as HttpWebResponse;//出错时也释放
+            using Stream responseStream = response.GetResponseStream();
             long totalBytes = response.ContentLength;
             int kb = 1024;
             progressBar_appdownload.Maximum = (int)totalBytes / kb;
@@ -830,7 +832,7 @@ namespace MivoLia
             if ((VER + "").EndsWith(".lng"))//语言文件放到ML读取的Languages目录，名字不变
                 url = Path.Combine(MultiLanguage.ML.LanguageFolder, VER);
             //创建本地文件写入流
-            Stream stream = new FileStream(url, FileMode.Create);
+            using Stream stream = new FileStream(url, FileMode.Create);
 
             byte[] bArr = new byte[kb];
             int size = responseStream.Read(bArr, 0, (int)bArr.Length);

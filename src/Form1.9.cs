@@ -483,7 +483,7 @@ namespace MivoLia
         /// </summary>
         private void button_sensor_sensitive_Click(object sender, EventArgs e)
         {
-            if (Connect_Printer())
+            if (this.comboBox__sensor_sensitivity_select.SelectedIndex != -1 && Connect_Printer())//没有选择时不连接
             {
                 if (this.comboBox__sensor_sensitivity_select.SelectedIndex == 0)
                 {
@@ -502,7 +502,7 @@ namespace MivoLia
         }
         private void button_line_fade_Click(object sender, EventArgs e)
         {
-            if (Connect_Printer())
+            if (this.comboBox__line_fade.SelectedIndex != -1 && Connect_Printer())//没有选择时不连接
             {
                 if (this.comboBox__line_fade.SelectedIndex == 0)
                 {
@@ -733,7 +733,7 @@ namespace MivoLia
             byte[] Printer_cpcl_set_Wristband_sensitivity_sensitive = new byte[] { 0x1F, 0x1B, 0x1F, 0x5E, 0x11, 0x22, 0x33, 0x31, 0x32, 0x33, 0x44 };
             byte[] Printer_cpcl_set_Wristband_sensitivity_normal = new byte[] { 0x1F, 0x1B, 0x1F, 0x5E, 0x11, 0x22, 0x33, 0x31, 0x32, 0x33, 0x66 };
             byte[] Printer_cpcl_set_Wristband_sensitivity_insensitive = new byte[] { 0x1F, 0x1B, 0x1F, 0x5E, 0x11, 0x22, 0x33, 0x31, 0x32, 0x33, 0x88 };
-            if (Connect_Printer())
+            if (this.comboBox__Wristband_sensitivity.SelectedIndex != -1 && Connect_Printer())//没有选择时不连接
             {
                 if (this.comboBox__Wristband_sensitivity.SelectedIndex == 0)
                 {
@@ -756,12 +756,12 @@ namespace MivoLia
 
         /// <summary>
         /// Index 1 changes only the last byte, from 0x77 to 120 (0x78). The success message appears
-        /// for any index once connected.
+        /// once connected, which needs a selection.
         /// </summary>
         private void button_First_test_Click(object sender, EventArgs e)
         {
             byte[] Printer_cpcl_set_First_test_Normal = new byte[] { 0x1F, 0x1B, 0x1F, 0x7F, 0x11, 0x12, 0x13, 0x14, 0x15, 0x16, 0x77 };
-            if (Connect_Printer())
+            if (this.comboBox__First_test.SelectedIndex != -1 && Connect_Printer())//没有选择时不连接
             {
                 if (this.comboBox__First_test.SelectedIndex == 0)
                 {
@@ -792,7 +792,7 @@ namespace MivoLia
             byte[] Printer_set_MIANDANONOFF_OFF = new byte[] { 0x1F, 0x1B, 0x1F, 0x7E, 0x15, 0x15, 0x14, 0x14, 0x13, 0x13, 0x00, 0x00 };
 
 
-            if (Connect_Printer())
+            if (this.comboBox__prevent_Sticky_paper.SelectedIndex != -1 && Connect_Printer())//没有选择时不连接
             {
                 if (this.comboBox__prevent_Sticky_paper.SelectedIndex == 0)
                 {
@@ -1284,17 +1284,18 @@ namespace MivoLia
                 //读取需要打印文件的文件名
                 string fileName = Path.GetFileName(strReadFilePath);
 
-                //读取需要打印文件的字节数
-                StreamReader streamReader = new StreamReader(strReadFilePath);
-
                 // new Bitmap throws for a file GDI+ cannot decode, before the signature check
                 // runs. A JPEG loads here and is shown, then rejected by the BM test below. A
-                // Bitmap made from a file keeps that file open for as long as the bitmap is alive.
+                // Bitmap made from a file keeps that file open for as long as the bitmap is alive,
+                // so the one shown before is disposed.
                 Bitmap bitmap = new Bitmap(fileDialog.FileName);
 
                 tspl_pictureBox.Width = bitmap.Width;
                 tspl_pictureBox.Height = bitmap.Height;
+                tspl_pictureBox.Image?.Dispose();
                 tspl_pictureBox.Image = bitmap;
+                //读取需要打印文件的字节数
+                StreamReader streamReader = new StreamReader(strReadFilePath);
                 byte[] file_data = StreamToBytes(streamReader.BaseStream);
                 streamReader.Close();
 

@@ -153,6 +153,13 @@ namespace MivoLia.Tests
                 Assert.InRange(printed, 1, 100);
                 Ui.Pump(500);
                 Assert.Equal(printed, Count(printer.Bytes, new byte[] { 0x58 }) - before);
+
+                // An end box that is not a number: the display timer keeps running and the count ends with a message.
+                Ui.SetText(form, "txtboxcountend", "x");
+                Ui.Pump(1200);
+                Ui.Click(form, "btntocount");
+                Ui.Pump(300);
+                Assert.Contains("Input error！", Ui.TakeMessages());
                 Ui.Close(form);
             }
         }
@@ -207,8 +214,8 @@ namespace MivoLia.Tests
         [Fact]
         public void CrcPackageIsReadCreatedAndSent()
         {
-            string bin = Temp("fw.bin", Encoding.ASCII.GetBytes("ABCD"));
-            File.Delete(bin.Replace(".bin", "_OK.bin"));
+            string bin = Temp("FW.BIN", Encoding.ASCII.GetBytes("ABCD"));
+            string ok = Temp("FW_OK.bin", new byte[64]);
             using (var printer = new PrinterListener())
             {
                 Form1 form = LanForm();
@@ -218,7 +225,8 @@ namespace MivoLia.Tests
                 Assert.Equal("CRC Value:DB1720A5", Ui.Run(() => Ui.Get<Label>(form, "label_CRC32Value").Text));
                 Ui.Click(form, "button_CreateCRCFile");
                 byte[] package = Encoding.ASCII.GetBytes("\x1Fupgrade_firmware 4,ABCD,").Concat(new byte[] { 0xDB, 0x17, 0x20, 0xA5 }).ToArray();
-                Assert.Equal(package, File.ReadAllBytes(bin.Replace(".bin", "_OK.bin")));
+                Assert.Equal(package, File.ReadAllBytes(ok));
+                Assert.Equal(Encoding.ASCII.GetBytes("ABCD"), File.ReadAllBytes(bin));
                 Ui.Click(form, "button_SendCRCFile");
                 Assert.True(printer.WaitFor(package));
                 Ui.Close(form);
@@ -241,6 +249,9 @@ namespace MivoLia.Tests
             Assert.Equal(new[] { ":020000040000FA", ":0400000001020304F2", ":0400100005060708CE", ":00000001FF" }, File.ReadAllLines(merged));
             byte[] image = File.ReadAllBytes(Path.ChangeExtension(merged, ".bin"));
             Assert.Equal(new byte[] { 1, 2, 3, 4, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 5, 6, 7, 8 }, image);
+            Ui.NextFiles.Enqueue(first);
+            Ui.Click(form, "button_CombineHexFile");
+            Assert.Equal(new[] { ":020000040000FA", ":0400000001020304F2" }, File.ReadAllLines(merged));
 
             File.Delete(Path.ChangeExtension(second, ".bin"));
             Ui.NextFiles.Enqueue(second);
@@ -292,6 +303,9 @@ namespace MivoLia.Tests
                 Ui.Click(form, "button_UpgradeFontLibrary");
                 Assert.True(printer.WaitFor(new byte[] { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0x70, 0x11, 0x01, 0x00, 0x5A }));
                 Assert.True(printer.WaitFor(new byte[] { 0xA5 }));
+                Ui.NextFiles.Enqueue(Temp("small.bin", new byte[] { 0x5B, 0x5C }));
+                Ui.Click(form, "button_UpgradeFontLibrary");
+                Assert.True(printer.WaitFor(new byte[] { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0x02, 0x00, 0x00, 0x00, 0x5B, 0x5C }));
                 Ui.Click(form, "button_BurnVoice");
                 Assert.True(printer.WaitFor(Encoding.ASCII.GetBytes("ISD2130_ZenradorPrinterVoice\n")));
                 Ui.Close(form);
@@ -310,6 +324,7 @@ namespace MivoLia.Tests
                 Ui.Pump(500);
                 Ui.Click(form, "button4");
                 Assert.True(printer.WaitFor(new byte[] { 0x1F, 0x1B, 0x1F, 0xFF, 0x00 }));
+                Ui.Raise(Ui.Get<Button>(form, "button_CheckFontLibrary"), "Click");
                 Ui.Click(form, "button_CheckFontLibrary");
                 Assert.True(printer.WaitFor(new byte[] { 0xFD, 0xFE, 0x0A, 0x1F, 0x1B, 0x1F, 0xEF, 0x11, 0x12, 0x13, 0x11, 0x1D, 0x56, 0x41, 0x32, 0x1B, 0x40 }, 30000));
                 Assert.True(printer.Bytes.Contains(Encoding.GetEncoding(54936).GetBytes("KS韩文全字符测试\n\n").Concat(new byte[] { 0x1F, 0x1B, 0x1F, 0xEF, 0x11, 0x12, 0x13, 0x33, 0xB0, 0xA1, 0xB0, 0xA2 }).ToArray()));

@@ -37,7 +37,7 @@ namespace MivoLia.Tests
         [InlineData("button17", "ipAddressControl_udp_setting_ip_fm1", "127.0.0.9", false, "I127.0.0.9")]
         [InlineData("button_netmask_fm2", "ipAddressControl_udp_setting_netmask_fm1", "255.255.0.0", false, "S255.255.0.0")]
         [InlineData("button_gateway_fm2", "ipAddressControl_udp_setting_gateway_fm1", "127.0.0.2", false, "W127.0.0.2")]
-        [InlineData("button2", "ipAddressControl_udp_setting_ip_fm1", "127.0.0.9", false, "I127.0.0.9|S255.0.0.0|W127.0.0.254|reboot")]
+        [InlineData("button2", "ipAddressControl_udp_setting_ip_fm1", "127.0.0.9", false, "D0|I127.0.0.9|S255.0.0.0|W127.0.0.254|reboot")]
         [InlineData("button2", "textBox_dhcp_timeout", "30", true, "D1|t\x1e|reboot")]
         public void PickedPrinterGetsItsNetworkSettings(string button, string field, string value, bool dhcp, string sent)
         {

@@ -80,7 +80,8 @@ namespace MivoLia.Tests
         [InlineData(0, "groupBox24", "APSeting", ModeSet + "03 " + Ap + End)]
         [InlineData(1, "groupBox28", "STASetting", ModeSet + "02 " + Sta + End)]
         [InlineData(2, "groupBox26", "APSTAseting", ModeSet + "04 " + Ap + Sta + End)]
-        public void ReceiptWifiFramesReachThePrinter(int mode, string group, string button, string expected)
+        [InlineData(1, "groupBox28", "STASetting", ModeSet + "02 " + STAName + "06 'Office 0C '192.168.1.60 " + STAPwd + "08 'abcdefgh" + End, "192.168.1.60")]
+        public void ReceiptWifiFramesReachThePrinter(int mode, string group, string button, string expected, string staticIp = null)
         {
             using (var printer = new PrinterListener())
             {
@@ -92,6 +93,11 @@ namespace MivoLia.Tests
                 Ui.Select(form, "EncryptionP", 8);
                 SetTexts(form, "APName", "PrinterAP", "APPassword", "12345678", "APNameP", "PrinterAP", "APPasswordP", "12345678",
                     "STAName", "Office", "STAPSD", "abcdefgh", "STANameP", "Office", "STAPSDP", "abcdefgh");
+                if (staticIp != null)
+                {
+                    Ui.Check(form, "rdoDhcpClose");
+                    SetTexts(form, "txtIP", staticIp);
+                }
                 Ui.Click(form, button);
                 Assert.True(printer.WaitFor(Bytes(expected)));
                 Ui.Close(form);
