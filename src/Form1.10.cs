@@ -37,11 +37,11 @@ namespace MivoLia
             if (tspl_pictureBox.Image != null)
             {
 
-                byte[] iByte;
+                byte[] raster;
                 uint picWidth = 0;
                 uint picHeight = 0;
                 byte[] mask = new byte[8] { 0x80, 0X40, 0X30, 0X10, 0X08, 0X04, 0X02, 0X01 };
-                byte[] mask1 = new byte[8] { 0X7F, 0XBF, 0XDF, 0XEF, 0XF7, 0XFB, 0XFD, 0XFE };//系数
+                byte[] clearBitMask = new byte[8] { 0X7F, 0XBF, 0XDF, 0XEF, 0XF7, 0XFB, 0XFD, 0XFE };//系数
 
                 System.IO.Stream stream = new System.IO.MemoryStream();
 
@@ -56,14 +56,14 @@ namespace MivoLia
                 if (iSrc.Width % 8 != 0)
                     picWidth = picWidth + 8 - picWidth % 8;
 
-                Bitmap b1 = new Bitmap(iSrc);
+                Bitmap srcBitmap = new Bitmap(iSrc);
 
-                iByte = new byte[picWidth * picHeight / 8];
+                raster = new byte[picWidth * picHeight / 8];
                 // A set bit stays light; only pixels darker than the mean clear their bit. The
                 // padding columns and rows added by the rounding therefore stay light.
-                memset(iByte, 0xff, (int)(picWidth * picHeight / 8));
+                memset(raster, 0xff, (int)(picWidth * picHeight / 8));
 
-                double a = 0, b = 0, c = 0;
+                double sumR = 0, sumG = 0, sumB = 0;
                 // count is the padded area, so when padding was added the mean comes out a little
                 // below the true average of the image's own pixels.
                 double count = picWidth * picHeight;
@@ -74,39 +74,39 @@ namespace MivoLia
                     int A = 0, R = 0, G = 0, B = 0;
                     for (int j = 0; j < iSrc.Height; j++)
                     {
-                        Color pixelColor = b1.GetPixel(i, j);
+                        Color pixelColor = srcBitmap.GetPixel(i, j);
                         A = pixelColor.A;
                         R = pixelColor.R;
                         G = pixelColor.G;
                         B = pixelColor.B;
 
-                        a += R;
-                        b += G;
-                        c += B;
+                        sumR += R;
+                        sumG += G;
+                        sumB += B;
                     }
 
                 }
 
-                int aa = (int)(a / count);
-                int g = (int)(b / count);
-                int gg = (int)(c / count);
+                int meanR = (int)(sumR / count);
+                int meanG = (int)(sumG / count);
+                int meanB = (int)(sumB / count);
 
                 for (int i = 0; i < iSrc.Height; i++)
                 {
                     for (int j = 0; j < iSrc.Width; j++)
                     {
-                        Color pixelColor = b1.GetPixel(j, i);
+                        Color pixelColor = srcBitmap.GetPixel(j, i);
                         // Dark means the pixel's luminance (0.299 R + 0.587 G + 0.114 B) is below
                         // the same weighting of the mean colour. Each dark pixel clears bit j%8,
                         // most significant first, in byte i*picWidth/8 + j/8. With picWidth 208
-                        // (26 bytes per row), pixel j=10, i=2 lands in byte 53, and mask1[2]
+                        // (26 bytes per row), pixel j=10, i=2 lands in byte 53, and clearBitMask[2]
                         // clears bit 5.
-                        if (pixelColor.R * 0.299 + pixelColor.G * 0.587 + pixelColor.B * 0.114 < aa * 0.299 + g * 0.587 + gg * 0.114)
-                            iByte[i * picWidth / 8 + j / 8] &= mask1[j % 8];
+                        if (pixelColor.R * 0.299 + pixelColor.G * 0.587 + pixelColor.B * 0.114 < meanR * 0.299 + meanG * 0.587 + meanB * 0.114)
+                            raster[i * picWidth / 8 + j / 8] &= clearBitMask[j % 8];
                     }
 
                 }
-                b1.Dispose();
+                srcBitmap.Dispose();
                 iSrc.Dispose();
 
                 NewUsb.FindUSBPrinter();
@@ -123,7 +123,7 @@ namespace MivoLia
                         SendData2USB("CLS\n");
                         SendData2USB("SIZE " + (picWidth / 8 + 4).ToString() + " mm," + (picHeight / 8 + 3).ToString() + " mm\n");
                         SendData2USB("BITMAP 24,20," + (picWidth / 8).ToString() + "," + picHeight + ",0,");
-                        SendData2USB(iByte);
+                        SendData2USB(raster);
                         SendData2USB("PRINT 1\n");
 
                         NewUsb.CloseUSBPort();
@@ -140,9 +140,9 @@ namespace MivoLia
             if (Connect_Printer())
             {
                 //自检指令
-                byte[] iByte = new byte[] { 0x53, 0x45, 0x4C, 0x46, 0x54, 0x45, 0x53, 0x54, 0x0A };
+                byte[] selfTestCmd = new byte[] { 0x53, 0x45, 0x4C, 0x46, 0x54, 0x45, 0x53, 0x54, 0x0A };
                 //连接状态下发送自检指令
-                SendData_Printer(iByte);
+                SendData_Printer(selfTestCmd);
                 //断开打印机
                 Close_Printer();
             }
@@ -153,8 +153,8 @@ namespace MivoLia
         /// </summary>
         private void button22_Click_3(object sender, EventArgs e)
         {
-            byte[] iByte1 = new byte[] { 0x1C, 0x71 };
-            byte[] iByte2 = new byte[1];
+            byte[] storeLogoCmd = new byte[] { 0x1C, 0x71 };
+            byte[] logoNumByte = new byte[1];
 
             // An empty, non-numeric or negative entry gets the same message as one over 254.
             if (!int.TryParse(textBox_PrintLogos.Text, out int logoNum) || logoNum < 0 || logoNum > 254)
@@ -162,7 +162,7 @@ namespace MivoLia
                 MessageBox.Show("The vaule cannot over 254.", "error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            iByte2[0] = Convert.ToByte(logoNum);
+            logoNumByte[0] = Convert.ToByte(logoNum);
 
             openFileDialog1.InitialDirectory = Application.StartupPath;
             openFileDialog1.Filter = "bitmap|*.bmp|jpg|*.jpg|png|*.png|all|*.*";
@@ -200,14 +200,14 @@ namespace MivoLia
                             height = raster_h / 8 + 1;
 
                         //连接状态发送指令
-                        SendData_Printer(iByte1);//指令
+                        SendData_Printer(storeLogoCmd);//指令
 
-                        SendData_Printer(iByte2);//logo编号
-                        byte[] iByte = new byte[2];
-                        ConvertIntToByteArray((Int16)(width / 8), ref iByte);
-                        SendData_Printer(iByte);//宽度字节数
-                        ConvertIntToByteArray((Int16)height, ref iByte);
-                        SendData_Printer(iByte);//高度字节数
+                        SendData_Printer(logoNumByte);//logo编号
+                        byte[] sizeBytes = new byte[2];
+                        ConvertIntToByteArray((Int16)(width / 8), ref sizeBytes);
+                        SendData_Printer(sizeBytes);//宽度字节数
+                        ConvertIntToByteArray((Int16)height, ref sizeBytes);
+                        SendData_Printer(sizeBytes);//高度字节数
 
                         // One byte per column per 8-row band, stored column by column: all bands
                         // of column 0, then column 1, and so on. A 100x50 image gives width 104
@@ -218,7 +218,7 @@ namespace MivoLia
                         {
                             for (int i = 0; i < height; i++)
                             {
-                                int tmp = 0;
+                                int bandByte = 0;
                                 // Each byte packs 8 pixels stacked vertically in one column, with
                                 // the top pixel in bit 7. Rows past the bitmap's bottom leave
                                 // their bit at 0. ToArgb is a signed int, so an opaque pixel is
@@ -228,36 +228,36 @@ namespace MivoLia
                                 // give a positive value and never count as dark.
                                 if (i * 8 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 7);
+                                        bandByte += (int)Math.Pow(2, 7);
 
                                 if (i * 8 + 1 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 1).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 6);
+                                        bandByte += (int)Math.Pow(2, 6);
 
                                 if (i * 8 + 2 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 2).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 5);
+                                        bandByte += (int)Math.Pow(2, 5);
 
                                 if (i * 8 + 3 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 3).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 4);
+                                        bandByte += (int)Math.Pow(2, 4);
 
                                 if (i * 8 + 4 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 4).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 3);
+                                        bandByte += (int)Math.Pow(2, 3);
 
                                 if (i * 8 + 5 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 5).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 2);
+                                        bandByte += (int)Math.Pow(2, 2);
 
                                 if (i * 8 + 6 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 6).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 1);
+                                        bandByte += (int)Math.Pow(2, 1);
 
                                 if (i * 8 + 7 < bm.Height && j < bm.Width)
                                     if (bm.GetPixel(j, i * 8 + 7).ToArgb() < (int)(-0X800000))
-                                        tmp += (int)Math.Pow(2, 0);
-                                Data[h] = (byte)tmp;
+                                        bandByte += (int)Math.Pow(2, 0);
+                                Data[h] = (byte)bandByte;
                                 h++;
                             }
 
@@ -283,7 +283,7 @@ namespace MivoLia
             if (g_is_chn) invaildWarn = "标签规格设置不正确！";
             else if (g_is_eng) invaildWarn = "Incorrect label specification settings！";
             string tspl = "";
-            int mul = 8;
+            int dotsPerMm = 8;
             int raster_w = 400;
             int raster_h = 200;
             int raster_x = 0;
@@ -354,19 +354,19 @@ namespace MivoLia
             }
 
 
-            // mul is dots per mm. A 50 mm label is 400 dots at 8 and 600 dots at 12.
+            // dotsPerMm: a 50 mm label is 400 dots at 8 and 600 dots at 12.
             if (checkBox_300di.Checked)
-                mul = 12;
+                dotsPerMm = 12;
             else
-                mul = 8;
+                dotsPerMm = 8;
 
 
 
             // Text that is not a number, or one too large for Int32, gets the warning.
             try
             {
-                raster_w = Convert.ToInt32(textBox_width.Text.Trim()) * mul;
-                raster_h = Convert.ToInt32(textBox_high.Text.Trim()) * mul;
+                raster_w = Convert.ToInt32(textBox_width.Text.Trim()) * dotsPerMm;
+                raster_h = Convert.ToInt32(textBox_high.Text.Trim()) * dotsPerMm;
             }
             catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
@@ -427,11 +427,11 @@ namespace MivoLia
 
         private void button_Cashbox_test_Click(object sender, EventArgs e)
         {
-            byte[] a = new byte[] { 0x1b, 0x70, 0x30, (byte)(255), (byte)(255) }; 
+            byte[] cashDrawerCmd = new byte[] { 0x1b, 0x70, 0x30, (byte)(255), (byte)(255) }; 
             if (Connect_Printer())
             {
                 //连接状态下发送开钱箱指令
-                SendData_Printer(a);
+                SendData_Printer(cashDrawerCmd);
                 
 
                 //断开打印机
@@ -608,11 +608,11 @@ namespace MivoLia
             string str = "";
             if (checkBox_hex.Checked)//ASCII格式转hex格式
             {
-                byte[] text = System.Text.Encoding.Default.GetBytes(textBox_sendtxt.Text);
+                byte[] textBytes = System.Text.Encoding.Default.GetBytes(textBox_sendtxt.Text);
                 textBox_sendtxt.Clear();
-                for (int i = 0; i < text.Length; i++)
-                    str += text[i].ToString("X").PadLeft(2, '0') + ' ';
-                RecAppendtspl(str);
+                for (int i = 0; i < textBytes.Length; i++)
+                    str += textBytes[i].ToString("X").PadLeft(2, '0') + ' ';
+                TsplSendAppend(str);
             }
             else//hex格式转ASCII
             {
@@ -620,9 +620,9 @@ namespace MivoLia
                 try
                 {
                     textBox_sendtxt.Clear();
-                    string[] strr = tmpstr.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                    str = HexStrToStr(strr, System.Text.Encoding.Default);
-                    RecAppendtspl(str);
+                    string[] hexTokens = tmpstr.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    str = HexStrToStr(hexTokens, System.Text.Encoding.Default);
+                    TsplSendAppend(str);
                 }
                 catch
                 {
@@ -638,17 +638,17 @@ namespace MivoLia
         private void button30_Click_2(object sender, EventArgs e)
         {
             byte[] datahead = new byte[] { 0x1F, 0x1B, 0x1F, 0x73, 0x02, 0x03, 0x04, 0x07, 0x08, 0x09 };
-            byte[] newhead = new byte[] { 0, 0 };
+            byte[] offsets = new byte[] { 0, 0 };
             int dotDensity = 8;
             if (radioButton_300dot.Checked)
                 dotDensity = 12;
 
-            newhead[0] = (byte)(Int32.Parse(comboBox_gap_pianyi.Text) * dotDensity);
-            newhead[1] = (byte)(Int32.Parse(comboBox_bline_py.Text) * dotDensity);
+            offsets[0] = (byte)(Int32.Parse(comboBox_gap_pianyi.Text) * dotDensity);
+            offsets[1] = (byte)(Int32.Parse(comboBox_bline_py.Text) * dotDensity);
             if (Connect_Printer())
             {
                 SendData_Printer(datahead);//指令
-                SendData_Printer(newhead);//间隙和黑标偏移
+                SendData_Printer(offsets);//间隙和黑标偏移
                 Close_Printer();
             }
         }
@@ -723,20 +723,20 @@ namespace MivoLia
         {
         }
         /// <summary>
-        /// Index 0 sends tmp1 and switches the UI to ESC; index 1 sends tmp2 and switches to TSPL.
+        /// Index 0 sends escModeCmd and switches the UI to ESC; index 1 sends tsplModeCmd and switches to TSPL.
         /// The status label is reset even when the connection fails, because earlier readings no
         /// longer apply to the new mode.
         /// </summary>
         private void button_mode_tspl_esc_Click(object sender, EventArgs e)
         {
-            byte[] tmp1 = new byte[]{0x53, 0x45, 0x54, 0x20, 0x50, 0x52, 0x49, 0x4E, 0x54, 0x45, 0x52, 0x5F, 0x4D, 0x4F, 0x44, 0x45, 0x20, 0x45, 0X53, 0X43, 0x0D, 0x0A};
-            byte[] tmp2 = new byte[]{0x1f, 0x1B, 0x1F, 0xfc, 0x01, 0x02, 0x03, 0x33};
+            byte[] escModeCmd = new byte[]{0x53, 0x45, 0x54, 0x20, 0x50, 0x52, 0x49, 0x4E, 0x54, 0x45, 0x52, 0x5F, 0x4D, 0x4F, 0x44, 0x45, 0x20, 0x45, 0X53, 0X43, 0x0D, 0x0A};
+            byte[] tsplModeCmd = new byte[]{0x1f, 0x1B, 0x1F, 0xfc, 0x01, 0x02, 0x03, 0x33};
 
             if (Connect_Printer())
             {
                 if (comboBox1_demo.SelectedIndex == 0)
                 {
-                    SendData_Printer(tmp1);
+                    SendData_Printer(escModeCmd);
                     Close_Printer();
                     MessageBox.Show(successSet, successSettitle, MessageBoxButtons.OK);
                     //ESC
@@ -749,7 +749,7 @@ namespace MivoLia
                 }
                 if (comboBox1_demo.SelectedIndex == 1)
                 {
-                    SendData_Printer(tmp2);
+                    SendData_Printer(tsplModeCmd);
                     Close_Printer();
                     MessageBox.Show(successSet, successSettitle, MessageBoxButtons.OK);
                     //TSPL
@@ -801,53 +801,53 @@ namespace MivoLia
         {
             if (Connect_Printer())
             {
-                byte[] tmp = new byte[] { 0x1f, 0x1B, 0x1F, 0x60, 0x05, 0x06, 0x07, 0x08, 0x09, 0x09, 0x00 };
+                byte[] blackMarkCmd = new byte[] { 0x1f, 0x1B, 0x1F, 0x60, 0x05, 0x06, 0x07, 0x08, 0x09, 0x09, 0x00 };
                 if (comboBox_heibiao.SelectedIndex == 0)
                 {
-                    tmp[10] = 0x00;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x00;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 1)
                 {
-                    tmp[10] = 0x01;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x01;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 2)
                 {
-                    tmp[10] = 0x02;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x02;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 3)
                 {
-                    tmp[10] = 0x03;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x03;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 4)
                 {
-                    tmp[10] = 0x04;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x04;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 5)
                 {
-                    tmp[10] = 0x05;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x05;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 6)
                 {
-                    tmp[10] = 0x06;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x06;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
                 if (comboBox_heibiao.SelectedIndex == 7)
                 {
-                    tmp[10] = 0x07;
-                    SendData_Printer(tmp);
+                    blackMarkCmd[10] = 0x07;
+                    SendData_Printer(blackMarkCmd);
                     Close_Printer();
                 }
 
@@ -864,11 +864,11 @@ namespace MivoLia
         {
             // ASCIIEncoding replaces non-ASCII characters with '?'. The name goes out with no
             // length byte or terminator.
-            byte[] tmp = new byte[] { 0x1f, 0x1B, 0x1F, 0xa4, 0x11, 0x12, 0x13, 0x88, 0x77, 0x66 };
+            byte[] shareNameCmd = new byte[] { 0x1f, 0x1B, 0x1F, 0xa4, 0x11, 0x12, 0x13, 0x88, 0x77, 0x66 };
             byte[] name = System.Text.Encoding.ASCII.GetBytes(textBox_namee.Text);
             if (Connect_Printer())
             {
-                SendData_Printer(tmp);
+                SendData_Printer(shareNameCmd);
                 SendData_Printer(name);
                 Close_Printer();
             }
@@ -891,7 +891,7 @@ namespace MivoLia
                 invaildPID = "Please enter 4 digits";
             }
 
-            byte[] tmp = new byte[] { 0x1f, 0x1B, 0x1F, 0x5F, 0x02, 0x03, 0x04, 0x07, 0x08, 0x09 };
+            byte[] usbIdCmd = new byte[] { 0x1f, 0x1B, 0x1F, 0x5F, 0x02, 0x03, 0x04, 0x07, 0x08, 0x09 };
             if (Connect_Printer())
             {
                 string a = textBox_PID.Text;
@@ -903,7 +903,7 @@ namespace MivoLia
                         byte[] pid = HexStrToByte(textBox_PID.Text);
                         byte[] vid = HexStrToByte(textBox25_VID.Text);
 
-                        SendData_Printer(tmp);//指令
+                        SendData_Printer(usbIdCmd);//指令
                         SendData_Printer(pid);
                         SendData_Printer(vid);
 
@@ -988,17 +988,17 @@ namespace MivoLia
         /// </summary>
         private void button46_Click_1(object sender, EventArgs e)//蜂鸣
         {
-            byte[] head1 = { 0x1f, 0x1B, 0x1F, 0x23, 0x55, 0x0A };
-            byte[] head2 = { 0x1f, 0x1B, 0x1F, 0x23, 0x33, 0x0A };
+            byte[] beepIdleCmd = { 0x1f, 0x1B, 0x1F, 0x23, 0x55, 0x0A };
+            byte[] beepOnReceiveCmd = { 0x1f, 0x1B, 0x1F, 0x23, 0x33, 0x0A };
             if (Connect_Printer())
             {
                 if (comboBox2_usb.SelectedIndex == 0)//空闲状态发声
                 {
-                    SendData_Printer(head1);
+                    SendData_Printer(beepIdleCmd);
                 }
                 else if (comboBox2_usb.SelectedIndex == 1)//只有接收到数据发声
                 {
-                    SendData_Printer(head2);
+                    SendData_Printer(beepOnReceiveCmd);
                 }
                 Close_Printer();
             }
@@ -1017,14 +1017,14 @@ namespace MivoLia
         //打印机通讯模式选择
         private void button50_Click_1(object sender, EventArgs e)
         {
-            byte[] tmp1 = new byte[] { 0x53, 0x45, 0x54, 0x20, 0x50, 0x52, 0x49, 0x4E, 0x54, 0x45, 0x52, 0x5F, 0x4D, 0x4F, 0x44, 0x45, 0x20, 0x45, 0X53, 0X43, 0x0D, 0x0A };
-            byte[] tmp2 = new byte[] { 0x1f, 0x1B, 0x1F, 0xfc, 0x01, 0x02, 0x03, 0x33 };
+            byte[] escModeCmd = new byte[] { 0x53, 0x45, 0x54, 0x20, 0x50, 0x52, 0x49, 0x4E, 0x54, 0x45, 0x52, 0x5F, 0x4D, 0x4F, 0x44, 0x45, 0x20, 0x45, 0X53, 0X43, 0x0D, 0x0A };
+            byte[] tsplModeCmd = new byte[] { 0x1f, 0x1B, 0x1F, 0xfc, 0x01, 0x02, 0x03, 0x33 };
 
             if (Connect_Printer())
             {
                 if (comboBox1_demoo.SelectedIndex == 0)
                 {
-                    SendData_Printer(tmp2);
+                    SendData_Printer(tsplModeCmd);
                     Close_Printer();
                     MessageBox.Show(successSet, successSettitle, MessageBoxButtons.OK);
                     //TSPL
@@ -1036,7 +1036,7 @@ namespace MivoLia
                 }
                 if (comboBox1_demoo.SelectedIndex == 1)
                 {
-                    SendData_Printer(tmp1);
+                    SendData_Printer(escModeCmd);
                     Close_Printer();
                     MessageBox.Show(successSet, successSettitle, MessageBoxButtons.OK);
                     //ESC
@@ -1054,7 +1054,7 @@ namespace MivoLia
 
 
         //异步读取USB线程
-        public async Task USBReadThread1()
+        public async Task ReadTsplStatusAsync()
         {
             await Task.Run(() =>
             {
@@ -1109,7 +1109,7 @@ namespace MivoLia
         }
 
         //异步读取USB线程
-        public async Task USBReadThread2()
+        public async Task ReadEscStatusAsync()
         {
             await Task.Run(() =>
             {

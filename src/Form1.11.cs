@@ -29,17 +29,17 @@ namespace MivoLia
             if (gb_is_tspl)
             {
                 // TSPL status poll ESC ! ?, sent as raw bytes rather than as a text command line.
-                byte[] sesarray = new byte[] { 0x1B, 0x21, 0x3F };
+                byte[] tsplStatusQuery = new byte[] { 0x1B, 0x21, 0x3F };
                 if (Connect_Printer())
                 {
-                    SendData_Printer(sesarray);
+                    SendData_Printer(tsplStatusQuery);
                 }
-                readIn = USBReadThread1();
+                readIn = ReadTsplStatusAsync();
                 if (Connect_Printer())
                 {
-                    SendData_Printer(sesarray);
+                    SendData_Printer(tsplStatusQuery);
                 }
-                readIn = USBReadThread1();
+                readIn = ReadTsplStatusAsync();
             }
             else
             {
@@ -62,7 +62,7 @@ namespace MivoLia
                     }
 
                 }
-                readIn = USBReadThread2();
+                readIn = ReadEscStatusAsync();
                 if (Connect_Printer())
                 {
                     switch (comboBox_esc.SelectedIndex)
@@ -74,7 +74,7 @@ namespace MivoLia
                     }
 
                 }
-                readIn = USBReadThread2();
+                readIn = ReadEscStatusAsync();
             }
         }
 
@@ -83,7 +83,7 @@ namespace MivoLia
         /// </summary>
         private void button51_Click(object sender, EventArgs e)
         {
-            byte[] is_reprint = new byte[] {0x1F,0x1B,0x1F,0xEA,0x03,0x04,0x03};//5.1.1 设置开启离线打印 
+            byte[] reprintCommand = new byte[] {0x1F,0x1B,0x1F,0xEA,0x03,0x04,0x03};//5.1.1 设置开启离线打印 
             byte[] data = new byte[2];
             if (Connect_Printer())
             {
@@ -100,7 +100,7 @@ namespace MivoLia
                     case 0: data[1] = 0xff; break;
                     case 1: data[1] = 0x55; break;
                 }
-                SendData_Printer(is_reprint);
+                SendData_Printer(reprintCommand);
                 SendData_Printer(data);
                 Close_Printer();
             }
@@ -396,15 +396,15 @@ namespace MivoLia
         {
             // The two commands differ only in the last byte: 0x00 closes, 0x01 opens. Index 0 is
             // "Enable" and index 1 "Disable". With no selection only cls is sent.
-            byte[] data1 = new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x51, 0x00 };    //7.3.1 设置关闭反馈功能 
-            byte[] data2 = new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x51, 0x01 };  //7.3.2 设置开启反馈功能 
+            byte[] disableFeedback = new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x51, 0x00 };    //7.3.1 设置关闭反馈功能 
+            byte[] enableFeedback = new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x51, 0x01 };  //7.3.2 设置开启反馈功能 
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
                 switch (comboBox_ResetFunction.SelectedIndex)
                 {
-                    case 0: SendData_Printer(data2); break;
-                    case 1: SendData_Printer(data1); break;
+                    case 0: SendData_Printer(enableFeedback); break;
+                    case 1: SendData_Printer(disableFeedback); break;
                 }
                 Close_Printer();
             }
@@ -416,12 +416,12 @@ namespace MivoLia
 
             // Layout on the wire is this prefix, then the name bytes, then the single 0x00 in
             // btEND as terminator.
-            byte[] btName = new byte[] { 0x1F, 0x45, 0x53, 0x43, 0x1F, 0xA4, 0x11, 0x12, 0x13, 0x00, 0x88, 0x77, 0x66 };
+            byte[] btNamePrefix = new byte[] { 0x1F, 0x45, 0x53, 0x43, 0x1F, 0xA4, 0x11, 0x12, 0x13, 0x00, 0x88, 0x77, 0x66 };
             byte[] btEND = new byte[1];
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
-                SendData_Printer(btName);
+                SendData_Printer(btNamePrefix);
                 // Encoding.ASCII turns every non-ASCII character into '?', so Chinese characters
                 // never reach the printer in the name.
                 SendData_Printer(Encoding.ASCII.GetBytes(textBox_BTname.Text));
@@ -655,44 +655,44 @@ namespace MivoLia
         //高度设置
         private void button_zplHeight_Click(object sender, EventArgs e)
         {
-            // dpi here is dots per millimetre: 12 for 300 dpi, 8 for 203 dpi. The field is shared
+            // dotsPerMm: 12 for 300 dpi, 8 for 203 dpi. The field is shared
             // with the width and one-shot handlers. int.Parse throws on empty or non-numeric text
             // before the printer is touched, and with no unit checked no ^LL line is added.
             string str = "^XA" + CRLF;
             if (radioButton_zpl300dpi.Checked)
             {
-                dpi = 12;
+                dotsPerMm = 12;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    str += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dotsPerMm
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
                     // 30 mm at 203 dpi gives 30 × 8 = 240 dots.
-                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi).ToString() + CRLF;
+                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm).ToString() + CRLF;
                 }
                 else if (radioButton_zplCM.Checked)//是cm
                 {
                     // 3 cm at 300 dpi gives 3 × 12 × 10 = 360 dots.
-                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 10).ToString() + CRLF;
+                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
                 }
             }
             else//203dpi
             {
-                dpi = 8;
+                dotsPerMm = 8;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
                     // The inch product is a double, rounded to whole dots: 2 inches at 203 dpi
                     // gives 2 × 8 × 25.4 = 406.4, sent as 406.
-                    str += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dotsPerMm
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
-                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi).ToString() + CRLF;
+                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm).ToString() + CRLF;
                 }
                 else if (radioButton_zplCM.Checked)//是cm
                 {
-                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 10).ToString() + CRLF;
+                    str += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
                 }
             }
             str += "^XZ" + CRLF;
@@ -712,34 +712,34 @@ namespace MivoLia
             string str = "^XA" + CRLF;
             if (radioButton_zpl300dpi.Checked)
             {
-                dpi = 12;
+                dotsPerMm = 12;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    str += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dotsPerMm
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
-                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi).ToString() + CRLF;
+                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm).ToString() + CRLF;
                 }
                 else if (radioButton_zplCM.Checked)//是cm
                 {
-                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 10).ToString() + CRLF;
+                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
                 }
             }
             else//203dpi
             {
-                dpi = 8;
+                dotsPerMm = 8;
                 if (radioButton_zplINCH.Checked)//是inch
                 {
-                    str += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dpi
+                    str += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;//打印宽度=标签宽度*dotsPerMm
                 }
                 else if (radioButton_zplMM.Checked)//是mm
                 {
-                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi).ToString() + CRLF;
+                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm).ToString() + CRLF;
                 }
                 else if (radioButton_zplCM.Checked)//是cm
                 {
-                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 10).ToString() + CRLF;
+                    str += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
                 }
             }
             str += "^XZ" + CRLF;
@@ -909,9 +909,9 @@ namespace MivoLia
             if (g_is_chn) invaildWarn = "标签规格设置不正确！";
             else if (g_is_eng) invaildWarn = "Incorrect label specification settings！";
 
-            // dpi keeps its previous value if neither resolution radio is checked.
-            if (radioButton_zpl300dpi.Checked) dpi = 12;
-            else if (radioButton_zpl203dpi.Checked) dpi = 8;
+            // dotsPerMm keeps its previous value if neither resolution radio is checked.
+            if (radioButton_zpl300dpi.Checked) dotsPerMm = 12;
+            else if (radioButton_zpl203dpi.Checked) dotsPerMm = 8;
             int zpl_width;
             int l_height;
             int d_distance;
@@ -919,8 +919,8 @@ namespace MivoLia
             {
                 // These products only check that both fields parse. The commands below parse the
                 // text again.
-                zpl_width = Convert.ToInt32(textBox_zplWidth.Text.Trim()) * dpi;
-                l_height = Convert.ToInt32(textBox_zplHeight.Text.Trim()) * dpi;
+                zpl_width = Convert.ToInt32(textBox_zplWidth.Text.Trim()) * dotsPerMm;
+                l_height = Convert.ToInt32(textBox_zplHeight.Text.Trim()) * dotsPerMm;
                 d_distance = Convert.ToInt32(textBox_zplHeight.Text.Trim());
             }
             catch (FormatException)
@@ -929,73 +929,73 @@ namespace MivoLia
                 return;
             }
 
-            // Everything between ^XA and ^XZ is one format. ^XZ is held back in allCmd3 so that
+            // Everything between ^XA and ^XZ is one format. ^XZ is held back in formatEnd so that
             // ^JUS can go in before it.
-            string allCmd1 = "^XA" + CRLF;
-            string allCmd3 = "^XZ" + CRLF;
+            string settingsCmd = "^XA" + CRLF;
+            string formatEnd = "^XZ" + CRLF;
 
             //打印模式
             if (comboBox_zplPrintmode.SelectedIndex == 0)
             {
-                allCmd1 += "^MTD" + CRLF;
+                settingsCmd += "^MTD" + CRLF;
 
             }
             else if (comboBox_zplPrintmode.SelectedIndex == 1)
             {
-                allCmd1 += "^MTT" + CRLF;
+                settingsCmd += "^MTT" + CRLF;
             }
 
 
             //纸张类型
             if (comboBox_zplPaperType.SelectedIndex == 0)
             {
-                allCmd1 += "^MNN" + CRLF;
+                settingsCmd += "^MNN" + CRLF;
             }
             else if (comboBox_zplPaperType.SelectedIndex == 1)
             {
-                allCmd1 += "^MNM" + CRLF;
+                settingsCmd += "^MNM" + CRLF;
             }
             else if (comboBox_zplPaperType.SelectedIndex == 2)
             {
-                allCmd1 += "^MNW" + CRLF;
+                settingsCmd += "^MNW" + CRLF;
             }
 
 
             //纸张方向
             if (comboBox_zplDirect.SelectedIndex == 0)
             {
-                allCmd1 += "^PON" + CRLF;
+                settingsCmd += "^PON" + CRLF;
             }
             else
             {
-                allCmd1 += "^POI" + CRLF;
+                settingsCmd += "^POI" + CRLF;
             }
 
 
             //工作速度
-            allCmd1 += ("^PR" + comboBox_zplSpeed.SelectedItem.ToString() + ","
+            settingsCmd += ("^PR" + comboBox_zplSpeed.SelectedItem.ToString() + ","
                        + comboBox_zplSpeed.SelectedItem.ToString() + ","
                        + comboBox_zplSpeed.SelectedItem.ToString() + CRLF);//速度
 
 
             //纸张浓度
-            allCmd1 += ("~SD" + comboBox_zplDensity.SelectedItem.ToString() + CRLF);
+            settingsCmd += ("~SD" + comboBox_zplDensity.SelectedItem.ToString() + CRLF);
             if (radioButton_zplINCH.Checked)
             {
-                allCmd1 += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
-                allCmd1 += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
+                settingsCmd += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;
+                settingsCmd += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;
 
 
             }
             else if (radioButton_zplMM.Checked)
             {
-                allCmd1 += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi).ToString() + CRLF;
-                allCmd1 += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi).ToString() + CRLF;
+                settingsCmd += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm).ToString() + CRLF;
+                settingsCmd += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm).ToString() + CRLF;
             }
             else if (radioButton_zplCM.Checked)
             {
-                allCmd1 += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 10).ToString() + CRLF;
-                allCmd1 += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 10).ToString() + CRLF;
+                settingsCmd += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
+                settingsCmd += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
             }
 
             //宽度和高度
@@ -1003,20 +1003,20 @@ namespace MivoLia
 
             if (radioButton_zplINCH.Checked)
             {
-                allCmd1 += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
-                allCmd1 += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 25.4).ToString() + CRLF;
+                settingsCmd += "^PW" + Math.Round(int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;
+                settingsCmd += "^LL" + Math.Round(int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 25.4).ToString() + CRLF;
 
 
             }
             else if (radioButton_zplMM.Checked)
             {
-                allCmd1 += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi).ToString() + CRLF;
-                allCmd1 += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi).ToString() + CRLF;
+                settingsCmd += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm).ToString() + CRLF;
+                settingsCmd += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm).ToString() + CRLF;
             }
             else if (radioButton_zplCM.Checked)
             {
-                allCmd1 += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dpi * 10).ToString() + CRLF;
-                allCmd1 += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dpi * 10).ToString() + CRLF;
+                settingsCmd += "^PW" + (int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
+                settingsCmd += "^LL" + (int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm * 10).ToString() + CRLF;
             }
 
 
@@ -1024,32 +1024,32 @@ namespace MivoLia
             //撕纸设置
             if (comboBox_TearFunc.SelectedIndex == 0)
             {
-                allCmd1 += "^MMT,Y" + CRLF;
+                settingsCmd += "^MMT,Y" + CRLF;
             }
             else if (comboBox_TearFunc.SelectedIndex == 1)
             {
-                allCmd1 += "^MMP,Y" + CRLF;
+                settingsCmd += "^MMP,Y" + CRLF;
             }
             else if (comboBox_TearFunc.SelectedIndex == 2)
             {
-                allCmd1 += "^MMR,Y" + CRLF;
+                settingsCmd += "^MMR,Y" + CRLF;
             }
             else if (comboBox_TearFunc.SelectedIndex == 3)
             {
-                allCmd1 += "^MMC,N" + CRLF;
+                settingsCmd += "^MMC,N" + CRLF;
             }
 
             //切纸偏移
-            allCmd1 += "~TA" + textBox_zplTearshift.Text.Trim() + CRLF;
+            settingsCmd += "~TA" + textBox_zplTearshift.Text.Trim() + CRLF;
 
             if (Connect_Printer())
             {
                 SendData_Printer(cls); ;
-                SendData_Printer(allCmd1);
+                SendData_Printer(settingsCmd);
                 // ^JUS comes after all settings and inside the same format, so the save includes
                 // every setting sent above.
                 SendData_Printer("^JUS\r\n");
-                SendData_Printer(allCmd3);
+                SendData_Printer(formatEnd);
                 Close_Printer();
             }
         }

@@ -41,19 +41,19 @@ namespace MivoLia
             }
             if (radioButton_zpl300dpi.Checked)
             {
-                // dpi multiplies the entered sizes and offsets into dots. If neither radio button
+                // dotsPerMm multiplies the entered sizes and offsets into dots. If neither radio button
                 // is checked, it keeps whatever value the field already holds.
-                dpi = 12;
+                dotsPerMm = 12;
             }
             else if (radioButton_zpl203dpi.Checked)
             {
-                dpi = 8;
+                dotsPerMm = 8;
             }
 
             try
             {
-                int width = System.Convert.ToInt32(textBox_zplWidth.Text.Trim()) * dpi;
-                int height = System.Convert.ToInt32(textBox_zplHeight.Text.Trim()) * dpi;
+                int width = System.Convert.ToInt32(textBox_zplWidth.Text.Trim()) * dotsPerMm;
+                int height = System.Convert.ToInt32(textBox_zplHeight.Text.Trim()) * dotsPerMm;
 
                 int count = System.Convert.ToInt32(textBox_zplPrintTest.Text.Trim());
                 int shift = System.Convert.ToInt32(textBox_zplTearshift.Text.Trim());
@@ -66,42 +66,42 @@ namespace MivoLia
             string zpltest = "Printer Test!";
             string speed = "Speed " + comboBox_zplSpeed.Text;
             string density = "Density " + comboBox_zplDensity.Text;
-            //GUID length 4bit
-            string set = "0001";
-            //Colony total 1
-            string pop = "1";
+            //^SN start value
+            string serialStart = "0001";
+            //^SN increment
+            string serialIncrement = "1";
 
             // The try block has already proved that the width and height texts parse, so the
             // int.Parse calls below cannot hit a FormatException for the same text.
             string zpl = "^XA" + CRLF;
 
-            // Ensure that the width and height are calculated based on the value of dpi
-            int width1 = int.Parse(textBox_zplWidth.Text.Trim()) * dpi;
-            int height1 = int.Parse(textBox_zplHeight.Text.Trim()) * dpi;
+            // Ensure that the width and height are calculated based on the value of dotsPerMm
+            int widthDots = int.Parse(textBox_zplWidth.Text.Trim()) * dotsPerMm;
+            int heightDots = int.Parse(textBox_zplHeight.Text.Trim()) * dotsPerMm;
 
 
             zpl += "^CFD,40,20";
-            // Every offset is a multiple of dpi, so the layout keeps the same proportions at both
+            // Every offset is a multiple of dotsPerMm, so the layout keeps the same proportions at both
             // resolutions.
-            zpl += "^FO" + (5 * dpi).ToString() + "," + (5 * dpi).ToString();
+            zpl += "^FO" + (5 * dotsPerMm).ToString() + "," + (5 * dotsPerMm).ToString();
             zpl += "^FD" + zpltest + "^FS" + CRLF;
-            zpl += "^FO" + ((width1 / 4)).ToString() + "," + ((15 * dpi) ).ToString();
+            zpl += "^FO" + ((widthDots / 4)).ToString() + "," + ((15 * dotsPerMm) ).ToString();
             zpl += "^FD" + speed + "^FS" + CRLF;
-            zpl += "^FO" + ((width1 / 4)).ToString() + "," + ((25 * dpi) ).ToString();
+            zpl += "^FO" + ((widthDots / 4)).ToString() + "," + ((25 * dotsPerMm) ).ToString();
             zpl += "^FD" + density + "^FS" + CRLF;
-            // Serial number field position: x is the label centre minus 8*dpi, and y is 8*dpi
-            // above the bottom edge. For example, with width1 = 320, height1 = 240 and dpi = 8,
+            // Serial number field position: x is the label centre minus 8*dotsPerMm, and y is 8*dotsPerMm
+            // above the bottom edge. For example, with widthDots = 320, heightDots = 240 and dotsPerMm = 8,
             // this gives ^FO96,176.
-            zpl += "^FO" + ((width1 / 2) - (dpi * 4 * 2)).ToString() + "," + ((height1-8*dpi)).ToString();
+            zpl += "^FO" + ((widthDots / 2) - (dotsPerMm * 4 * 2)).ToString() + "," + ((heightDots-8*dotsPerMm)).ToString();
 
             zpl += "^FWN,0";
-            zpl += "^SN" + set + "," + pop + ",Y^FS" + CRLF;
+            zpl += "^SN" + serialStart + "," + serialIncrement + ",Y^FS" + CRLF;
 
-            zpl += "^FO" + ((2 * dpi)).ToString() + "," + ((2 * dpi)).ToString();
-            // The box starts 2*dpi in from the corner and is 4*dpi smaller in each direction,
-            // leaving an equal 2*dpi margin on all sides. Its line thickness is dpi. For width1 =
-            // 320 and dpi = 8, it runs from x = 16 to x = 304.
-            zpl += "^GB" + ((width1 - (4 * dpi))).ToString() + "," + ((height1 - (4 * dpi))).ToString() + "," + ((dpi)).ToString() + ",B,0";
+            zpl += "^FO" + ((2 * dotsPerMm)).ToString() + "," + ((2 * dotsPerMm)).ToString();
+            // The box starts 2*dotsPerMm in from the corner and is 4*dotsPerMm smaller in each direction,
+            // leaving an equal 2*dotsPerMm margin on all sides. Its line thickness is dotsPerMm. For widthDots =
+            // 320 and dotsPerMm = 8, it runs from x = 16 to x = 304.
+            zpl += "^GB" + ((widthDots - (4 * dotsPerMm))).ToString() + "," + ((heightDots - (4 * dotsPerMm))).ToString() + "," + ((dotsPerMm)).ToString() + ",B,0";
 
             zpl += "^FS";
             // The quantity is copied as trimmed text. It was only checked for parsing above.
@@ -179,10 +179,10 @@ namespace MivoLia
 
         private void button_deletcharacter_Click(object sender, EventArgs e)
         {
-            ShowCustomInputDialog();
+            ShowDeleteFontDialog();
         }
 
-        private void ShowCustomInputDialog()
+        private void ShowDeleteFontDialog()
         {
             string cmd = "^XA^IDE:";
 
@@ -263,18 +263,18 @@ namespace MivoLia
             ofd.Title = selectFiles;
             ofd.Filter = "TTF(*.TTF)|*.TTF|ZPL(*.ZPL)|*.ZPL|All File(*.*)|*.*";
             string cmd = "~DUE:";
-            string filename, filesize;
+            string filename, fileSizeText;
             int maxPacketSize = 7168; 
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                string cmd2 = "^XA^WDE:*.*^XZ";
+                string listFontsCmd = "^XA^WDE:*.*^XZ";
                 // With Multiselect on, FileName holds only the first selected file, so only that
                 // one is uploaded.
                 string path = ofd.FileName;
                 FileInfo fi = new FileInfo(path);
                 filename = Path.GetFileNameWithoutExtension(ofd.FileName);//获取文件名不包含扩展名
-                filesize = fi.Length.ToString();
+                fileSizeText = fi.Length.ToString();
 
                 byte[] fileData = File.ReadAllBytes(path);
                 int fileSize = fileData.Length;
@@ -287,7 +287,7 @@ namespace MivoLia
 
             // The header carries the decimal byte count of the raw file, not of the hex text. The
             // printer receives 2 characters per byte, so 7168 bytes go out as 14336 characters.
-            cmd = cmd + filename + "," + filesize + ",";
+            cmd = cmd + filename + "," + fileSizeText + ",";
                 if (Connect_Printer())
                 {
                     // 在发送数据之前,重置 ProgressBar 的值
@@ -319,7 +319,7 @@ namespace MivoLia
                     SendData_Printer(cls);
                     // Once the font data is sent, the printer is asked to list its E: files so the
                     // upload can be checked on the printout.
-                    SendData_Printer(cmd2);
+                    SendData_Printer(listFontsCmd);
                     Close_Printer();
                 }
             }
@@ -414,7 +414,7 @@ namespace MivoLia
                 // "0A "). The reverse branch splits on those spaces.
                 for (int i = 0; i < data.Length; i++)
                     str += data[i].ToString("X").PadLeft(2, '0') + " ";
-                RecAppendzpl(str);
+                ZplSendAppend(str);
             }
             else
             {
@@ -426,7 +426,7 @@ namespace MivoLia
                     // Both directions use Encoding.Default, so switching back and forth keeps the
                     // same code page.
                     str = HexStrToStr(newHex, System.Text.Encoding.Default);
-                    RecAppendzpl(str);
+                    ZplSendAppend(str);
                 }
                 catch
                 {
@@ -586,7 +586,7 @@ namespace MivoLia
         private void button_gap_detection_Click(object sender, EventArgs e)
         {
             byte[] setvoltagedata = { 0x1F, 0x1B, 0x1F, 0x76, 02, 03, 04, 09, 09, 09 };
-            byte[] twobit = { 0x00 };
+            byte[] selectorByte = { 0x00 };
             byte[] endupdata = { 0x16 };
             if (Connect_Printer())
             {
@@ -594,14 +594,14 @@ namespace MivoLia
                 // selection, it stays 0x00 and is still sent.
                 if (comboBox_gap_detection.SelectedIndex == 0)
                 {
-                    twobit[0] = 0x78;
+                    selectorByte[0] = 0x78;
                 }
                 else if (comboBox_gap_detection.SelectedIndex == 1)
                 {
-                    twobit[0] = 0x87;
+                    selectorByte[0] = 0x87;
                 }
                 SendData_Printer(setvoltagedata);
-                SendData_Printer(twobit);
+                SendData_Printer(selectorByte);
                 SendData_Printer(endupdata);
                 Close_Printer();
             }
@@ -678,32 +678,32 @@ namespace MivoLia
             }
         }
 
-        Regex _regexIP = new Regex("^[0-9]+.[0-9]+.[0-9]+.[0-9]+$");//第二步，正则表达式
+        Regex _regexIP = new Regex("^[0-9]+.[0-9]+.[0-9]+.[0-9]+$");//IP地址格式的正则表达式
         private void button_DHCP_setting_Click(object sender, EventArgs e)
         {
             byte[] enable_DHCP = { 0x1F, 0x1B, 0x1F, 0x10, 0x13, 0x14, 0x15, 0x19, 0x18, 0x17 };
-            byte[] twobit = { 0x00 };
+            byte[] dhcpModeByte = { 0x00 };
             if (Connect_Printer())
             {
                 // Index 0 sends 0x44 and index 1 sends 0x11 after the fixed frame. With no
                 // selection, 0x00 is sent.
                 if (comboBox_DHCP_setting.SelectedIndex == 0)
                 {
-                    twobit[0] = 0x44;
+                    dhcpModeByte[0] = 0x44;
                 }
                 else if (comboBox_DHCP_setting.SelectedIndex == 1)
                 {
-                    twobit[0] = 0x11;
+                    dhcpModeByte[0] = 0x11;
                 }
                 SendData_Printer(enable_DHCP);
-                SendData_Printer(twobit);
+                SendData_Printer(dhcpModeByte);
                 Close_Printer();
             }
         }
 
         private void button__same_segment_subnet_mask_Click(object sender, EventArgs e)
         {
-            byte[] bluetooth_scanning_network_settings = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x45 };
+            byte[] subnetMaskCommand = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x45 };
             string content = this.ipAddressControl_same_segment_subnet_mask.Text;//TextBox输入的内容（IP地址格式如：10.11.20.31）
             string[] ip = content.Split('.');//取出每一个小段
             byte[] sendData = new byte[4];
@@ -714,7 +714,7 @@ namespace MivoLia
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
-                SendData_Printer(bluetooth_scanning_network_settings);
+                SendData_Printer(subnetMaskCommand);
                 SendData_Printer(sendData);
                 Close_Printer();
             }
@@ -722,7 +722,7 @@ namespace MivoLia
 
         private void button__same_segment_gateway_Click(object sender, EventArgs e)
         {
-            byte[] bluetooth_scanning_network_settings = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x46 };
+            byte[] gatewayCommand = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x46 };
             string content = this.ipAddressControl_same_segment_gateway.Text;//TextBox输入的内容（IP地址格式如：10.11.20.31）
             string[] ip = content.Split('.');//取出每一个小段
             byte[] sendData = new byte[4];
@@ -733,7 +733,7 @@ namespace MivoLia
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
-                SendData_Printer(bluetooth_scanning_network_settings);
+                SendData_Printer(gatewayCommand);
                 SendData_Printer(sendData);
                 Close_Printer();
             }
@@ -744,27 +744,27 @@ namespace MivoLia
             byte[] bluetooth_name = { 0x1F, 0x1B, 0x1F, 0xA4, 0x11, 0x12, 0x13, 0x88, 0x77, 0x66 };
             // ASCII encoding turns any non-ASCII character into '?', so names must be plain ASCII
             // to arrive unchanged.
-            byte[] bluetooth_name_Hex = System.Text.Encoding.ASCII.GetBytes(textBox_sppBluetooth_name.Text);
-            byte[] bluetooth_name2_Hex = System.Text.Encoding.ASCII.GetBytes(textBox_bleBluetooth_name.Text);
-            byte[]nameLength_Hex = {0x3b};
+            byte[] sppNameBytes = System.Text.Encoding.ASCII.GetBytes(textBox_sppBluetooth_name.Text);
+            byte[] bleNameBytes = System.Text.Encoding.ASCII.GetBytes(textBox_bleBluetooth_name.Text);
+            byte[]nameSeparator = {0x3b};
             byte[] end = {0x00};
             if (Connect_Printer())
             {
                 if (textBox_bleBluetooth_name.TextLength == 0)
                 {
                     SendData_Printer(bluetooth_name);
-                    SendData_Printer(bluetooth_name_Hex);
+                    SendData_Printer(sppNameBytes);
                     SendData_Printer(end);
                     Close_Printer();
                 }
                 else
                 {
                     SendData_Printer(bluetooth_name);
-                    SendData_Printer(bluetooth_name_Hex);
+                    SendData_Printer(sppNameBytes);
                     // With a BLE name present, the 0x3B byte goes between the SPP name and the BLE
                     // name. Both forms end with a single 0x00.
-                    SendData_Printer(nameLength_Hex);
-                    SendData_Printer(bluetooth_name2_Hex);
+                    SendData_Printer(nameSeparator);
+                    SendData_Printer(bleNameBytes);
                     SendData_Printer(end);
                     Close_Printer();
                 }
@@ -892,10 +892,10 @@ namespace MivoLia
                 // DHCP mode sends one fixed 24-byte frame. It has the same prefix as the static
                 // frame, and its three address fields are zeroed and still separated by 0x2C, so
                 // the printer sees the same layout either way.
-                byte[] bluetooth_scanning_network_settings = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0xBB, 0x10, 0x00, 0x00, 0x00, 0x00, 0x2C, 0x00, 0x00, 0x00, 0x00, 0x2C, 0x00, 0x00, 0x00, 0x00, 0x2C, 0x01 };
+                byte[] dhcpFrame = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0xBB, 0x10, 0x00, 0x00, 0x00, 0x00, 0x2C, 0x00, 0x00, 0x00, 0x00, 0x2C, 0x00, 0x00, 0x00, 0x00, 0x2C, 0x01 };
                 if (Connect_Printer())
                 {
-                    SendData_Printer(bluetooth_scanning_network_settings);
+                    SendData_Printer(dhcpFrame);
                     Close_Printer();
                 }
             }
@@ -904,75 +904,75 @@ namespace MivoLia
                 // Static frame layout: this 8-byte prefix, then IP, mask and gateway as four octet
                 // bytes each followed by 0x2C, then a closing 0x00. That is 8 + 3×5 + 1 = 24
                 // bytes, the same length as the DHCP frame above, which ends in 0x01 instead.
-                byte[] bluetooth_scanning_network_settings = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0xBB, 0x10 };
+                byte[] staticIpPrefix = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0xBB, 0x10 };
 
                 // 获取文本框2的文本内容（IP地址格式如：10.11.20.31）
                 string ipAddressContent = ipAddressControl2.Text;
-                string[] ipAddress = ipAddressContent.Split('.');//取出每一个小段
-                byte[] sendData = new byte[5];
-                sendData[0] = byte.Parse(ipAddress[0]);
-                sendData[1] = byte.Parse(ipAddress[1]);
-                sendData[2] = byte.Parse(ipAddress[2]);
-                sendData[3] = byte.Parse(ipAddress[3]);
-                sendData[4] = 0x2C;
+                string[] ipParts = ipAddressContent.Split('.');//取出每一个小段
+                byte[] ipBytes = new byte[5];
+                ipBytes[0] = byte.Parse(ipParts[0]);
+                ipBytes[1] = byte.Parse(ipParts[1]);
+                ipBytes[2] = byte.Parse(ipParts[2]);
+                ipBytes[3] = byte.Parse(ipParts[3]);
+                ipBytes[4] = 0x2C;
 
                 // 获取文本框3的文本内容（子网掩码）
                 string ipAddressContent2 = ipAddressControl_same_segment_subnet_mask.Text;
-                string[] ipAddress2 = ipAddressContent2.Split('.');//取出每一个小段
-                byte[] sendData2 = new byte[5];
-                sendData2[0] = byte.Parse(ipAddress2[0]);
-                sendData2[1] = byte.Parse(ipAddress2[1]);
-                sendData2[2] = byte.Parse(ipAddress2[2]);
-                sendData2[3] = byte.Parse(ipAddress2[3]);
-                sendData2[4] = 0x2C;
+                string[] maskParts = ipAddressContent2.Split('.');//取出每一个小段
+                byte[] maskBytes = new byte[5];
+                maskBytes[0] = byte.Parse(maskParts[0]);
+                maskBytes[1] = byte.Parse(maskParts[1]);
+                maskBytes[2] = byte.Parse(maskParts[2]);
+                maskBytes[3] = byte.Parse(maskParts[3]);
+                maskBytes[4] = 0x2C;
 
                 // 获取文本框1的文本内容（网关）
                 string ipAddressContent3 = ipAddressControl_same_segment_gateway.Text;
-                string[] ipAddress3 = ipAddressContent3.Split('.');//取出每一个小段
-                byte[] sendData3 = new byte[5];
-                sendData3[0] = byte.Parse(ipAddress3[0]);
-                sendData3[1] = byte.Parse(ipAddress3[1]);
-                sendData3[2] = byte.Parse(ipAddress3[2]);
-                sendData3[3] = byte.Parse(ipAddress3[3]);
-                sendData3[4] = 0x2C;
+                string[] gatewayParts = ipAddressContent3.Split('.');//取出每一个小段
+                byte[] gatewayBytes = new byte[5];
+                gatewayBytes[0] = byte.Parse(gatewayParts[0]);
+                gatewayBytes[1] = byte.Parse(gatewayParts[1]);
+                gatewayBytes[2] = byte.Parse(gatewayParts[2]);
+                gatewayBytes[3] = byte.Parse(gatewayParts[3]);
+                gatewayBytes[4] = 0x2C;
 
                 // The frame is sent only when none of these three branches match. A last IP octet
                 // of 255 is rejected, and the IP and gateway are compared on their third octet
                 // only. Each warning ends the click without sending anything, and the Yes/No
                 // answer is not read.
-                if ((sendData[3] == 255) && (sendData[2] == sendData3[2]))
+                if ((ipBytes[3] == 255) && (ipBytes[2] == gatewayBytes[2]))
                 {
                     MessageBox.Show(iperror1, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 }
-                else if ((sendData[3] != 255) && (sendData[2] != sendData3[2]))
+                else if ((ipBytes[3] != 255) && (ipBytes[2] != gatewayBytes[2]))
                 {
                     MessageBox.Show(iperror2, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 }
-                else if ((sendData[3] == 255) && (sendData[2] != sendData3[2]))
+                else if ((ipBytes[3] == 255) && (ipBytes[2] != gatewayBytes[2]))
                 {
                     MessageBox.Show(iperror3, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 }
                 else
                 {
                     // 创建一个新的byte[]来存储完整的数据
-                    byte[] fullData = new byte[bluetooth_scanning_network_settings.Length + sendData.Length + sendData2.Length + sendData3.Length + 1];
+                    byte[] fullData = new byte[staticIpPrefix.Length + ipBytes.Length + maskBytes.Length + gatewayBytes.Length + 1];
 
                     // 将前缀数据复制到fullData数组中
                     int index = 0;
-                    Array.Copy(bluetooth_scanning_network_settings, 0, fullData, index, bluetooth_scanning_network_settings.Length);
-                    index += bluetooth_scanning_network_settings.Length;
+                    Array.Copy(staticIpPrefix, 0, fullData, index, staticIpPrefix.Length);
+                    index += staticIpPrefix.Length;
 
-                    // 将sendData数组中的数据复制到fullData数组中
-                    Array.Copy(sendData, 0, fullData, index, sendData.Length);
-                    index += sendData.Length;
+                    // 将ipBytes数组中的数据复制到fullData数组中
+                    Array.Copy(ipBytes, 0, fullData, index, ipBytes.Length);
+                    index += ipBytes.Length;
 
-                    // 将sendData2数组中的数据复制到fullData数组中
-                    Array.Copy(sendData2, 0, fullData, index, sendData2.Length);
-                    index += sendData2.Length;
+                    // 将maskBytes数组中的数据复制到fullData数组中
+                    Array.Copy(maskBytes, 0, fullData, index, maskBytes.Length);
+                    index += maskBytes.Length;
 
-                    // 将sendData3数组中的数据复制到fullData数组中
-                    Array.Copy(sendData3, 0, fullData, index, sendData3.Length);
-                    index += sendData3.Length;
+                    // 将gatewayBytes数组中的数据复制到fullData数组中
+                    Array.Copy(gatewayBytes, 0, fullData, index, gatewayBytes.Length);
+                    index += gatewayBytes.Length;
 
                     // 添加最后一个0x00字节
                     fullData[index] = 0x00;

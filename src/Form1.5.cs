@@ -424,17 +424,17 @@ namespace MivoLia
                 {
                     // Takes exactly the count buffered at this moment. Zero bytes gives an empty
                     // array, and nothing visible is appended.
-                    byte[] data3 = new byte[serialPort1.BytesToRead];
-                    if (data3 != null) 
+                    byte[] reply = new byte[serialPort1.BytesToRead];
+                    if (reply != null) 
                     {
-                        int buflen = data3.Length;//读取期间又到的字节留到下次
+                        int buflen = reply.Length;//读取期间又到的字节留到下次
                         int k = 0;
                         for (int l = 0; l < buflen; l++)
                         {
-                            data3[l] = Convert.ToByte(serialPort1.ReadByte());
+                            reply[l] = Convert.ToByte(serialPort1.ReadByte());
                             k++;
                         }
-                        received = data3;
+                        received = reply;
                     }
                     else return;
                  
@@ -491,8 +491,8 @@ namespace MivoLia
         /// </summary>
         private void btnsenddata_Click(object sender, EventArgs e)
         {
-            byte[] qrcodeDefine = { 0x1d, 0x28, 0x6b, 0x03, 0x00, 0x31, 0x51, 0x30 };
-            byte[] qrcodeDefine1 = { 0x1d, 0x28, 0x6b };
+            byte[] qrPrintCmd = { 0x1d, 0x28, 0x6b, 0x03, 0x00, 0x31, 0x51, 0x30 };
+            byte[] qrCmdHeader = { 0x1d, 0x28, 0x6b };
             
             // Code pages: 54936 GB18030, 874 Thai, 950 Big5, 1258 Vietnamese. With no item
             // selected, EncodingType keeps its previous value.
@@ -521,8 +521,8 @@ namespace MivoLia
             // The QR width is checked on every send, even in hex or text mode. Non-numeric text
             // throws FormatException here, and a value above 16 or below 0 cancels the send before
             // any connection is made.
-            long datalength4 = Convert.ToInt32(txtboxQRCodeWidth.Text);
-            if (datalength4 > 16 || datalength4 < 0) 
+            long qrWidth = Convert.ToInt32(txtboxQRCodeWidth.Text);
+            if (qrWidth > 16 || qrWidth < 0) 
             {
                 MessageBox.Show("Less than 16！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -535,33 +535,33 @@ namespace MivoLia
                 // order, since the print command uses the data just stored.
                 if (checkBoxQRMode.Checked)
                 {
-                    byte[] qrcodeDefine2 = { 0x1d, 0x28, 0x6b, 0x03, 0x00, 0x31, 0x43 };
-                    byte[] getdatalength = new byte[2];
-                    byte[] getwidth = new byte[1];
+                    byte[] qrSizeCmd = { 0x1d, 0x28, 0x6b, 0x03, 0x00, 0x31, 0x43 };
+                    byte[] storeLength = new byte[2];
+                    byte[] widthByte = new byte[1];
 
                     // The store length covers the three bytes 0x31 0x50 0x30 plus the data: 10
                     // encoded bytes give 13. Above 32764 data bytes, Convert.ToInt16 throws
                     // OverflowException.
-                    ConvertIntToByteArray(Convert.ToInt16(datalength + 3), ref getdatalength);
+                    ConvertIntToByteArray(Convert.ToInt16(datalength + 3), ref storeLength);
                     // 0 passes the range check above.
-                    getwidth[0] = Convert.ToByte(txtboxQRCodeWidth.Text);
-                    SendData_Printer(qrcodeDefine2);
-                    SendData_Printer(getwidth);
-                    SendData_Printer(qrcodeDefine1);
-                    SendData_Printer(getdatalength);                 
+                    widthByte[0] = Convert.ToByte(txtboxQRCodeWidth.Text);
+                    SendData_Printer(qrSizeCmd);
+                    SendData_Printer(widthByte);
+                    SendData_Printer(qrCmdHeader);
+                    SendData_Printer(storeLength);                 
                     SendData_Printer(new byte[] { 0x31, 0x50, 0x30 });
                     SendData_Printer(sendData);
-                    SendData_Printer(qrcodeDefine);                                               
+                    SendData_Printer(qrPrintCmd);                                               
                 }
                 else if (checkBoxHex.Checked) //Hex to Bin
                 {
                     // Spaces and CRLF pairs are removed, so "1B 40\r\n0A" becomes "1B400A", which
                     // is three bytes. A lone "\n" or a tab is kept and reaches HexToByte.
                     string DataStr = txtSend.Text.Trim().Replace(" ","").Replace("\r\n", "");
-                    long bufferlength = Convert.ToInt32(DataStr.Length);
+                    long hexDigits = Convert.ToInt32(DataStr.Length);
                     // Two hex digits make one byte, so an odd count is rejected. The connection
                     // opened above is still closed at the end.
-                    if (bufferlength % 2 == 0)
+                    if (hexDigits % 2 == 0)
                     {
                         byte[] bufer = HexToByte(DataStr);
                         SendData_Printer(bufer);
@@ -645,18 +645,18 @@ namespace MivoLia
         //Clear data or send activation
         private void button46_Click(object sender, EventArgs e)
         {
-            byte[] aa = { 0x1F, 0x1B, 0x1F, 0x75, 0x14, 0x28, 0x3A, 0x52, 0x64, 0x6E, 0x7F, 0x66, 0x78, 0x70, 0x3F, 0x63, 0x35, 0x5D, 0x83, 0x3A, 0x84, 0x60, 0x74, 0x46, 0x78, 0x40, 0x78, 0x51, 0x66, 0x73, 0x59, 0x65, 0x82, 0x6A, 0x62, 0x6E, 0x88, 0x4E, 0x77, 0x6A, 0x7A, 0x79, 0x4C, 0x85, 0x7F, 0x90, 0x83, 0x4A, 0x8F, 0x54, 0x7A, 0x5C, 0x7A, 0x6E, 0x68, 0x41, 0x87, 0x6E, 0x4F, 0x5F, 0x52, 0x6B, 0x8C, 0x40, 0x64, 0x7F, 0x5D, 0x49, 0x77, 0x56, 0x6D, 0x7C, 0x6B, 0x1F, 0x1B, 0x1F, 0x74, 0x21, 0x52, 0x83, 0x34, 0x75 };
-            byte[] bb = { 0x1F, 0x1B, 0x1F, 0x76, 0x14, 0x28, 0x3A, 0x52, 0x64, 0x3C, 0x5E, 0x5C, 0x3D, 0x53, 0x47, 0x7A, 0x70, 0x6C, 0x35, 0x39, 0x60, 0x74, 0x60, 0x77, 0x7E, 0x3E, 0x39, 0x6D, 0x7A, 0x66, 0x78, 0x56, 0x69, 0x7E, 0x70, 0x60, 0x4D, 0x5F, 0x49, 0x4C, 0x4B, 0x56, 0x45, 0x90, 0x4E, 0x4F, 0x6B, 0x80, 0x51, 0x8C, 0x51, 0x74, 0x90, 0x8B, 0x8C, 0x62, 0x61, 0x74, 0x7E, 0x64, 0x7D, 0x84, 0x69, 0x80, 0x71, 0x43, 0x60, 0x89, 0x4F, 0x6F, 0x49, 0x55, 0x43, 0x1F, 0x1B, 0x1F, 0x77, 0x21, 0x52, 0x83, 0x34, 0x75 };
-            byte[] cc = GP80SettingTool.Properties.Resources.L160Active;
+            byte[] activate300Cmd = { 0x1F, 0x1B, 0x1F, 0x75, 0x14, 0x28, 0x3A, 0x52, 0x64, 0x6E, 0x7F, 0x66, 0x78, 0x70, 0x3F, 0x63, 0x35, 0x5D, 0x83, 0x3A, 0x84, 0x60, 0x74, 0x46, 0x78, 0x40, 0x78, 0x51, 0x66, 0x73, 0x59, 0x65, 0x82, 0x6A, 0x62, 0x6E, 0x88, 0x4E, 0x77, 0x6A, 0x7A, 0x79, 0x4C, 0x85, 0x7F, 0x90, 0x83, 0x4A, 0x8F, 0x54, 0x7A, 0x5C, 0x7A, 0x6E, 0x68, 0x41, 0x87, 0x6E, 0x4F, 0x5F, 0x52, 0x6B, 0x8C, 0x40, 0x64, 0x7F, 0x5D, 0x49, 0x77, 0x56, 0x6D, 0x7C, 0x6B, 0x1F, 0x1B, 0x1F, 0x74, 0x21, 0x52, 0x83, 0x34, 0x75 };
+            byte[] activate250Cmd = { 0x1F, 0x1B, 0x1F, 0x76, 0x14, 0x28, 0x3A, 0x52, 0x64, 0x3C, 0x5E, 0x5C, 0x3D, 0x53, 0x47, 0x7A, 0x70, 0x6C, 0x35, 0x39, 0x60, 0x74, 0x60, 0x77, 0x7E, 0x3E, 0x39, 0x6D, 0x7A, 0x66, 0x78, 0x56, 0x69, 0x7E, 0x70, 0x60, 0x4D, 0x5F, 0x49, 0x4C, 0x4B, 0x56, 0x45, 0x90, 0x4E, 0x4F, 0x6B, 0x80, 0x51, 0x8C, 0x51, 0x74, 0x90, 0x8B, 0x8C, 0x62, 0x61, 0x74, 0x7E, 0x64, 0x7D, 0x84, 0x69, 0x80, 0x71, 0x43, 0x60, 0x89, 0x4F, 0x6F, 0x49, 0x55, 0x43, 0x1F, 0x1B, 0x1F, 0x77, 0x21, 0x52, 0x83, 0x34, 0x75 };
+            byte[] activate160Cmd = GP80SettingTool.Properties.Resources.L160Active;
                         
             // The caption set by timer2_Tick decides the action. The three activation captions
-            // send aa, bb or the L160Active resource, and any other caption clears txtSend. These
+            // send activate300Cmd, activate250Cmd or the L160Active resource, and any other caption clears txtSend. These
             // strings must match the ones in timer2_Tick exactly.
             if (btnclearsendtext.Text == "激活300")
             {
                 if (Connect_Printer())
                 {
-                    SendData_Printer(aa);                   
+                    SendData_Printer(activate300Cmd);                   
                 }
                 Close_Printer();
             }
@@ -664,7 +664,7 @@ namespace MivoLia
             {
                 if (Connect_Printer())
                 {
-                    SendData_Printer(bb);
+                    SendData_Printer(activate250Cmd);
                 }
                 Close_Printer();
             }
@@ -672,7 +672,7 @@ namespace MivoLia
             {
                 if (Connect_Printer())
                 {
-                    SendData_Printer(cc);
+                    SendData_Printer(activate160Cmd);
                 }
                 Close_Printer();
             }

@@ -107,33 +107,33 @@ public partial class Form1 : Form
     private byte[] EncryptAllData(byte[] source_data)
     {
         var data_encryption = new byte[source_data.Length];
-        var tmp = new byte[64];
-        int tmp_len = 0, data_p = 0;
+        var block = new byte[64];
+        int blockLen = 0, data_p = 0;
         // The reset makes the output depend only on the input, whatever ran before.
         enc_key_inc = 0;
         foreach (var s in source_data)
         {
-            tmp[tmp_len] = s;
-            tmp_len++;
+            block[blockLen] = s;
+            blockLen++;
             data_p++;
-            if (tmp_len == 64)
+            if (blockLen == 64)
             {
-                EncryptPro(ref tmp, tmp_len);
-                // Copies the block back to the positions it was read from, data_p - tmp_len up to
+                EncryptPro(ref block, blockLen);
+                // Copies the block back to the positions it was read from, data_p - blockLen up to
                 // data_p.
-                for (int p = data_p - tmp_len, q = 0; p < data_p; p++, q++) data_encryption[p] = tmp[q];
+                for (int p = data_p - blockLen, q = 0; p < data_p; p++, q++) data_encryption[p] = block[q];
 
-                tmp_len = 0;
+                blockLen = 0;
             }
         }
 
-        // tmp still holds bytes from the previous block past tmp_len, but only the first tmp_len
+        // block still holds bytes from the previous block past blockLen, but only the first blockLen
         // are scrambled and copied.
-        if (tmp_len > 0)
+        if (blockLen > 0)
         {
-            EncryptPro(ref tmp, tmp_len);
-            for (int p = data_p - tmp_len, q = 0; p < data_p; p++, q++) data_encryption[p] = tmp[q];
-            tmp_len = 0;
+            EncryptPro(ref block, blockLen);
+            for (int p = data_p - blockLen, q = 0; p < data_p; p++, q++) data_encryption[p] = block[q];
+            blockLen = 0;
         }
 
         return data_encryption;
@@ -160,10 +160,10 @@ public partial class Form1 : Form
     /// Busy-waits on the wall clock while pumping messages with Application.DoEvents, so other
     /// handlers, such as the stop button, can run inside this call before it returns.
     /// </summary>
-    public static void Delay(int mm)
+    public static void Delay(int ms)
     {
-        var CurrentTime = DateTime.Now;
-        while (CurrentTime.AddMilliseconds(mm) > DateTime.Now) Application.DoEvents();
+        var start = DateTime.Now;
+        while (start.AddMilliseconds(ms) > DateTime.Now) Application.DoEvents();
     }
 
     /// <summary>
@@ -181,26 +181,26 @@ public partial class Form1 : Form
     {
         // Combo indexes 0 to 2 pick a code page; any other index keeps the first. Empty or
         // non-numeric box text ends the count below, as the stop button does, with a message.
-        var encode = 54936;
+        var codePage = 54936;
         switch (comboBox_encoding.SelectedIndex)
         {
             case 0:
-                encode = 54936;
+                codePage = 54936;
                 break;
             case 1:
-                encode = 874;
+                codePage = 874;
                 break;
             case 2:
-                encode = 950;
+                codePage = 950;
                 break;
         }
 
         var DriverTestData = Resources.DriverTestPage;
         var BlackLayout = Resources.PrintBlackBar;
         var OneKeyTestData = Resources.onekeytestdata;
-        var Data = Encoding.GetEncoding(encode).GetBytes(txtSend.Text);
-        int Convert2Number, Count_Begin, Count_End;
-        if (!int.TryParse(txtTime.Text, out Convert2Number) || !int.TryParse(txtboxcountbegin.Text, out Count_Begin) || !int.TryParse(txtboxcountend.Text, out Count_End))
+        var payload = Encoding.GetEncoding(codePage).GetBytes(txtSend.Text);
+        int delayMs, Count_Begin, Count_End;
+        if (!int.TryParse(txtTime.Text, out delayMs) || !int.TryParse(txtboxcountbegin.Text, out Count_Begin) || !int.TryParse(txtboxcountend.Text, out Count_End))
         {
             //异常不能经Invoke传到计数线程（会结束程序）
             MessageBox.Show("Input error！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -209,7 +209,7 @@ public partial class Form1 : Form
             buttonendtocount_Click_1(this, EventArgs.Empty);
             return;
         }
-        DoContinueTest(Data, Convert2Number, Count_Begin, Count_End);
+        DoContinueTest(payload, delayMs, Count_Begin, Count_End);
         // Reached when stop cleared Is_Count or isConn was dropped; the counters are zeroed and
         // the worker thread is aborted.
         if (!isConn || !Is_Count)
@@ -226,7 +226,7 @@ public partial class Form1 : Form
     /// Returns a new array with buff followed by data; neither input is changed. { 1, 2 } and { 3 }
     /// give { 1, 2, 3 }.
     /// </summary>
-    public byte[] CB(byte[] buff, byte[] data)
+    public byte[] ConcatBytes(byte[] buff, byte[] data)
     {
         int len1 = buff.Length;
         int len2 = data.Length;
@@ -237,75 +237,75 @@ public partial class Form1 : Form
         return newarr;
     }
 
-    private void DoContinueTest(byte[] datastr, int DelayTime, long StartCountNum, long EndCountNum)
+    private void DoContinueTest(byte[] payload, int DelayTime, long StartCountNum, long EndCountNum)
     {
-        var code = 54936;
+        var codePage = 54936;
         switch (comboBox_encoding.SelectedIndex)
         {
             case 0:
-                code = 54936;
+                codePage = 54936;
                 break;
             case 1:
-                code = 874;
+                codePage = 874;
                 break;
             case 2:
-                code = 950;
+                codePage = 950;
                 break;
         }
 
-        var NeedSend_Data = Encoding.GetEncoding(code).GetBytes(txtSend.Text);
+        var NeedSend_Data = Encoding.GetEncoding(codePage).GetBytes(txtSend.Text);
         var DriverTestData = Resources.DriverTestPage;
         var OneKeyTestData = Resources.onekeytestdata;
         var printedCount = 0;
-        var chineseinv = new byte[] { 27, 97, 0x02 };
+        var alignRight = new byte[] { 27, 97, 0x02 };
         byte[] endprint = { 0x1D, 0x21, 0x11, 0xD2, 0xD1, 0xB4, 0xF2, 0xD3, 0xA1 }; //已打印
         byte[] endsheet = { 0xD5, 0xC5 }; //张
-        byte[] Data2 = Encoding.GetEncoding(code).GetBytes(txtboxcountbegin.Text);
+        byte[] beginNumberBytes = Encoding.GetEncoding(codePage).GetBytes(txtboxcountbegin.Text);
         // Both ends are included: begin 5 and end 8 give 4 prints.
         var Calc_LeftCount = EndCountNum - StartCountNum + 1;
         var SetInitiallyValue = StartCountNum;
-        var Other_Arr = new byte[] { };
-        var ser_sendtxt = label_filepath.Text.Replace("文件路径:", "");
+        var header = new byte[] { };
+        var filePath = label_filepath.Text.Replace("文件路径:", "");
         // Connect_Printer is evaluated first, so a connection is attempted even when CountingStaus
         // is false; nothing is sent unless both hold.
         if (Connect_Printer() && CountingStaus)
         {
             if (EndCountNum > StartCountNum)
             {
-                var mudulo_arr = new long[Calc_LeftCount];
+                var ordinals = new long[Calc_LeftCount];
                 SetInitiallyValue = 0;
-                for (; SetInitiallyValue < Calc_LeftCount; SetInitiallyValue++) mudulo_arr[SetInitiallyValue] = SetInitiallyValue + 1;
-                foreach (var ic_mudulo in mudulo_arr)
+                for (; SetInitiallyValue < Calc_LeftCount; SetInitiallyValue++) ordinals[SetInitiallyValue] = SetInitiallyValue + 1;
+                foreach (var ordinal in ordinals)
                 {
                     if (!Is_Count) break;
-                    SetInitiallyValue = 1 + ic_mudulo;
-                    // ic_mudulo runs from 1 to Calc_LeftCount, so the printed number is
-                    // StartCountNum + ic_mudulo - 1: with begin 5 and end 8 the numbers are 5, 6,
+                    SetInitiallyValue = 1 + ordinal;
+                    // ordinal runs from 1 to Calc_LeftCount, so the printed number is
+                    // StartCountNum + ordinal - 1: with begin 5 and end 8 the numbers are 5, 6,
                     // 7 and 8.
-                    var mulAddstr = Convert.ToString(SetInitiallyValue - 2 + StartCountNum);
-                    var Data1 = Encoding.GetEncoding(code).GetBytes(mulAddstr);
+                    var numberText = Convert.ToString(SetInitiallyValue - 2 + StartCountNum);
+                    var numberBytes = Encoding.GetEncoding(codePage).GetBytes(numberText);
                     if (EndCountNum > StartCountNum)
                     {
-                        // Other_Arr is rebuilt for every print, so each header carries its own
+                        // header is rebuilt for every print, so each header carries its own
                         // number and time; without the timestamp box it stays empty and the
                         // payload goes out alone.
                         if (checkBoxtimestamp.Checked)
                         {
                             var timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss",
                                 DateTimeFormatInfo.InvariantInfo);
-                            var endchinese = CB(CB(CB(cls, chineseinv), Encoding.GetEncoding(code).GetBytes(timestamp)),
+                            var timestampLine = ConcatBytes(ConcatBytes(ConcatBytes(cls, alignRight), Encoding.GetEncoding(codePage).GetBytes(timestamp)),
                                 lfwith1B40);
-                            Other_Arr = CB(
-                                CB(CB(CB(CB(CB(CB(cls, endprint), Data1), endsheet), new byte[] { 0x1D, 0x21, 0x00 }),
-                                        Encoding.GetEncoding(code).GetBytes("")), lf),
-                                endchinese);
+                            header = ConcatBytes(
+                                ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(cls, endprint), numberBytes), endsheet), new byte[] { 0x1D, 0x21, 0x00 }),
+                                        Encoding.GetEncoding(codePage).GetBytes("")), lf),
+                                timestampLine);
                         }
 
                         if (onekeytestchkbox.Checked && !DrvTestDatachkbox.Checked)
                         {
                             if (checkBoxtimestamp.Checked)
                             {
-                                SendData_Printer(CB(Other_Arr, OneKeyTestData));
+                                SendData_Printer(ConcatBytes(header, OneKeyTestData));
                             }
                             else
                             {
@@ -321,7 +321,7 @@ public partial class Form1 : Form
                         {
                             if (checkBoxtimestamp.Checked)
                             {
-                                SendData_Printer(CB(Other_Arr, DriverTestData));
+                                SendData_Printer(ConcatBytes(header, DriverTestData));
                             }
                             else
                             {
@@ -344,7 +344,7 @@ public partial class Form1 : Form
                                     var hexdata = HexToByte(hexstr);
                                     if (checkBoxtimestamp.Checked)
                                     {
-                                        SendData_Printer(CB(Other_Arr, hexdata));
+                                        SendData_Printer(ConcatBytes(header, hexdata));
                                     }
                                     else
                                     {
@@ -363,11 +363,11 @@ public partial class Form1 : Form
                                 {
                                     if (checkBoxtimestamp.Checked)
                                     {
-                                        SendData_Printer(CB(Other_Arr, ReadBinFile(ser_sendtxt)));
+                                        SendData_Printer(ConcatBytes(header, ReadBinFile(filePath)));
                                     }
                                     else
                                     {
-                                        SendData_Printer(ReadBinFile(ser_sendtxt));
+                                        SendData_Printer(ReadBinFile(filePath));
                                     }
                                 }
                                 else
@@ -382,9 +382,9 @@ public partial class Form1 : Form
                             else
                             {
                                 if (checkBoxtimestamp.Checked)
-                                    SendData_Printer(CB(Other_Arr, datastr));
+                                    SendData_Printer(ConcatBytes(header, payload));
                                 else
-                                    SendData_Printer(datastr);
+                                    SendData_Printer(payload);
                             }
 
 
@@ -403,27 +403,27 @@ public partial class Form1 : Form
                 if (checkBoxtimestamp.Checked)
                 {
                     var timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", DateTimeFormatInfo.InvariantInfo);
-                    var endchinese = CB(CB(CB(cls, chineseinv), Encoding.GetEncoding(code).GetBytes(timestamp)), lf);
-                    Other_Arr = CB(
-                        CB(CB(CB(CB(CB(CB(cls, endprint), Data2), endsheet), new byte[] { 0x1D, 0x21, 0x00 }),
-                                Encoding.GetEncoding(code).GetBytes("")), lf),
-                        endchinese);
+                    var timestampLine = ConcatBytes(ConcatBytes(ConcatBytes(cls, alignRight), Encoding.GetEncoding(codePage).GetBytes(timestamp)), lf);
+                    header = ConcatBytes(
+                        ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(cls, endprint), beginNumberBytes), endsheet), new byte[] { 0x1D, 0x21, 0x00 }),
+                                Encoding.GetEncoding(codePage).GetBytes("")), lf),
+                        timestampLine);
                 }
                 else
                 {
-                    Other_Arr =
-                        CB(CB(CB(CB(CB(CB(cls, endprint), Data2), endsheet), new byte[] { 0x1D, 0x21, 0x00 }),
-                                Encoding.GetEncoding(code).GetBytes("")), lf);
+                    header =
+                        ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(ConcatBytes(cls, endprint), beginNumberBytes), endsheet), new byte[] { 0x1D, 0x21, 0x00 }),
+                                Encoding.GetEncoding(codePage).GetBytes("")), lf);
                 }
 
                 if (onekeytestchkbox.Checked && !DrvTestDatachkbox.Checked)
                 {
-                    SendData_Printer(CB(Other_Arr, OneKeyTestData));
+                    SendData_Printer(ConcatBytes(header, OneKeyTestData));
                     label_countNUM.Text = "1";
                 }
                 else if (onekeytestchkbox.Checked && DrvTestDatachkbox.Checked)
                 {
-                    SendData_Printer(CB(Other_Arr, DriverTestData));
+                    SendData_Printer(ConcatBytes(header, DriverTestData));
                     label_countNUM.Text = "1";
                 }
                 else
@@ -447,16 +447,16 @@ public partial class Form1 : Form
                     {
                         if (checkBoxtimestamp.Checked)
                         {
-                            SendData_Printer(CB(Other_Arr, ReadBinFile(ser_sendtxt)));
+                            SendData_Printer(ConcatBytes(header, ReadBinFile(filePath)));
                         }
                         else
                         {
-                            SendData_Printer(ReadBinFile(ser_sendtxt));
+                            SendData_Printer(ReadBinFile(filePath));
                         }
                     }
                     else
                     {
-                        SendData_Printer(CB(Other_Arr, datastr));
+                        SendData_Printer(ConcatBytes(header, payload));
                     }
 
                     label_countNUM.Text = "1";
@@ -545,16 +545,16 @@ public partial class Form1 : Form
     /// Returns the low byte of an int: -1 gives 255, 300 gives 44. Values below -256 make
     /// Convert.ToByte throw OverflowException.
     /// </summary>
-    public static byte FT(int hexvalue)
+    public static byte LowByte(int value)
     {
         //将int转为byte
-        if (hexvalue < 0)
+        if (value < 0)
         {
-            var ret1 = Convert.ToByte(hexvalue + 256);
+            var ret1 = Convert.ToByte(value + 256);
             return ret1;
         }
 
-        var ret2 = Convert.ToByte(hexvalue - 256 * (hexvalue / 256));
+        var ret2 = Convert.ToByte(value - 256 * (value / 256));
         return ret2;
     }
 
@@ -590,7 +590,7 @@ public partial class Form1 : Form
             txtbox_RecData.AppendText(str);
     }
 
-    private void RecAppendtspl(string str)
+    private void TsplSendAppend(string str)
     {
         if (textBox_sendtxt.InvokeRequired)
             textBox_sendtxt.Invoke(new MethodInvoker(() => { textBox_sendtxt.AppendText(str); }));
@@ -598,7 +598,7 @@ public partial class Form1 : Form
             textBox_sendtxt.AppendText(str);
     }
 
-    private void RecAppendzpl(string str)
+    private void ZplSendAppend(string str)
     {
         if (textBox_zplsend.InvokeRequired)
             textBox_zplsend.Invoke(new MethodInvoker(() => { textBox_zplsend.AppendText(str); }));
@@ -606,7 +606,7 @@ public partial class Form1 : Form
             textBox_zplsend.AppendText(str);
     }
 
-    private void SendAppendd(string str)
+    private void InputAppend(string str)
     {
         if (textBox_input.InvokeRequired)
             textBox_input.Invoke(new MethodInvoker(() => { textBox_input.AppendText(str); }));
@@ -614,7 +614,7 @@ public partial class Form1 : Form
             textBox_input.AppendText(str);
     }
 
-    private void RecAppendd(string str)
+    private void OutputAppend(string str)
     {
         if (textBox_output.InvokeRequired)
             textBox_output.Invoke(new MethodInvoker(() => { textBox_output.AppendText(str); }));
@@ -682,20 +682,20 @@ public partial class Form1 : Form
     /// </summary>
     /// <param name="str_chinese"></param>
     /// <returns></returns>
-    public bool IsChinese(string str_chinese)
+    public bool HasNonChinese(string str_chinese)
     {
-        var bl = false;
+        var hasNonChinese = false;
         for (var i = 0; i < str_chinese.Length; i++)
         {
             var reg = new Regex("[\\u4e00-\\u9fa5]");
             if (!reg.IsMatch(str_chinese[i].ToString()))
             {
-                bl = true;
+                hasNonChinese = true;
                 break;
             }
         }
 
-        return bl;
+        return hasNonChinese;
     }
 
     /// <summary>
@@ -735,10 +735,10 @@ public partial class Form1 : Form
     {
         if (checkBoxHex.Checked)
         {
-            var strs = Encoding.Default.GetBytes(txtbox_RecData.Text);
+            var bytes = Encoding.Default.GetBytes(txtbox_RecData.Text);
             txtbox_RecData.Clear();
             var r = "";
-            foreach (var b in strs) r += b.ToString("X").PadLeft(2, '0') + ' ';
+            foreach (var b in bytes) r += b.ToString("X").PadLeft(2, '0') + ' ';
             RecAppend(r);
         }
         else
@@ -764,9 +764,9 @@ public partial class Form1 : Form
         var sendDataBytes = new byte[SendData_Count];
         if (checkBoxHex.Checked)
         {
-            var strs = Encoding.Default.GetBytes(txtSend.Text);
+            var bytes = Encoding.Default.GetBytes(txtSend.Text);
             txtSend.Clear();
-            foreach (var b in strs) strHex = strHex + b.ToString("X").PadLeft(2, '0') + ' ';
+            foreach (var b in bytes) strHex = strHex + b.ToString("X").PadLeft(2, '0') + ' ';
             SendAppend(strHex);
         }
         else
@@ -870,9 +870,9 @@ public partial class Form1 : Form
             }
             else
             {
-                var msg = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
+                var answer = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning);
-                if (msg == DialogResult.Yes) txtBoxBuffer1.Text = "";
+                if (answer == DialogResult.Yes) txtBoxBuffer1.Text = "";
             }
         }
     }
@@ -908,9 +908,9 @@ public partial class Form1 : Form
             }
             else
             {
-                var msg = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
+                var answer = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning);
-                if (msg == DialogResult.Yes) txtSend.Text = "";
+                if (answer == DialogResult.Yes) txtSend.Text = "";
             }
         }
     }
@@ -970,10 +970,10 @@ public partial class Form1 : Form
             to[0] - from[0], to[1] - from[1]
         };
 
-        var num = (to[0] - from[0] + 1) * (to[1] - from[1] + 1); // total count
+        var total = (to[0] - from[0] + 1) * (to[1] - from[1] + 1);
         var curr = 0;
         for (var i = 0; i < 2; i++) c[i] = from[i];
-        while (c[0] <= 0xfd && curr < num)
+        while (c[0] <= 0xfd && curr < total)
         {
             // Cancellation is also checked per character below, but e.Cancel is only set here, on
             // the next pass.
@@ -986,7 +986,7 @@ public partial class Form1 : Form
             // Starting at the trail byte's low nibble makes each printed line end at a trail byte
             // ending in F; the first line of a lead byte, from 0xA1, holds 15 characters, the next
             // ones 16.
-            for (var i = c[1] & 0x0F; !bw.CancellationPending && i < 16 && curr < num; i++)
+            for (var i = c[1] & 0x0F; !bw.CancellationPending && i < 16 && curr < total; i++)
             {
                 // Once the trail byte has passed to[1], the row for this lead byte is finished.
                 if (c[1] == to[1] + 1)
@@ -1065,18 +1065,18 @@ public partial class Form1 : Form
         Delay(100);
         radioButton_COM.Checked = true;
         reFindUSB();
-        using var hard = Registry.LocalMachine.OpenSubKey(@"Hardware\DeviceMap\SerialComm");
+        using var serialCommKey = Registry.LocalMachine.OpenSubKey(@"Hardware\DeviceMap\SerialComm");
         // Without the key the list keeps its old entries, but the buttons are still swapped below.
-        if (hard != null)
+        if (serialCommKey != null)
         {
-            var str_com = hard.GetValueNames();
+            var valueNames = serialCommKey.GetValueNames();
             comboBox_COM.Items.Clear();
-            foreach (var s in str_com)
+            foreach (var s in valueNames)
             {
-                var gettext = (string)hard.GetValue(s);
+                var portName = (string)serialCommKey.GetValue(s);
                 // Every non-digit is removed and COM put back in front; data without digits
                 // becomes just "COM".
-                var s_ch = "COM" + Regex.Replace(gettext, @"[^\d]*", "");
+                var s_ch = "COM" + Regex.Replace(portName, @"[^\d]*", "");
                 comboBox_COM.Items.Add(s_ch);
             }
 
@@ -1124,9 +1124,9 @@ public partial class Form1 : Form
             }
             else
             {
-                var msg = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
+                var answer = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning);
-                if (msg == DialogResult.Yes) txtSend.Text = "";
+                if (answer == DialogResult.Yes) txtSend.Text = "";
             }
         }
     }
@@ -1161,15 +1161,15 @@ public partial class Form1 : Form
             {
                 if (chkbox_UseListbox.Checked)
                 {
-                    var msg = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
+                    var answer = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Warning);
-                    if (msg == DialogResult.Yes) listbox_databuff2.SelectedItem = "";
+                    if (answer == DialogResult.Yes) listbox_databuff2.SelectedItem = "";
                 }
                 else
                 {
-                    var msg = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
+                    var answer = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Warning);
-                    if (msg == DialogResult.Yes) txtBoxBuffer2.Text = "";
+                    if (answer == DialogResult.Yes) txtBoxBuffer2.Text = "";
                 }
             }
         }
@@ -1210,9 +1210,9 @@ public partial class Form1 : Form
             }
             else
             {
-                var msg = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
+                var answer = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning);
-                if (msg == DialogResult.Yes) txtBoxBuffer1.Text = "";
+                if (answer == DialogResult.Yes) txtBoxBuffer1.Text = "";
             }
         }
     }

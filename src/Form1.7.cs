@@ -106,14 +106,14 @@ namespace MivoLia
 
                 outs = File.Create(sNewfilePath);
                 outs.Close();
-                StreamWriter simp = new StreamWriter(sNewfilePath);
+                StreamWriter writer = new StreamWriter(sNewfilePath);
 
                 // The first file's last line is read but not written; only the second file's lines
                 // end the output.
                 string currentLine = inf.ReadLine();
                 while (!inf.EndOfStream)
                 {
-                    simp.WriteLine(currentLine);
+                    writer.WriteLine(currentLine);
                     currentLine = inf.ReadLine();
                 }
                 inf.Close();
@@ -135,19 +135,19 @@ namespace MivoLia
                     while (true)
                     {
                         currentLine = inf.ReadLine();
-                        simp.Write(currentLine);
+                        writer.Write(currentLine);
                         if (!inf.EndOfStream)
-                            simp.WriteLine();
+                            writer.WriteLine();
                         else
                             break;
                     }
 
-                    simp.Close();
+                    writer.Close();
                     inf.Close();
                 }
                 else
                 {
-                    simp.Close();
+                    writer.Close();
                 }
             }
         }
@@ -210,18 +210,18 @@ namespace MivoLia
             }
             else
             {
-                string Instr1 = txtbox_RecData.Text;
+                string originalText = txtbox_RecData.Text;
                 try
                 {
                     txtbox_RecData.Clear();
-                    string[] hexchar = Instr1.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] hexchar = originalText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     Instr = HexStrToStr(hexchar, Encoding.Default);
                     RecAppend(Instr);
                 }
                 catch
                 {
                     // If the hex text cannot be turned back, the original text is put back.
-                    txtbox_RecData.Text = Instr1;
+                    txtbox_RecData.Text = originalText;
                 }
             }
         }
@@ -249,8 +249,8 @@ namespace MivoLia
         private void btn_UDPSearch_Click(object sender, EventArgs e)
         {
             radioButton_LAN.Checked = true;
-            GP80SettingTool.Form2_SearchIP fm4 = new GP80SettingTool.Form2_SearchIP(this);
-            fm4.ShowDialog(this);
+            GP80SettingTool.Form2_SearchIP searchForm = new GP80SettingTool.Form2_SearchIP(this);
+            searchForm.ShowDialog(this);
         }
 
         private void button_CombineHexFile_Click(object sender, EventArgs e)
@@ -273,16 +273,16 @@ namespace MivoLia
                 string sNewfilePath = sSourcefilePath.Insert(sSourcefilePath.LastIndexOf('.'), "_OK");
                 // Replace removes every "BIOS" in the whole path, directory names included, and is
                 // case-sensitive. For example, "C:\fw\BIOS_v1.hex" becomes "C:\fw\_v1_OK.hex".
-                string sNewfilePath1 = sNewfilePath.Replace("BIOS", "");
+                string sOutputFilePath = sNewfilePath.Replace("BIOS", "");
 
-                outs = File.Create(sNewfilePath1);
+                outs = File.Create(sOutputFilePath);
                 outs.Close();
-                StreamWriter simp = new StreamWriter(sNewfilePath1);
+                StreamWriter writer = new StreamWriter(sOutputFilePath);
 
                 string currentLine = inf.ReadLine();
                 while (!inf.EndOfStream)
                 {
-                    simp.WriteLine(currentLine);
+                    writer.WriteLine(currentLine);
                     currentLine = inf.ReadLine();
                 }
                 inf.Close();
@@ -302,14 +302,14 @@ namespace MivoLia
                     while (true)
                     {
                         currentLine = inf.ReadLine();
-                        simp.Write(currentLine);
+                        writer.Write(currentLine);
                         if (!inf.EndOfStream)
-                            simp.WriteLine();
+                            writer.WriteLine();
                         else
                             break;
                     }
 
-                    simp.Close();
+                    writer.Close();
                     inf.Close();
 
                     Thread.Sleep(100);
@@ -317,12 +317,12 @@ namespace MivoLia
                     // checked.
                     if (checkBox_Hex2Bin.Checked)
                     {
-                        GP80SettingTool.Hex2Bin.HexFileToBinFile(sNewfilePath1);
+                        GP80SettingTool.Hex2Bin.HexFileToBinFile(sOutputFilePath);
                     }
                 }
                 else
                 {
-                    simp.Close();
+                    writer.Close();
                 }
             }
 
@@ -418,21 +418,21 @@ namespace MivoLia
         }
 
         //随机数去重算法
-        public byte getNum_new(byte[] arrNum, byte tmp, int minValue, int maxValue, Random ra)
+        public byte getUnusedRandomByte(byte[] arrNum, byte tmp, int minValue, int maxValue, Random ra)
         {
             for (int j = 0; j <= arrNum.Length - 1; j++)
             {
                 if (arrNum[j] == tmp)
                 {
                     tmp = (byte)ra.Next(minValue, maxValue);
-                    return getNum_new(arrNum, tmp, minValue, maxValue, ra);//新数也要从头再查
+                    return getUnusedRandomByte(arrNum, tmp, minValue, maxValue, ra);//新数也要从头再查
                 }
             }
             return tmp;
         }
 
         //返回的随机数组
-        public byte[] getRandomNum1(int num, int minValue, int maxValue)//num指参数（下标索引）；minValue,maxValue(每个数的范围);
+        public byte[] getRandomBytes(int num, int minValue, int maxValue)//num指参数（下标索引）；minValue,maxValue(每个数的范围);
         {
             System.Random rad = new System.Random((int)DateTime.Now.Ticks);
             // arrNum starts zero-filled, so 0 counts as already taken by the duplicate check until
@@ -443,7 +443,7 @@ namespace MivoLia
             {
                 // The range must fit a byte; the cast keeps only the low 8 bits of larger values.
                 tmp = (byte)rad.Next(minValue, maxValue);
-                arrNum[i] = getNum_new(arrNum, tmp, minValue, maxValue, rad);
+                arrNum[i] = getUnusedRandomByte(arrNum, tmp, minValue, maxValue, rad);
             }
             return arrNum;
         }
@@ -453,7 +453,7 @@ namespace MivoLia
             byte[] read_position_data = null;
             long tmrStartticks = 0;
             long tmrStopticks = 0;
-            double tm = 0;
+            double mmPerTick = 0;
             // Convert.ToInt32 throws FormatException on non-numeric text, before any connection is
             // opened.
             int loops = Convert.ToInt32(textBox_BMLength.Text);//循环次数
@@ -464,7 +464,7 @@ namespace MivoLia
                 {
                     // Each row is 48 bytes drawn from 33 to 125, since Random.Next excludes the
                     // upper bound, followed by a newline.
-                    SendData_Printer(getRandomNum1(48, 33, 126));
+                    SendData_Printer(getRandomBytes(48, 33, 126));
                     SendData_Printer("\n");
                 }
                 SendData_Printer(new byte[] { 0x1d, 0x72, 0x01 });
@@ -480,12 +480,12 @@ namespace MivoLia
 
                     // Elapsed time is in DateTime ticks of 100 ns, so the factor 10,000,000 below
                     // turns the per-tick value into per-second. Example: 100 loops give Floor(375)
-                    // = 375. If 5 s pass (50,000,000 ticks), tm is 0.0000075 and the button shows
+                    // = 375. If 5 s pass (50,000,000 ticks), mmPerTick is 0.0000075 and the button shows
                     // "75.000 mm/s". Floor drops fractions, so 3 loops give 11.25, which becomes
                     // 11.
-                    tm = Math.Floor(loops * 3.75) / (tmrStopticks - tmrStartticks);
+                    mmPerTick = Math.Floor(loops * 3.75) / (tmrStopticks - tmrStartticks);
 
-                    button_speedtest.Text = "测速:" + (tm * 10000000).ToString("f3") + " mm/s";
+                    button_speedtest.Text = "测速:" + (mmPerTick * 10000000).ToString("f3") + " mm/s";
                 }
                 Close_Printer();
             }
@@ -676,17 +676,17 @@ namespace MivoLia
                     // the file bytes, then byte 0x2C, then the CRC bytes. For a 1024-byte file
                     // with CRC text "01A2B3C4", that is 18 + 5 ("1024,") + 1024 + 1 + 4 = 1052
                     // bytes.
-                    byte[] ReadFileBuf = new byte[l + Head.Length + Data.Length + CRC_.Length + 1];
+                    byte[] outputBuf = new byte[l + Head.Length + Data.Length + CRC_.Length + 1];
                     byte[] Break = new byte[] { 0x2C };
-                    Head.CopyTo(ReadFileBuf, 0);
-                    Data.CopyTo(ReadFileBuf, Head.Length);
-                    bin.CopyTo(ReadFileBuf, Head.Length + Data.Length);
-                    Break.CopyTo(ReadFileBuf, Head.Length + Data.Length + bin.Length);
-                    CRC_.CopyTo(ReadFileBuf, Head.Length + Data.Length + bin.Length + 1);
+                    Head.CopyTo(outputBuf, 0);
+                    Data.CopyTo(outputBuf, Head.Length);
+                    bin.CopyTo(outputBuf, Head.Length + Data.Length);
+                    Break.CopyTo(outputBuf, Head.Length + Data.Length + bin.Length);
+                    CRC_.CopyTo(outputBuf, Head.Length + Data.Length + bin.Length + 1);
                     string SaveFileName = Path.ChangeExtension(FileName, null) + "_OK.bin";
                     FileStream SaveFile = new FileStream(SaveFileName, FileMode.Create);
                     BinaryWriter br_Save = new BinaryWriter(SaveFile);
-                    br_Save.Write(ReadFileBuf, 0, ReadFileBuf.Length);
+                    br_Save.Write(outputBuf, 0, outputBuf.Length);
                     br_Save.Flush();
                     br_Save.Close();
                     SaveFile.Close();
@@ -796,16 +796,16 @@ namespace MivoLia
                 // "X6" gives at least three length bytes, lowest byte first. Example: a 1,048,576-byte
                 // file gives "100000", which LowToHigh turns into 00 00 10.
                 string len = bin.Length.ToString("X6");
-                byte[] dog = LowToHigh(len);
-                byte[] break_ = new byte[1];
+                byte[] lengthBytes = LowToHigh(len);
+                byte[] padByte = new byte[1];
                 if (Connect_Printer())
                 {
-                    // Files of 16 MiB and more already give four length bytes. Otherwise break_, a
+                    // Files of 16 MiB and more already give four length bytes. Otherwise padByte, a
                     // single zero byte, follows the three length bytes.
                     if (bin.Length >= 16 * 1024 * 1024)
-                        SendData_Printer(CB(Head, dog));
+                        SendData_Printer(ConcatBytes(Head, lengthBytes));
                     else
-                        SendData_Printer(CB(CB(Head, dog), break_));
+                        SendData_Printer(ConcatBytes(ConcatBytes(Head, lengthBytes), padByte));
 
                     // The header and the file body go out as two separate writes with a pause of
                     // 500 between them.
@@ -1069,8 +1069,8 @@ namespace MivoLia
         }
 
 
-        public delegate void OneStringParameterDelegate(
-        string str, ListBox listbox_databuff2);//定义委托
+        public delegate void DisplayMessageDelegate(
+        string str, ListBox listBox);//定义委托
 
         private void DisplayMessage(string message, ListBox lstBxMessages)
         {
@@ -1083,8 +1083,8 @@ namespace MivoLia
         /// </summary>
         private void GetMessageFromUdpClient()
         {
-            OneStringParameterDelegate delegateMthd =
-                new OneStringParameterDelegate(DisplayMessage);
+            DisplayMessageDelegate delegateMthd =
+                new DisplayMessageDelegate(DisplayMessage);
             while (true)
             {
                 if (Connected)                                      //如果处于连接状态部处于搜索状态则一直在这等待
@@ -1097,14 +1097,14 @@ namespace MivoLia
                             // Receive blocks until a datagram arrives. When disconnect_udp closes
                             // uc, Receive throws and the catch absorbs it.
                             string strMessageRecived = Encoding.UTF8.GetString(uc.Receive(ref ipep));
-                            int aa = strMessageRecived.IndexOf("IP:");             //设置取出固定字符串的截取长字符串中的位置
-                            int bb = strMessageRecived.IndexOf(";SUBNETWORK");     //设置从起始截取到终止字符串的位置
-                            DoSomething(delegateMthd, strMessageRecived, listBox_searchprinterip_fm1);          //实在执行函数的具体操作
+                            int ipStart = strMessageRecived.IndexOf("IP:");             //设置取出固定字符串的截取长字符串中的位置
+                            int subnetStart = strMessageRecived.IndexOf(";SUBNETWORK");     //设置从起始截取到终止字符串的位置
+                            InvokeDisplayMessage(delegateMthd, strMessageRecived, listBox_searchprinterip_fm1);          //实在执行函数的具体操作
                             // This adds the text from "IP:" up to, but not including,
                             // ";SUBNETWORK". If either marker is missing, IndexOf gives -1 and
                             // Substring throws; the catch drops this part, but the full reply has
                             // already been added by the call above.
-                            DoSomething(delegateMthd, strMessageRecived.Substring(aa, bb - aa), listBox_searchip_fm1); //实在执行函数的具体操作
+                            InvokeDisplayMessage(delegateMthd, strMessageRecived.Substring(ipStart, subnetStart - ipStart), listBox_searchip_fm1); //实在执行函数的具体操作
                         }
                         catch
                         {
@@ -1115,11 +1115,11 @@ namespace MivoLia
             }
 
         }
-        private void DoSomething(OneStringParameterDelegate delegateMthd, string rcvMessage, ListBox listbox_databuff2)
+        private void InvokeDisplayMessage(DisplayMessageDelegate delegateMthd, string rcvMessage, ListBox targetListBox)
         {
             // Invoke runs the delegate on the UI thread and blocks this thread until it finishes.
             // The list boxes may only be touched from the thread that created them.
-            this.Invoke(delegateMthd, new object[] { rcvMessage, listbox_databuff2 });
+            this.Invoke(delegateMthd, new object[] { rcvMessage, targetListBox });
         }
 
         private void disconnect_udp()

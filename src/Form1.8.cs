@@ -27,7 +27,7 @@ namespace MivoLia
         private byte[] hexmode = new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 0x48 };//进入十六进制模式
         private byte[] lfwith1B40 = new byte[] { 0x0a, 0x1b, 0x40 };
         private const string CRLF = "\r\n";
-        private int dpi = 8;//每毫米点数：203dpi为8，300dpi为12
+        private int dotsPerMm = 8;//每毫米点数：203dpi为8，300dpi为12
 
         //WiFi模块设置：[9]为模式/加密方式/长度
         private byte[] ModeSet = new byte[] { 0x1f, 0x1b, 0x1f, 0xd0, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
@@ -178,10 +178,10 @@ namespace MivoLia
         }
         private void button_test_udp_Click(object sender, EventArgs e)
         {
-            byte[] timeout_syccmdarray = CB(StringToByteArray(listBox_searchip_fm1.Text), lf);
+            byte[] testData = ConcatBytes(StringToByteArray(listBox_searchip_fm1.Text), lf);
             if (Connect_Printer())
             {
-                SendData_Printer(timeout_syccmdarray);
+                SendData_Printer(testData);
                 Close_Printer();
             }
         }
@@ -226,10 +226,10 @@ namespace MivoLia
             {
                 try
                 {
-                    int lensn = paramstr.Length + 1;
-                    int index_snstart = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(paramstr + ":");
-                    int index_snend = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(";" + paramend);
-                    backstr = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().Substring(index_snstart + lensn, index_snend - index_snstart - lensn);
+                    int keyLen = paramstr.Length + 1;
+                    int indexStart = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(paramstr + ":");
+                    int indexEnd = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(";" + paramend);
+                    backstr = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().Substring(indexStart + keyLen, indexEnd - indexStart - keyLen);
                 }
                 catch
                 {
@@ -264,42 +264,42 @@ namespace MivoLia
         #region 组合局域网命令及发送
         public byte[] combine_laninfo_command(string mac, string type, string parameter)//组合出完整的局域网命令
         {
-            byte[] snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPI");//打印机IP地址
+            byte[] cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPI");//打印机IP地址
             switch (type)
             {
                 case "DHCPEN":
-                  snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD1");
+                  cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD1");
                   break;
                 case "DHCPDN":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD0");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD0");
                     break;
                 case "DHCPTIMEOUT":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPt");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPt");
                     break;
                 case "IP":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPI");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPI");
                     break;
                 case "NETMASK":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPS");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPS");
                     break;
                 case "GATEWAY":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPW");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPW");
                     break;
                 case "REBOOT":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]EJKE02");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]EJKE02");
                     break;
                 case "EN_DHCP":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD1");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD1");
                     break;
                 case "DIS_DHCP":
-                    snset = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD0");
+                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD0");
                     break;
                 
             }
             byte[] b = Encoding.GetEncoding(54936).GetBytes("B[");//命令打头
             byte[] ma = StringToByteArray(mac);//MAC地址
             byte[] para = Encoding.GetEncoding(54936).GetBytes(parameter);//参数
-            byte[] concat = CB(CB(CB(b, ma), snset), para);
+            byte[] concat = ConcatBytes(ConcatBytes(ConcatBytes(b, ma), cmdBody), para);
 
             return concat;
         }        
@@ -346,19 +346,19 @@ namespace MivoLia
         }
         private void button_netmask_fm2_Click(object sender, EventArgs e)
         {
-            byte[] commandip = combine_laninfo_command(laninfo.mac, "NETMASK", ipAddressControl_udp_setting_netmask_fm1.Text);
+            byte[] commandmask = combine_laninfo_command(laninfo.mac, "NETMASK", ipAddressControl_udp_setting_netmask_fm1.Text);
             if (connect_udp())
             {
-                senddata_udp(commandip);
+                senddata_udp(commandmask);
                 disconnect_udp();
             }
         }
         private void button_gateway_fm2_Click(object sender, EventArgs e)
         {
-            byte[] commandip = combine_laninfo_command(laninfo.mac, "GATEWAY", ipAddressControl_udp_setting_gateway_fm1.Text);
+            byte[] commandgw = combine_laninfo_command(laninfo.mac, "GATEWAY", ipAddressControl_udp_setting_gateway_fm1.Text);
             if (connect_udp())
             {
-                senddata_udp(commandip);
+                senddata_udp(commandgw);
                 disconnect_udp();
             }
         }
@@ -486,9 +486,9 @@ namespace MivoLia
                 byte[] commandmask = combine_laninfo_command(laninfo.mac, "NETMASK", ipAddressControl_udp_setting_netmask_fm1.Text);
                 byte[] commandgw = combine_laninfo_command(laninfo.mac, "GATEWAY", ipAddressControl_udp_setting_gateway_fm1.Text);
                 byte[] commandreboot = combine_laninfo_command(laninfo.mac, "REBOOT", "");
-                byte[] commanddchpon = combine_laninfo_command(laninfo.mac, "DHCPEN", "");
-                byte[] commanddchpoff = combine_laninfo_command(laninfo.mac, "DHCPDN", "");
-                byte[] dchptimeout = combine_laninfo_command(laninfo.mac, "DHCPTIMEOUT", "");
+                byte[] commanddhcpon = combine_laninfo_command(laninfo.mac, "DHCPEN", "");
+                byte[] commanddhcpoff = combine_laninfo_command(laninfo.mac, "DHCPDN", "");
+                byte[] dhcptimeout = combine_laninfo_command(laninfo.mac, "DHCPTIMEOUT", "");
                 byte[] timeouttimes = new byte[1];
                 timeouttimes[0] = checkBox_enable_dhcp.Checked ? Convert.ToByte(textBox_dhcp_timeout.Text) : (byte)0;//超时只在开DHCP时发送
                 if (connect_udp())
@@ -497,15 +497,15 @@ namespace MivoLia
 
                     if (checkBox_enable_dhcp.Checked == false)
                     {
-                        senddata_udp(commanddchpoff);
+                        senddata_udp(commanddhcpoff);
                         senddata_udp(commandip);
                         senddata_udp(commandmask);
                         senddata_udp(commandgw);
                     }
                     else
                     {
-                        senddata_udp(commanddchpon);
-                        senddata_udp(CB(dchptimeout, timeouttimes));
+                        senddata_udp(commanddhcpon);
+                        senddata_udp(ConcatBytes(dhcptimeout, timeouttimes));
                     }
                     senddata_udp(commandreboot);
                     disconnect_udp();
@@ -828,11 +828,11 @@ namespace MivoLia
             progressBar_appdownload.Maximum = (int)totalBytes / kb;
             progressBar_appdownload.Step = 1;
 
-            string url = AppDomain.CurrentDomain.BaseDirectory + "中性设置工具" + VER + ".exe";
+            string localPath = AppDomain.CurrentDomain.BaseDirectory + "中性设置工具" + VER + ".exe";
             if ((VER + "").EndsWith(".lng"))//语言文件放到ML读取的Languages目录，名字不变
-                url = Path.Combine(MultiLanguage.ML.LanguageFolder, VER);
+                localPath = Path.Combine(MultiLanguage.ML.LanguageFolder, VER);
             //创建本地文件写入流
-            using Stream stream = new FileStream(url, FileMode.Create);
+            using Stream stream = new FileStream(localPath, FileMode.Create);
 
             byte[] bArr = new byte[kb];
             int size = responseStream.Read(bArr, 0, (int)bArr.Length);
@@ -845,7 +845,7 @@ namespace MivoLia
             }
             stream.Close();
             responseStream.Close();
-            return url;
+            return localPath;
         }     
 
         private void ToolStripMenuItem_checkupdate_Click(object sender, EventArgs e)

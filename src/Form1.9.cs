@@ -413,29 +413,29 @@ namespace MivoLia
         private void button_cut_size_Click(object sender, EventArgs e)
         {
             byte[] Printer_cpcl_set_cut = new byte[] { 0x1F, 0x1B, 0x1F, 0x5E, 0x02, 0x03, 0x04, 0x07, 0x08, 0x09 };
-            byte[] cut_1st_file_data = new byte[4];
+            byte[] cutPayload = new byte[4];
 
             // 8 is the 200-dot multiplier. The 300-dot radio button raises it to 12, the same
             // steps used by the tear-off table.
-            int dot = 8;
+            int dotsPerMm = 8;
             // If neither direction button is checked, byte 0 stays 0, the same value as forward.
-            if (radioButton_forward.Checked) { cut_1st_file_data[0] = 0; }
-            if (radioButton_backward.Checked) { cut_1st_file_data[0] = 1; }
-            if (radioButton_300dot.Checked) { dot = 12; }
+            if (radioButton_forward.Checked) { cutPayload[0] = 0; }
+            if (radioButton_backward.Checked) { cutPayload[0] = 1; }
+            if (radioButton_300dot.Checked) { dotsPerMm = 12; }
             // int.Parse throws FormatException on non-numeric combo text, before any connection is
             // opened. Example: 40 at 300 dot is 480, sent as 224 and then 1.
-            cut_1st_file_data[1] = (byte)(int.Parse(this.comboBox_cut_size_select.Text) * dot % 256);
-            cut_1st_file_data[2] = (byte)(int.Parse(this.comboBox_cut_size_select.Text) * dot / 256);
+            cutPayload[1] = (byte)(int.Parse(this.comboBox_cut_size_select.Text) * dotsPerMm % 256);
+            cutPayload[2] = (byte)(int.Parse(this.comboBox_cut_size_select.Text) * dotsPerMm / 256);
             // This value is not split into two bytes. The byte cast keeps only the low 8 bits, so
             // 25 at 300 dot (300) is sent as 44.
-            cut_1st_file_data[3] = (byte)(int.Parse(this.comboBox_liukonsize_select.Text) * dot);
+            cutPayload[3] = (byte)(int.Parse(this.comboBox_liukonsize_select.Text) * dotsPerMm);
 
             if (Connect_Printer())
             {
                 // Header and payload go out as two separate writes on one connection, header
                 // first.
                 SendData_Printer(Printer_cpcl_set_cut);
-                SendData_Printer(cut_1st_file_data);
+                SendData_Printer(cutPayload);
                 Close_Printer();
             }
         }
@@ -493,8 +493,8 @@ namespace MivoLia
                 }
                 if (this.comboBox__sensor_sensitivity_select.SelectedIndex == 1)
                 {
-                    byte[] Printer_cpcl_set_sensor_sensitivity_sensitive = new byte[] { 0x1F, 0x1B, 0x1F, 0x5E, 0x11, 0x22, 0x33, 0x31, 0x32, 0x33, 0x88 };
-                    SendData_Printer(Printer_cpcl_set_sensor_sensitivity_sensitive);
+                    byte[] Printer_cpcl_set_sensor_sensitivity_insensitive = new byte[] { 0x1F, 0x1B, 0x1F, 0x5E, 0x11, 0x22, 0x33, 0x31, 0x32, 0x33, 0x88 };
+                    SendData_Printer(Printer_cpcl_set_sensor_sensitivity_insensitive);
                     Close_Printer();
                 }
                 MessageBox.Show(successSet, successSettitle, MessageBoxButtons.OK);
@@ -708,8 +708,8 @@ namespace MivoLia
         {
             if (Connect_Printer())
             {
-                byte[] Printer_CPCL_set_selftest = new byte[] { 0x42, 0x45, 0x45, 0x50, 0x0a };
-                SendData_Printer(Printer_CPCL_set_selftest);
+                byte[] Printer_tspl_beep = new byte[] { 0x42, 0x45, 0x45, 0x50, 0x0a };
+                SendData_Printer(Printer_tspl_beep);
                 Close_Printer();
             }
         }
@@ -959,7 +959,7 @@ namespace MivoLia
             {
                 this.textBox_input.Text = "";
                 string fileOpenPath = ofd.FileName;//获取选择文件的绝对路径
-                filewayy = fileOpenPath;
+                openedFilePath = fileOpenPath;
                 filename.Text = "文件名：" + Path.GetFileName(ofd.FileName);
                 StreamReader sr = new StreamReader(fileOpenPath);
                 string fileOpenString;
@@ -975,7 +975,7 @@ namespace MivoLia
             else { return; }
         }
         /// <summary>
-        /// With an empty filewayy, shows a warning and moves focus to the open button, and nothing
+        /// With an empty openedFilePath, shows a warning and moves focus to the open button, and nothing
         /// is sent.
         /// </summary>
         private void button_send_file_Click(object sender, EventArgs e)
@@ -984,9 +984,9 @@ namespace MivoLia
             {
 
 
-                if (filewayy != "")
+                if (openedFilePath != "")
                 {
-                    SendData_Printer(ReadBinFile(filewayy));
+                    SendData_Printer(ReadBinFile(openedFilePath));
                 }
                 else
                 {
@@ -1012,11 +1012,11 @@ namespace MivoLia
             string str = ""; byte[] data = new byte[SendData_Count];
             if (this.check_sendbox_hex.Checked)
             {
-                byte[] array = System.Text.Encoding.Default.GetBytes(textBox_input.Text);
+                byte[] textBytes = System.Text.Encoding.Default.GetBytes(textBox_input.Text);
                 textBox_input.Clear();
-                for (int i = 0; i < array.Length; i++)
-                    str += array[i].ToString("X").PadLeft(2, '0') + " ";
-                SendAppendd(str);
+                for (int i = 0; i < textBytes.Length; i++)
+                    str += textBytes[i].ToString("X").PadLeft(2, '0') + " ";
+                InputAppend(str);
 
             }
             else
@@ -1031,7 +1031,7 @@ namespace MivoLia
                     string[] buf = sendStr.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     str = HexStrToStr(buf, System.Text.Encoding.Default);
 
-                    SendAppendd(str);
+                    InputAppend(str);
                 }
                 catch
                 {

@@ -75,7 +75,7 @@ namespace MivoLia
         private int EncodingType = 54936;//发送文本的代码页
         private int printcont1;//定时重复发送的剩余次数
         private const int SendData_Count = 1024;
-        private string filewayy = "";
+        private string openedFilePath = "";
         private libUsbContorl.UsbPrinterPort NewUsb;//USB和并口
         private bool Is_handshake;
         private Task readtask;
