@@ -467,7 +467,7 @@ namespace MivoLia
                 }
                 else if (checkBox_hex.Checked == false)
                 {
-                    byte[] tmp = System.Text.Encoding.GetEncoding(EncodingType).GetBytes(textBox_sendtxt.Text);
+                    byte[] tmp = System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(textBox_sendtxt.Text);
                     SendData_Printer(tmp);
                 }
                 Close_Printer();
@@ -476,7 +476,7 @@ namespace MivoLia
             timer1.Tag = textBox_sendtxt;
             timer1.Enabled = true;
             timer1.Interval = Convert.ToInt32(textBox_dinshi.Text);
-            printcont1 = Convert.ToInt32(textBox_count1.Text);
+            repeatSendCount = Convert.ToInt32(textBox_count1.Text);
             timer1.Start();
         }
 
@@ -487,27 +487,27 @@ namespace MivoLia
         /// </summary>
         private void timer1_Tick_1(object sender, EventArgs e)
         {
-            if (printcont1 > 1)
+            if (repeatSendCount > 1)
             {
                 if (Connect_Printer())
                 {
                     bool zpl = timer1.Tag == textBox_zplsend;
                     string text = zpl ? textBox_zplsend.Text : textBox_sendtxt.Text;
                     string hexdata = text.Trim().Replace(" ", "").Replace("\r\n", "");
-                    byte[] tmp = System.Text.Encoding.GetEncoding(EncodingType).GetBytes(text);
+                    byte[] tmp = System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(text);
                     if (zpl ? checkBox_zplhex.Checked : checkBox_hex.Checked)
                         tmp = hexdata.Length % 2 == 0 ? HexToByte(hexdata) : new byte[0];
                     SendData_Printer(tmp);
 
                     Close_Printer();
                 }
-                printcont1--;
+                repeatSendCount--;
                 // Stop then Start restarts the full interval after the send.
                 timer1.Stop();
                 timer1.Start();
             }
 
-            if (printcont1 == 1)
+            if (repeatSendCount == 1)
             {
                 timer1.Enabled = false;
             }

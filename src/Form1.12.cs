@@ -382,7 +382,7 @@ namespace MivoLia
                 }
                 else if (checkBox_zplhex.Checked == false)
                 {
-                    byte[] sendData = System.Text.Encoding.GetEncoding(EncodingType).GetBytes(textBox_zplsend.Text);
+                    byte[] sendData = System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(textBox_zplsend.Text);
                     SendData_Printer(sendData);
                 }
                 Close_Printer();
@@ -392,7 +392,7 @@ namespace MivoLia
             timer1.Tag = textBox_zplsend;
             timer1.Enabled = true;
             timer1.Interval = Convert.ToInt32(textBox_zplInterval.Text);
-            printcont1 = Convert.ToInt32(textBox_zplCopies.Text);
+            repeatSendCount = Convert.ToInt32(textBox_zplCopies.Text);
             timer1.Start();
 
         }

@@ -194,7 +194,7 @@ namespace MivoLia
         }
 
 
-        private byte[] GenerateSTADHCPCommand(string staName, string staPassword, string IP)
+        private byte[] GenerateSTAStaticIPCommand(string staName, string staPassword, string IP)
         {
             // STA名称和密码的校验
             ValidateInvalidCharacters(staName, "STA名称");
@@ -279,21 +279,21 @@ namespace MivoLia
                 {
                     byte[] staCommand = GenerateSTACommand(STANameP.Text, STAPSDP.Text);
                     byte[] apCommand = GenerateAPModeCommand(EncryptionP.SelectedIndex, APNameP.Text, APPasswordP.Text, APIPP.Text);
-                    byte[] Combine = CombineCommands(ModeSet, apCommand, staCommand, END);
+                    byte[] combinedCommand = CombineCommands(ModeSet, apCommand, staCommand, END);
                     if (Connect_Printer())
                     {
-                        SendData_Printer(Combine);
+                        SendData_Printer(combinedCommand);
                         Close_Printer();
                     }
                 }
                 else
                 {
-                    byte[] staCommand = GenerateSTADHCPCommand(STANameP.Text, STAPSDP.Text, txtIP1.Text);
+                    byte[] staCommand = GenerateSTAStaticIPCommand(STANameP.Text, STAPSDP.Text, txtIP1.Text);
                     byte[] apCommand = GenerateAPModeCommand(EncryptionP.SelectedIndex, APNameP.Text, APPasswordP.Text, APIPP.Text);
-                    byte[] Combine = CombineCommands(ModeSet, apCommand, staCommand, END);
+                    byte[] combinedCommand = CombineCommands(ModeSet, apCommand, staCommand, END);
                     if (Connect_Printer())
                     {
-                        SendData_Printer(Combine);
+                        SendData_Printer(combinedCommand);
                         Close_Printer();
                     }
                 }
@@ -347,10 +347,10 @@ namespace MivoLia
                 {
                     ModeSet[9] = 0x02;
                     byte[] staCommand = GenerateSTACommand(STAName.Text, STAPSD.Text);
-                    byte[] Combine = CombineCommands(ModeSet, staCommand, END);
+                    byte[] combinedCommand = CombineCommands(ModeSet, staCommand, END);
                     if (Connect_Printer())
                     {
-                        SendData_Printer(Combine);
+                        SendData_Printer(combinedCommand);
                         Close_Printer();
                     }
 
@@ -358,11 +358,11 @@ namespace MivoLia
                 if (!rdoDhcpOpen.Checked)
                 {
                     ModeSet[9] = 0x02;
-                    byte[] staCommand = GenerateSTADHCPCommand(STAName.Text, STAPSD.Text, txtIP.Text);
-                    byte[] Combine = CombineCommands(ModeSet, staCommand, END);
+                    byte[] staCommand = GenerateSTAStaticIPCommand(STAName.Text, STAPSD.Text, txtIP.Text);
+                    byte[] combinedCommand = CombineCommands(ModeSet, staCommand, END);
                     if (Connect_Printer())
                     {
-                        SendData_Printer(Combine);
+                        SendData_Printer(combinedCommand);
                         Close_Printer();
                     }
                 }

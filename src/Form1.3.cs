@@ -46,12 +46,12 @@ namespace MivoLia
                     IPInterfaceProperties properties = networkInterfaces[i].GetIPProperties();
 
                     // 遍历IP属性，找到网关地址
-                    foreach (GatewayIPAddressInformation gateways in properties.GatewayAddresses)
+                    foreach (GatewayIPAddressInformation gatewayInfo in properties.GatewayAddresses)
                     {
                         // 只获取IPv4网关
-                        if (gateways.Address.AddressFamily == AddressFamily.InterNetwork)
+                        if (gatewayInfo.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
-                            gateway = gateways.Address.ToString();
+                            gateway = gatewayInfo.Address.ToString();
                             break;
                         }
                     }
@@ -73,12 +73,12 @@ namespace MivoLia
         /*================IPConnect を確立 to printer==================*/
         public bool IPConnect(int IPPort, int timeout)
         {
-            string strCN = "连接状态: 端口异常，请检查端口...";
+            string portErrorText = "连接状态: 端口异常，请检查端口...";
             if (g_is_chn == true)
-                strCN = "连接状态: 端口异常，请检查端口...";
+                portErrorText = "连接状态: 端口异常，请检查端口...";
 
             else if (g_is_eng == true)
-                strCN = "Connection status: Port error,please check...";
+                portErrorText = "Connection status: Port error,please check...";
 
             // IPAddress.Parse throws FormatException when the combo text is not an address, before
             // any socket is created.
@@ -102,7 +102,7 @@ namespace MivoLia
             if ((timeoutObject.WaitOne(timeout, false) == false) && Is_ContinueTest == false)
             {
                 m_socket.Close();
-                label_mainstatus.Text = strCN;
+                label_mainstatus.Text = portErrorText;
             }
 
             // isConn is cleared above and set only by CallbackMethod.
@@ -166,14 +166,14 @@ namespace MivoLia
                         // "Port Number" must be stored as a DWORD because the unboxing cast throws
                         // for any other type or a missing value. Numbers below 10 get a leading
                         // zero, so 3 lists as "USB03" and 12 as "USB12".
-                        int iPortName = (int)Key.GetValue("Port Number");
-                        String sIPortName = Convert.ToString(iPortName);
-                        if (iPortName < 10)
+                        int portNumber = (int)Key.GetValue("Port Number");
+                        String portNumberText = Convert.ToString(portNumber);
+                        if (portNumber < 10)
                         {
-                            cbb_USBList.Items.Add("USB0" + sIPortName + ": " + s[i].Substring(8, 17));
+                            cbb_USBList.Items.Add("USB0" + portNumberText + ": " + s[i].Substring(8, 17));
                         }
                         else
-                            cbb_USBList.Items.Add("USB" + sIPortName + ": " + s[i].Substring(8, 17));
+                            cbb_USBList.Items.Add("USB" + portNumberText + ": " + s[i].Substring(8, 17));
                     }
                     else
                     {
@@ -186,15 +186,15 @@ namespace MivoLia
                         if (Key != null)
                         {
                             
-                            int iPortName = (int)Key.GetValue("Port Number");
+                            int portNumber = (int)Key.GetValue("Port Number");
                          
-                            String sIPortName = Convert.ToString(iPortName);
-                            if (iPortName < 10)
+                            String portNumberText = Convert.ToString(portNumber);
+                            if (portNumber < 10)
                             {
-                                cbb_USBList.Items.Add("USB0" + sIPortName + ": " + s[i].Substring(8, 17));
+                                cbb_USBList.Items.Add("USB0" + portNumberText + ": " + s[i].Substring(8, 17));
                             }
                             else
-                                cbb_USBList.Items.Add("USB" + sIPortName + ": " + s[i].Substring(8, 17));
+                                cbb_USBList.Items.Add("USB" + portNumberText + ": " + s[i].Substring(8, 17));
                         }
                         else
                         {
@@ -227,12 +227,12 @@ namespace MivoLia
 
         public bool Connect_Printer()
         {
-            string strCN = "连接状态: 端口异常，请检查端口...";
+            string portErrorText = "连接状态: 端口异常，请检查端口...";
             if (g_is_chn == true)
-                strCN = "连接状态: 端口异常，请检查端口...";
+                portErrorText = "连接状态: 端口异常，请检查端口...";
 
             else if (g_is_eng == true)
-                strCN = "Connection status: Port error,please check...";
+                portErrorText = "Connection status: Port error,please check...";
 
 
             // The send timer is enabled on every connect attempt, before the channel is chosen.
@@ -275,7 +275,7 @@ namespace MivoLia
                 catch
                 {
                     Delay(200);
-                    label_mainstatus.Text = strCN;
+                    label_mainstatus.Text = portErrorText;
                     ret = false;
 
                     /*閉じる serialport*/
@@ -333,7 +333,7 @@ namespace MivoLia
                     gb_not_same_gateway = false;
                     if (ret == false)
                     {
-                        label_mainstatus.Text = strCN;
+                        label_mainstatus.Text = portErrorText;
                         ret = false;
                         reFindUSB();
                         return ret;
@@ -348,7 +348,7 @@ namespace MivoLia
                     {
                         // Only a failed parallel link turns the send timer back off.
                         timer_SendDatas.Enabled = false;
-                        label_mainstatus.Text = strCN;
+                        label_mainstatus.Text = portErrorText;
                         ret = false;
                         reFindUSB();
                         return ret;
@@ -416,7 +416,7 @@ namespace MivoLia
         /// swallowed and leave ret false, but driver exceptions propagate because the driver path
         /// has no catch.
         /// </summary>
-        public bool SendData_Printer(byte[] str)
+        public bool SendData_Printer(byte[] data)
         {
             int tmp;
             bool ret = false;
@@ -426,7 +426,7 @@ namespace MivoLia
                 try
                 {
 
-                    UartSendData(str, str.Length);
+                    UartSendData(data, data.Length);
                     ret = true;
                     selectPort = "COM";
                 }
@@ -451,12 +451,12 @@ namespace MivoLia
                         // m_socket, which must already be connected by IPConnect.
                         if (!IS_LongConnect)
                         {
-                            m_socket.Send(str);
+                            m_socket.Send(data);
                             ret = true;
                         }
                         else
                         {
-                            _scm.SendMsg(str);
+                            _scm.SendMsg(data);
                             ret = true;
                         }
                         selectPort = "LAN";
@@ -471,7 +471,7 @@ namespace MivoLia
             }
             if (radioButton_USB.Checked)
             {
-                SendData2USB(str);
+                SendData2USB(data);
                 ret = true;
                 selectPort = "USB";
             }
@@ -479,7 +479,7 @@ namespace MivoLia
             {
                 try
                 {
-                    SendData2LPT(str);
+                    SendData2LPT(data);
                     ret = true;
                     selectPort = "PAR";
                 }
@@ -493,7 +493,7 @@ namespace MivoLia
             {
                 try
                 {
-                    SendDataToDRV(str);
+                    SendDataToDRV(data);
                     ret = true;
                     selectPort = "DRIVER";
                 }
@@ -504,9 +504,9 @@ namespace MivoLia
             }
 
             //统计发送数据量
-            tmp = str.Length;
+            tmp = data.Length;
             // The byte count is added whether or not the send succeeded.
-            sentdatasbuffer = tmp + sentdatasbuffer;
+            sentByteCount = tmp + sentByteCount;
 
             // The status line turns green and reads "Connected" after every call, whatever ret is.
             label_mainstatus.ForeColor = Color.Green;
@@ -521,10 +521,10 @@ namespace MivoLia
             return ret;
         }
 
-        private void SendData2LPT(byte[] str)
+        private void SendData2LPT(byte[] data)
         {
             // Data always goes to "LPT1".
-            NewUsb.SendData2LPT("LPT1", str);
+            NewUsb.SendData2LPT("LPT1", data);
         }
         private void SendData2LPT(string str)
         {
@@ -650,9 +650,9 @@ namespace MivoLia
         {
             serialPort1.Write(data, 0, length);
         }
-        private void SendData2USB(byte[] str)
+        private void SendData2USB(byte[] data)
         {
-            NewUsb.SendData2USB(str,str.Length);
+            NewUsb.SendData2USB(data,data.Length);
         }
         private void SendData2USB(string str)
         {
@@ -730,20 +730,20 @@ namespace MivoLia
                 base.OnClosing(e);
                 return;
             }
-            string strCN = closingtip_chn;
+            string exitPrompt = closingtip_chn;
 
             if (g_is_chn)
             {
-                strCN = closingtip_chn;
+                exitPrompt = closingtip_chn;
                 title = "提示";
 
             }
             else if (g_is_eng)
             {
-                strCN = closingtip_eng;
+                exitPrompt = closingtip_eng;
                 title = "Prompt";
             }
-            DialogResult result = System.Windows.Forms.MessageBox.Show(strCN, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+            DialogResult result = System.Windows.Forms.MessageBox.Show(exitPrompt, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             // The close goes ahead only on OK, and SaveSettings runs even when the user cancels.
             e.Cancel = (result == DialogResult.OK) ? false : true;
 
@@ -752,18 +752,18 @@ namespace MivoLia
         }
         private void button_Exit_Click(object sender, EventArgs e)
         {
-            string strCN = closingtip_chn;
+            string exitPrompt = closingtip_chn;
             if (g_is_chn)
             {
-                strCN = closingtip_chn;
+                exitPrompt = closingtip_chn;
                 title = "提示";
             }
             else if (g_is_eng)
             {
-                strCN = closingtip_eng;
+                exitPrompt = closingtip_eng;
                 title = "Prompt";
             }
-            DialogResult result = System.Windows.Forms.MessageBox.Show(strCN, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+            DialogResult result = System.Windows.Forms.MessageBox.Show(exitPrompt, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             // Settings are saved only when the user confirms the exit.
             if (result == DialogResult.OK)
             {
@@ -1072,9 +1072,9 @@ namespace MivoLia
             // The number before the first ':' in the combo text becomes the single code-page byte.
             // For example, "21:..." is sent as 0x15. Convert.ToByte throws above 255 or on
             // non-digits.
-            string[] splitFeed = comboBox_SetCodepage.Text.Split(':');
+            string[] codepageParts = comboBox_SetCodepage.Text.Split(':');
             byte[] setcodeval = new byte[1];
-            setcodeval[0] = System.Convert.ToByte(splitFeed[0]);
+            setcodeval[0] = System.Convert.ToByte(codepageParts[0]);
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
@@ -1093,10 +1093,10 @@ namespace MivoLia
             byte[] normal = new byte[3] { 0x1b, 0x21, 0x01 };
             byte[] selectCodepage = new byte[2] { 0x1b, 0x74 };
             byte[] temp = new byte[1];
-            string[] splitFeed = new string[2];
+            string[] codepageParts = new string[2];
             
             // A combo text with no ':' leaves the whole text as the first part.
-            splitFeed = comboBox_SetCodepage.Text.Split(':');
+            codepageParts = comboBox_SetCodepage.Text.Split(':');
 
             if (Connect_Printer())
             {
@@ -1110,7 +1110,7 @@ namespace MivoLia
                 temp[0] = (byte)0x6b;
                 SendData_Printer(temp);
                 SendData_Printer(selectCodepage);
-                temp[0] = System.Convert.ToByte(splitFeed[0]);
+                temp[0] = System.Convert.ToByte(codepageParts[0]);
                 SendData_Printer(temp);
                 SendData_Printer(enlarge);//Enlarge;
                 SendData_Printer(comboBox_SetCodepage.Text);
@@ -1154,7 +1154,7 @@ namespace MivoLia
                 SendData_Printer(temp);
                 SendData_Printer(normal);
                 SendData_Printer(selectCodepage);
-                SendData_Printer(new byte[] { System.Convert.ToByte(splitFeed[0]) });
+                SendData_Printer(new byte[] { System.Convert.ToByte(codepageParts[0]) });
                 SendData_Printer(enlarge);//Enlarge;
                 SendData_Printer(comboBox_SetCodepage.Text);
                 SendData_Printer(lf);
@@ -1329,8 +1329,8 @@ namespace MivoLia
             {
                 // The entry is multiplied by 8, so 25 is sent as 200 dots. Entries above 4095
                 // overflow the Int16 conversion and throw.
-                int pulselength = int.Parse(textBox4.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(pulselength)), ref LengthData);
+                int offsetDots = int.Parse(textBox4.Text) * 8;     //by Dot
+                ConvertIntToByteArray((int)(System.Convert.ToInt16(offsetDots)), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -1357,8 +1357,8 @@ namespace MivoLia
             {
                 // This has the same ×8 scaling and 4095 ceiling. Only the last CMD byte differs
                 // from the tear-feed command.
-                int pulselength = int.Parse(textBox5.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(pulselength)), ref LengthData);
+                int offsetDots = int.Parse(textBox5.Text) * 8;     //by Dot
+                ConvertIntToByteArray((int)(System.Convert.ToInt16(offsetDots)), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -1385,8 +1385,8 @@ namespace MivoLia
             {
                 // This has the same ×8 scaling and 4095 ceiling. The byte after the 0x04 0x00
                 // count is 0x02 here instead of 0x01.
-                int pulselength = int.Parse(textBox_BMtoCutFW.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(pulselength)), ref LengthData);
+                int offsetDots = int.Parse(textBox_BMtoCutFW.Text) * 8;     //by Dot
+                ConvertIntToByteArray((int)(System.Convert.ToInt16(offsetDots)), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);

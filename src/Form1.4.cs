@@ -91,17 +91,17 @@ namespace MivoLia
         private void button25_Click(object sender, EventArgs e)
         {
 
-            int Pic_width, pic_height, data_width, data_height, pointer, ii, jj, number;
+            int Pic_width, pic_height, data_width, data_bands, bandByte, ii, jj, number;
             //指令
             Byte[] Dot = new Byte[] { 0x1C, 0x71 };
-            Byte[] image = new Byte[1];
+            Byte[] imageNumberByte = new Byte[1];
             // An empty, non-numeric or negative entry gets the same message as one over 254.
             if (!int.TryParse(textBox_PrintLogos.Text, out int imagenumber) || imagenumber < 0 || imagenumber > 254)
             {
                 MessageBox.Show("The vaule cannot over 254.", "error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            image[0] = Convert.ToByte(imagenumber);
+            imageNumberByte[0] = Convert.ToByte(imagenumber);
             openFileDialog1.InitialDirectory = System.Windows.Forms.Application.StartupPath;//打开当前路径
             openFileDialog1.Filter = "bitmap|*.bmp|jpg|*.jpg|png|*.png|all|*.*";
             openFileDialog1.RestoreDirectory = true;
@@ -134,36 +134,36 @@ namespace MivoLia
                     // Height is counted in bands of 8 rows, rounding up. 50 rows give 7 bands.
                     if (pic_height % 8 == 0)
                     {
-                        data_height = pic_height / 8;
+                        data_bands = pic_height / 8;
                     }
                     else
                     {
-                        data_height = (pic_height / 8) + 1;
+                        data_bands = (pic_height / 8) + 1;
                     }
                     // The order is fixed: command, the one byte from textBox_PrintLogos, width,
                     // height, then all pixel bytes.
                     SendData_Printer(Dot);
-                    SendData_Printer(image);
-                    Byte[] font = new Byte[2];
+                    SendData_Printer(imageNumberByte);
+                    Byte[] sizeBytes = new Byte[2];
                     // Width goes out as a count of 8-dot units (104 / 8 = 13) and height as a band
                     // count. The byte count sent at the end must equal width units * 8 * bands.
-                    ConvertIntToByteArray((Int16)(data_width / 8), ref font);
-                    SendData_Printer(font);
-                    ConvertIntToByteArray((Int16)data_height, ref font);
-                    SendData_Printer(font);
+                    ConvertIntToByteArray((Int16)(data_width / 8), ref sizeBytes);
+                    SendData_Printer(sizeBytes);
+                    ConvertIntToByteArray((Int16)data_bands, ref sizeBytes);
+                    SendData_Printer(sizeBytes);
                     // One byte per dot column per band. A 100x50 image gives 104 * 7 = 728 bytes.
-                    Byte[] ArraySend = new byte[data_width * data_height];
+                    Byte[] ArraySend = new byte[data_width * data_bands];
                     int x;
                     number = 0;
                     // Columns are the outer loop, so the data is column-major: for each dot
-                    // column, data_height bytes from the top band down. Padding columns and rows
+                    // column, data_bands bytes from the top band down. Padding columns and rows
                     // past the image keep their bits at 0.
                     for (jj = 0; jj < data_width; jj++)
                     {
                         x = 0;
-                        for (ii = 0; ii < data_height; ii++)
+                        for (ii = 0; ii < data_bands; ii++)
                         {
-                            pointer = 0x00;
+                            bandByte = 0x00;
                             if (ii * 8 < image2.Height)
                             {
                                 if (jj < image2.Width)
@@ -178,7 +178,7 @@ namespace MivoLia
                                     {
                                         // x stays 0, so the top row of each 8-row band lands in
                                         // bit 7 and the eighth row in bit 0.
-                                        pointer += (int)Math.Pow(2, 7 - x);
+                                        bandByte += (int)Math.Pow(2, 7 - x);
                                     }
                                 }
                             }
@@ -188,7 +188,7 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 1).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 1);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 1);
                                     }
                                 }
                             }
@@ -198,7 +198,7 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 2).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 2);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 2);
                                     }
                                 }
                             }
@@ -208,7 +208,7 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 3).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 3);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 3);
                                     }
                                 }
                             }
@@ -218,7 +218,7 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 4).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 4);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 4);
                                     }
                                 }
                             }
@@ -228,7 +228,7 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 5).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 5);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 5);
                                     }
                                 }
                             }
@@ -238,7 +238,7 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 6).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 6);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 6);
                                     }
                                 }
                             }
@@ -248,11 +248,11 @@ namespace MivoLia
                                 {
                                     if (image2.GetPixel(jj, ii * 8 + 7).ToArgb() < -(Math.Pow(2, 23)))
                                     {
-                                        pointer += (int)Math.Pow(2, 7 - x - 7);
+                                        bandByte += (int)Math.Pow(2, 7 - x - 7);
                                     }
                                 }
                             }
-                            ArraySend[number] = (byte)pointer;
+                            ArraySend[number] = (byte)bandByte;
                             number++;
                         }
 

@@ -495,24 +495,24 @@ namespace MivoLia
             byte[] qrCmdHeader = { 0x1d, 0x28, 0x6b };
             
             // Code pages: 54936 GB18030, 874 Thai, 950 Big5, 1258 Vietnamese. With no item
-            // selected, EncodingType keeps its previous value.
+            // selected, sendCodePage keeps its previous value.
             switch (comboBox_encoding.SelectedIndex)
             {
                 case 0:
-                    EncodingType = 54936;
+                    sendCodePage = 54936;
                     break;
                 case 1:
-                    EncodingType = 874;
+                    sendCodePage = 874;
                     break;
                 case 2: 
-                    EncodingType = 950; break;
+                    sendCodePage = 950; break;
                 case 3:
-                    EncodingType = 1258;
+                    sendCodePage = 1258;
                     break;
             }  
             // The text is encoded before the mode is checked, so the QR length below counts
             // encoded bytes, not characters.
-            byte[] sendData = Encoding.GetEncoding(EncodingType).GetBytes(txtSend.Text);
+            byte[] sendData = Encoding.GetEncoding(sendCodePage).GetBytes(txtSend.Text);
 
             long datalength = Convert.ToInt32(sendData.Length);
             string datalength1 = Convert.ToString(datalength);

@@ -72,8 +72,8 @@ namespace MivoLia
         private bool model_is_selected;
         private byte[] received;//打印机回复
         private byte[] receiveData;//DIP读取回复
-        private int EncodingType = 54936;//发送文本的代码页
-        private int printcont1;//定时重复发送的剩余次数
+        private int sendCodePage = 54936;//发送文本的代码页
+        private int repeatSendCount;//定时重复发送的剩余次数
         private const int SendData_Count = 1024;
         private string openedFilePath = "";
         private libUsbContorl.UsbPrinterPort NewUsb;//USB和并口
@@ -98,7 +98,7 @@ namespace MivoLia
         string g_languagename;//语言名
         private ToolStripMenuItem menuStrip_fm1_language;
         private string comTip;
-        private int sentdatasbuffer;
+        private int sentByteCount;
         private string selectPort;
 
         private string title;
