@@ -40,10 +40,7 @@ namespace MivoLia
                 byte[] raster;
                 uint picWidth = 0;
                 uint picHeight = 0;
-                byte[] mask = new byte[8] { 0x80, 0X40, 0X30, 0X10, 0X08, 0X04, 0X02, 0X01 };
                 byte[] clearBitMask = new byte[8] { 0X7F, 0XBF, 0XDF, 0XEF, 0XF7, 0XFB, 0XFD, 0XFE };//系数
-
-                System.IO.Stream stream = new System.IO.MemoryStream();
 
                 Image iSrc = Image.FromFile(strReadFilePath);
 
@@ -67,22 +64,15 @@ namespace MivoLia
                 // count is the padded area, so when padding was added the mean comes out a little
                 // below the true average of the image's own pixels.
                 double count = picWidth * picHeight;
-                byte[] by = new byte[picWidth * picHeight / 8];
 
                 for (int i = 0; i < iSrc.Width; i++)
                 {
-                    int A = 0, R = 0, G = 0, B = 0;
                     for (int j = 0; j < iSrc.Height; j++)
                     {
                         Color pixelColor = srcBitmap.GetPixel(i, j);
-                        A = pixelColor.A;
-                        R = pixelColor.R;
-                        G = pixelColor.G;
-                        B = pixelColor.B;
-
-                        sumR += R;
-                        sumG += G;
-                        sumB += B;
+                        sumR += pixelColor.R;
+                        sumG += pixelColor.G;
+                        sumB += pixelColor.B;
                     }
 
                 }
@@ -227,35 +217,35 @@ namespace MivoLia
                                 // does not, whatever G and B are. Pixels with alpha below 0x80
                                 // give a positive value and never count as dark.
                                 if (i * 8 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 7);
 
                                 if (i * 8 + 1 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 1).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 1).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 6);
 
                                 if (i * 8 + 2 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 2).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 2).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 5);
 
                                 if (i * 8 + 3 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 3).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 3).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 4);
 
                                 if (i * 8 + 4 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 4).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 4).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 3);
 
                                 if (i * 8 + 5 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 5).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 5).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 2);
 
                                 if (i * 8 + 6 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 6).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 6).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 1);
 
                                 if (i * 8 + 7 < bm.Height && j < bm.Width)
-                                    if (bm.GetPixel(j, i * 8 + 7).ToArgb() < (int)(-0X800000))
+                                    if (bm.GetPixel(j, i * 8 + 7).ToArgb() < -0X800000)
                                         bandByte += (int)Math.Pow(2, 0);
                                 Data[h] = (byte)bandByte;
                                 h++;
@@ -286,7 +276,6 @@ namespace MivoLia
             int dotsPerMm = 8;
             int raster_w = 400;
             int raster_h = 200;
-            int raster_x = 0;
             int printNum = 1;
             // The SIZE text is copied as typed. The same fields are parsed further down, so
             // non-numeric input returns before anything is sent.
@@ -427,7 +416,7 @@ namespace MivoLia
 
         private void button_Cashbox_test_Click(object sender, EventArgs e)
         {
-            byte[] cashDrawerCmd = new byte[] { 0x1b, 0x70, 0x30, (byte)(255), (byte)(255) }; 
+            byte[] cashDrawerCmd = new byte[] { 0x1b, 0x70, 0x30, 255, 255 }; 
             if (Connect_Printer())
             {
                 //连接状态下发送开钱箱指令
@@ -454,11 +443,9 @@ namespace MivoLia
                     // Spaces and CRLF are stripped first, so "1B 40" becomes "1B40". An odd digit
                     // count is rejected before conversion.
                     string hexdata = textBox_sendtxt.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                    long tmpdata = Convert.ToInt32(hexdata.Length);
-                    if (tmpdata % 2 == 0)
+                    if (hexdata.Length % 2 == 0)
                     {
-                        byte[] a = HexToByte(hexdata);
-                        SendData_Printer(a);
+                        SendData_Printer(HexToByte(hexdata));
                     }
                     else
                     {
@@ -467,8 +454,7 @@ namespace MivoLia
                 }
                 else if (checkBox_hex.Checked == false)
                 {
-                    byte[] tmp = System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(textBox_sendtxt.Text);
-                    SendData_Printer(tmp);
+                    SendData_Printer(System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(textBox_sendtxt.Text));
                 }
                 Close_Printer();
             }
@@ -894,11 +880,9 @@ namespace MivoLia
             byte[] usbIdCmd = new byte[] { 0x1f, 0x1B, 0x1F, 0x5F, 0x02, 0x03, 0x04, 0x07, 0x08, 0x09 };
             if (Connect_Printer())
             {
-                string a = textBox_PID.Text;
-                string b = textBox25_VID.Text;
-                if (a.Length == 4)
+                if (textBox_PID.Text.Length == 4)
                 {
-                    if (b.Length == 4)
+                    if (textBox25_VID.Text.Length == 4)
                     {
                         byte[] pid = HexStrToByte(textBox_PID.Text);
                         byte[] vid = HexStrToByte(textBox25_VID.Text);
@@ -944,8 +928,7 @@ namespace MivoLia
 
             if (Connect_Printer())
             {
-                string pinentxt = textBox26_pin.Text;
-                byte[] pinenByte = System.Text.Encoding.Default.GetBytes(pinentxt);
+                byte[] pinenByte = System.Text.Encoding.Default.GetBytes(textBox26_pin.Text);
                 if (textBox26_pin.TextLength == 0)
                 {
                     MessageBox.Show(contentNull);

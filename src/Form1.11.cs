@@ -144,10 +144,6 @@ namespace MivoLia
                 s = System.Convert.ToString(j);
                 p = System.Convert.ToString(i);
                 string command;
-                int data_one = 8;//约8mm
-                int label_height = 400; //标签高度2.5inch
-                int gap = 200;//间隔
-                int max_gap = 0;//间隙大小
 
 
                 command = "SIZE 40 mm, 30 mm\r\n";
@@ -186,7 +182,6 @@ namespace MivoLia
             // The count comes from the text box. Empty or non-numeric text throws FormatException
             // before anything is sent, and zero or a negative count prints nothing.
             int i, j;
-            j = 0;
             j = System.Convert.ToInt32(textBox24_1.Text);
             // Each label is a complete job with its own connect and close, so all settings are
             // resent for every label.
@@ -196,10 +191,6 @@ namespace MivoLia
                 s = System.Convert.ToString(j);
                 p = System.Convert.ToString(i);
                 string command;
-                int data_one = 8;//约8mm
-                int label_height = 400; //标签高度2.5inch
-                int gap = 200;//间隔
-                int max_gap = 0;//间隙大小
 
 
                 command = "SIZE 40 mm, 30 mm\r\n";
@@ -244,7 +235,6 @@ namespace MivoLia
         {
             // Same job as button52_Click, driven by textBox25_2 instead.
             int i, j;
-            j = 0;
             j = System.Convert.ToInt32(textBox25_2.Text);
 
 
@@ -254,10 +244,6 @@ namespace MivoLia
                 s = System.Convert.ToString(j);
                 p = System.Convert.ToString(i);
                 string command;
-                int data_one = 8;//约8mm
-                int label_height = 400; //标签高度2.5inch
-                int gap = 200;//间隔
-                int max_gap = 0;//间隙大小
 
 
                 command = "SIZE 40 mm, 30 mm\r\n";
@@ -297,7 +283,6 @@ namespace MivoLia
         private void button54_Click_1(object sender, EventArgs e)
         {
             int i, j;
-            j = 0;
             j = System.Convert.ToInt32(textBox24_3.Text);
             for (i = 1; i <= j; i++)
             {
@@ -305,10 +290,6 @@ namespace MivoLia
                 s = System.Convert.ToString(j);
                 p = System.Convert.ToString(i);
                 string command;
-                int data_one = 8;//约8mm
-                int label_height = 400; //标签高度2.5inch
-                int gap = 200;//间隔
-                int max_gap = 0;//间隙大小
                 command = "SIZE 40 mm, 30 mm\r\n";
                 command = command + "GAP 2 mm, 0 mm\r\n";
                 command = command + "BEEP\r\n";
@@ -450,10 +431,9 @@ namespace MivoLia
             if (Connect_Printer())
             {
                 
-                string str = textBox25.Text;
                 // Encoding.Default can yield more bytes than characters. Every byte of a non-ASCII
                 // character is 0x80 or above and fails the digit check below.
-                byte[] buff = System.Text.Encoding.Default.GetBytes(str);
+                byte[] buff = System.Text.Encoding.Default.GetBytes(textBox25.Text);
 
                 if (textBox25.TextLength == 0)
                 {
@@ -1044,11 +1024,11 @@ namespace MivoLia
 
             if (Connect_Printer())
             {
-                SendData_Printer(cls); ;
+                SendData_Printer(cls);
                 SendData_Printer(settingsCmd);
                 // ^JUS comes after all settings and inside the same format, so the save includes
                 // every setting sent above.
-                SendData_Printer("^JUS\r\n");
+                SendData_Printer("^JUS" + CRLF);
                 SendData_Printer(formatEnd);
                 Close_Printer();
             }

@@ -228,13 +228,10 @@ namespace MivoLia
 
             // The OK button's DialogResult closes the modal form by itself. Closing it any other
             // way returns Cancel, and nothing is sent.
-            DialogResult result = inputForm.ShowDialog();
-
-            if (result == DialogResult.OK)
+            if (inputForm.ShowDialog() == DialogResult.OK)
             {
-                string fileName = textBox.Text.Trim();
                 // Builds ^XA^IDE:<name>^XZ from the trimmed name. An empty name is still sent.
-                cmd = cmd + fileName + "^XZ";
+                cmd = cmd + textBox.Text.Trim() + "^XZ";
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -304,14 +301,13 @@ namespace MivoLia
                         Array.Copy(fileData, startIndex, packet, 0, packet.Length);
                         // BitConverter gives "AB-CD-..." and stripping the dashes leaves the plain
                         // hex stream that follows the header.
-                        string hexdata = BitConverter.ToString(packet).Replace("-", "");
-                        SendData_Printer(hexdata);
+                        SendData_Printer(BitConverter.ToString(packet).Replace("-", ""));
                         // 将进度条的值更新操作封装到窗体线程中执行
                         progressBar.Invoke(new MethodInvoker(delegate {
                             // Integer percentage of packets already started. The last loop pass
                             // gives less than 100 (3 packets give 0, 33, 66), so the bar is set to
                             // 100 explicitly after the loop.
-                            progressBar.Value =100* i / numPackets; ;
+                            progressBar.Value =100* i / numPackets;
                         }));
                     }
                     progressBar.Value = 100; // 确保最后进度达到100%
@@ -332,8 +328,7 @@ namespace MivoLia
             {
                 return;
             }
-            DialogResult res = MessageBox.Show("未检测到语言文件,确认是否下载?\r\n(No languages data,confirm to download?)", "提示(Tips)", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);          //标题)，第一个选项按钮，第二个选项按钮，消息类型。
-            if (res == DialogResult.OK)
+            if (MessageBox.Show("未检测到语言文件,确认是否下载?\r\n(No languages data,confirm to download?)", "提示(Tips)", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)          //标题)，第一个选项按钮，第二个选项按钮，消息类型。
             {
                 try
                 {
@@ -343,8 +338,7 @@ namespace MivoLia
 
                     HttpDownloadFile(System.Configuration.ConfigurationManager.AppSettings["LanguageFiles"] + "Chinese.lng", "Chinese.lng");
                     HttpDownloadFile(System.Configuration.ConfigurationManager.AppSettings["LanguageFiles"] + "English.lng", "English.lng");
-                    DialogResult res2 = MessageBox.Show("已下载最新语言文件，确认是否重启软件?\r\n(Languages data downloaded,confirm to restart tool?)", "提示(Tips)", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);          //标题)，第一个选项按钮，第二个选项按钮，消息类型。
-                    if (res2 == DialogResult.OK)
+                    if (MessageBox.Show("已下载最新语言文件，确认是否重启软件?\r\n(Languages data downloaded,confirm to restart tool?)", "提示(Tips)", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)          //标题)，第一个选项按钮，第二个选项按钮，消息类型。
                     {
                         Application.Restart();
                     }
@@ -372,18 +366,15 @@ namespace MivoLia
                     // Spaces and line breaks are dropped first, because hex text is 2 characters
                     // per byte and the even-length check below relies on that.
                     string hexData = textBox_zplsend.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                    long len = Convert.ToInt32(hexData.Length);
-                    if (len % 2 == 0)
+                    if (hexData.Length % 2 == 0)
                     {
-                        byte[] sendData = HexToByte(hexData);
-                        SendData_Printer(sendData);
+                        SendData_Printer(HexToByte(hexData));
                     }
                     else MessageBox.Show("Error Hex Data！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else if (checkBox_zplhex.Checked == false)
                 {
-                    byte[] sendData = System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(textBox_zplsend.Text);
-                    SendData_Printer(sendData);
+                    SendData_Printer(System.Text.Encoding.GetEncoding(sendCodePage).GetBytes(textBox_zplsend.Text));
                 }
                 Close_Printer();
             }
@@ -704,8 +695,7 @@ namespace MivoLia
         private void button__same_segment_subnet_mask_Click(object sender, EventArgs e)
         {
             byte[] subnetMaskCommand = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x45 };
-            string content = this.ipAddressControl_same_segment_subnet_mask.Text;//TextBox输入的内容（IP地址格式如：10.11.20.31）
-            string[] ip = content.Split('.');//取出每一个小段
+            string[] ip = this.ipAddressControl_same_segment_subnet_mask.Text.Split('.');//TextBox输入的内容（IP地址格式如：10.11.20.31），取出每一个小段
             byte[] sendData = new byte[4];
             sendData[0] = byte.Parse(ip[0]);
             sendData[1] = byte.Parse(ip[1]);
@@ -723,8 +713,7 @@ namespace MivoLia
         private void button__same_segment_gateway_Click(object sender, EventArgs e)
         {
             byte[] gatewayCommand = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x46 };
-            string content = this.ipAddressControl_same_segment_gateway.Text;//TextBox输入的内容（IP地址格式如：10.11.20.31）
-            string[] ip = content.Split('.');//取出每一个小段
+            string[] ip = this.ipAddressControl_same_segment_gateway.Text.Split('.');//TextBox输入的内容（IP地址格式如：10.11.20.31），取出每一个小段
             byte[] sendData = new byte[4];
             sendData[0] = byte.Parse(ip[0]);
             sendData[1] = byte.Parse(ip[1]);
@@ -787,8 +776,7 @@ namespace MivoLia
             // again itself.
             if (Connect_Printer())
             {
-                string pincodeChar = textBox_pincode.Text;
-                byte[] pincodeHex = System.Text.Encoding.Default.GetBytes(pincodeChar);
+                byte[] pincodeHex = System.Text.Encoding.Default.GetBytes(textBox_pincode.Text);
                 if (textBox_pincode.TextLength == 0)
                 {
                     MessageBox.Show(contentNull);
@@ -886,8 +874,7 @@ namespace MivoLia
                 iperror2 = "The IP and gateway settings have inconsistent network segments!";
                 iperror3 = "Incorrect IP settings and inconsistent network segments between IP and gateway settings";
             }
-            bool dhcpEnable = cB_enable_dhcp.Checked;
-            if (dhcpEnable)
+            if (cB_enable_dhcp.Checked)
             {
                 // DHCP mode sends one fixed 24-byte frame. It has the same prefix as the static
                 // frame, and its three address fields are zeroed and still separated by 0x2C, so
@@ -907,8 +894,7 @@ namespace MivoLia
                 byte[] staticIpPrefix = { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0xBB, 0x10 };
 
                 // 获取文本框2的文本内容（IP地址格式如：10.11.20.31）
-                string ipAddressContent = ipAddressControl2.Text;
-                string[] ipParts = ipAddressContent.Split('.');//取出每一个小段
+                string[] ipParts = ipAddressControl2.Text.Split('.');//取出每一个小段
                 byte[] ipBytes = new byte[5];
                 ipBytes[0] = byte.Parse(ipParts[0]);
                 ipBytes[1] = byte.Parse(ipParts[1]);
@@ -917,8 +903,7 @@ namespace MivoLia
                 ipBytes[4] = 0x2C;
 
                 // 获取文本框3的文本内容（子网掩码）
-                string ipAddressContent2 = ipAddressControl_same_segment_subnet_mask.Text;
-                string[] maskParts = ipAddressContent2.Split('.');//取出每一个小段
+                string[] maskParts = ipAddressControl_same_segment_subnet_mask.Text.Split('.');//取出每一个小段
                 byte[] maskBytes = new byte[5];
                 maskBytes[0] = byte.Parse(maskParts[0]);
                 maskBytes[1] = byte.Parse(maskParts[1]);
@@ -927,8 +912,7 @@ namespace MivoLia
                 maskBytes[4] = 0x2C;
 
                 // 获取文本框1的文本内容（网关）
-                string ipAddressContent3 = ipAddressControl_same_segment_gateway.Text;
-                string[] gatewayParts = ipAddressContent3.Split('.');//取出每一个小段
+                string[] gatewayParts = ipAddressControl_same_segment_gateway.Text.Split('.');//取出每一个小段
                 byte[] gatewayBytes = new byte[5];
                 gatewayBytes[0] = byte.Parse(gatewayParts[0]);
                 gatewayBytes[1] = byte.Parse(gatewayParts[1]);
@@ -1125,13 +1109,13 @@ namespace MivoLia
                 switch (cb_set_stop_bit.SelectedIndex)
                 {
                     case 0:
-                        SetCOM1 += "1" + "\r\n";
+                        SetCOM1 += "1" + CRLF;
                         break;
                     case 1:
-                        SetCOM1 += "2" + "\r\n";
+                        SetCOM1 += "2" + CRLF;
                         break;
                     default:
-                        SetCOM1 += "1" + "\r\n";
+                        SetCOM1 += "1" + CRLF;
                         break;
                 }
 

@@ -165,8 +165,7 @@ namespace MivoLia
             byte[] passwordBytes = Encoding.Default.GetBytes(staPassword);
 
             // 格式化字节数组为十六进制字符串，并输出到控制台
-            string ssidBytesString = string.Join(", ", ssidBytes.Select(b => b.ToString("X2")));
-            Console.WriteLine(ssidBytesString); // 输出SSID的hexadecimal表示
+            Console.WriteLine(string.Join(", ", ssidBytes.Select(b => b.ToString("X2")))); // 输出SSID的hexadecimal表示
 
             STANameC[9] = (byte)ssidBytes.Length;  // 动态设置SSID长度
             STAPWDC[9] = (byte)passwordBytes.Length; // 动态设置密码长度
@@ -214,13 +213,11 @@ namespace MivoLia
             byte[] ssidBytes = Encoding.UTF8.GetBytes(staName);
             byte[] passwordBytes = Encoding.Default.GetBytes(staPassword);
             byte[] ipBytes = Encoding.UTF8.GetBytes(IP);
-            string ipBytesString = string.Join(", ", ipBytes.Select(b => b.ToString("X2")));
             Console.WriteLine(IP); // 输出IP
-            Console.WriteLine(ipBytesString); // 输出IP的hexadecimal表示
+            Console.WriteLine(string.Join(", ", ipBytes.Select(b => b.ToString("X2")))); // 输出IP的hexadecimal表示
 
             // 格式化字节数组为十六进制字符串，并输出到控制台
-            string ssidBytesString = string.Join(", ", ssidBytes.Select(b => b.ToString("X2")));
-            Console.WriteLine(ssidBytesString); // 输出SSID的hexadecimal表示
+            Console.WriteLine(string.Join(", ", ssidBytes.Select(b => b.ToString("X2")))); // 输出SSID的hexadecimal表示
 
             STANameC[9] = (byte)ssidBytes.Length;  // 动态设置SSID长度
             STAPWDC[9] = (byte)passwordBytes.Length; // 动态设置密码长度
@@ -796,10 +793,9 @@ namespace MivoLia
         private void button37_Click_1(object sender, EventArgs e)
         {
 
-            string str = "SELFTEST\n";
             if (Connect_Printer())
             {
-                SendData_Printer(str);
+                SendData_Printer("SELFTEST\n");
                 Close_Printer();
             }
         }

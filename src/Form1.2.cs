@@ -219,7 +219,7 @@ namespace MivoLia
                 comboBox1_direction.DropDownStyle = ComboBoxStyle.DropDownList;
                 comboBox8.SelectedIndex = 0;
                 comboBox8.DropDownStyle = ComboBoxStyle.DropDownList;
-                comboBox1_demo.SelectedIndex = 0; ;
+                comboBox1_demo.SelectedIndex = 0;
                 comboBox1_demo.DropDownStyle = ComboBoxStyle.DropDownList;
                 comboBox1_demoo.SelectedIndex = 0;
                 comboBox1_demoo.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -569,7 +569,7 @@ namespace MivoLia
                 comboBox1_direction.DropDownStyle = ComboBoxStyle.DropDownList;
                 comboBox8.SelectedIndex = 0;
                 comboBox8.DropDownStyle = ComboBoxStyle.DropDownList;
-                comboBox1_demo.SelectedIndex = 0; ;
+                comboBox1_demo.SelectedIndex = 0;
                 comboBox1_demo.DropDownStyle = ComboBoxStyle.DropDownList;
                 comboBox_modechanged.SelectedIndex = 0;
                 comboBox2_usb.SelectedIndex = 0;

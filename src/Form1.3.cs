@@ -84,10 +84,8 @@ namespace MivoLia
             // any socket is created.
             string strIP = comboBox_ips_fm1.Text;
 
-            int portNum = IPPort;
-
             // IP アドレス設定
-            IPEndPoint point = new IPEndPoint(IPAddress.Parse(strIP), portNum);
+            IPEndPoint point = new IPEndPoint(IPAddress.Parse(strIP), IPPort);
 
             // socket socket connect インスタンス化
             if (m_socket != null) m_socket.Close();
@@ -301,7 +299,7 @@ namespace MivoLia
                             InitLongConnect();
                         }
 
-                        return ret = true;
+                        return true;
                     }
                     else
                     {
@@ -317,7 +315,7 @@ namespace MivoLia
                         else
                         {
                             ret = false;
-                            gb_not_same_gateway = true; ;
+                            gb_not_same_gateway = true;
                         }
                         reFindUSB();
                         return ret;
@@ -360,7 +358,7 @@ namespace MivoLia
                 {
                     //Flag for determining whether commands have been sent to two gateways
                     gb_not_same_gateway = false;
-                    return ret = true;
+                    return true;
                 }
                 else return ret;
             }
@@ -402,11 +400,10 @@ namespace MivoLia
             if (radioButton_DRV.Checked)
             {
                 // The driver name is passed to ClosePrinter as an ANSI string in unmanaged memory.
-                IntPtr pStr = new IntPtr(0);
-                pStr = Marshal.StringToHGlobalAnsi(comboBox_DriverList.Text);
+                IntPtr pStr = Marshal.StringToHGlobalAnsi(comboBox_DriverList.Text);
                 SendToDriver.ClosePrinter(pStr);
                 Marshal.FreeHGlobal(pStr);
-                return ret = true;
+                return true;
             }
             else return ret;
         }
@@ -418,7 +415,6 @@ namespace MivoLia
         /// </summary>
         public bool SendData_Printer(byte[] data)
         {
-            int tmp;
             bool ret = false;
             if (radioButton_COM.Checked)
             {
@@ -504,9 +500,8 @@ namespace MivoLia
             }
 
             //统计发送数据量
-            tmp = data.Length;
             // The byte count is added whether or not the send succeeded.
-            sentByteCount = tmp + sentByteCount;
+            sentByteCount = data.Length + sentByteCount;
 
             // The status line turns green and reads "Connected" after every call, whatever ret is.
             label_mainstatus.ForeColor = Color.Green;
@@ -528,9 +523,8 @@ namespace MivoLia
         }
         private void SendData2LPT(string str)
         {
-            // Code page 54936 is GB18030, so strings reach the printer as GB18030 bytes.
-            byte[] msg = Encoding.GetEncoding(54936).GetBytes(str);
-            SendData2LPT(msg);
+            // Strings reach the printer as GB18030 bytes.
+            SendData2LPT(GB18030.GetBytes(str));
         }
 
         /// <summary>
@@ -540,7 +534,7 @@ namespace MivoLia
         public bool SendData_Printer(String str)
         {           
             bool ret = false;
-            byte[] msg = Encoding.GetEncoding(54936).GetBytes(str);
+            byte[] msg = GB18030.GetBytes(str);
             if (radioButton_COM.Checked)
             {
 
@@ -631,12 +625,10 @@ namespace MivoLia
         }
         private void SendDataToDRV(byte[] data)
         {
-            IntPtr msgptr;
             GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);//发送期间数组不能被GC移动
             try
             {
-                msgptr = ArrToPtr(data);
-                SendToDriver.SendBytesToPrinter(comboBox_DriverList.Text, msgptr, data.Length);
+                SendToDriver.SendBytesToPrinter(comboBox_DriverList.Text, ArrToPtr(data), data.Length);
             }
             finally
             {
@@ -656,8 +648,7 @@ namespace MivoLia
         }
         private void SendData2USB(string str)
         {
-            byte[] msg = Encoding.GetEncoding(54936).GetBytes(str);
-            SendData2USB(msg);
+            SendData2USB(GB18030.GetBytes(str));
         }
 
         private void button3_Click_2(object sender, EventArgs e)
@@ -743,9 +734,8 @@ namespace MivoLia
                 exitPrompt = closingtip_eng;
                 title = "Prompt";
             }
-            DialogResult result = System.Windows.Forms.MessageBox.Show(exitPrompt, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             // The close goes ahead only on OK, and SaveSettings runs even when the user cancels.
-            e.Cancel = (result == DialogResult.OK) ? false : true;
+            e.Cancel = (System.Windows.Forms.MessageBox.Show(exitPrompt, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK) ? false : true;
 
             SaveSettings();
             base.OnClosing(e);
@@ -763,9 +753,8 @@ namespace MivoLia
                 exitPrompt = closingtip_eng;
                 title = "Prompt";
             }
-            DialogResult result = System.Windows.Forms.MessageBox.Show(exitPrompt, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             // Settings are saved only when the user confirms the exit.
-            if (result == DialogResult.OK)
+            if (System.Windows.Forms.MessageBox.Show(exitPrompt, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 SaveSettings();
                 exit_confirmed = true;
@@ -1049,8 +1038,7 @@ namespace MivoLia
 
                 // The other address control is overwritten only if the user answers Yes, after the
                 // printer has already been written.
-                DialogResult result = System.Windows.Forms.MessageBox.Show(changeip, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-                if (result == DialogResult.Yes)
+                if (System.Windows.Forms.MessageBox.Show(changeip, iptitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     ipAddressControl1.Text = ipAddressControl2.Text;
                 }
@@ -1093,10 +1081,8 @@ namespace MivoLia
             byte[] normal = new byte[3] { 0x1b, 0x21, 0x01 };
             byte[] selectCodepage = new byte[2] { 0x1b, 0x74 };
             byte[] temp = new byte[1];
-            string[] codepageParts = new string[2];
-            
             // A combo text with no ':' leaves the whole text as the first part.
-            codepageParts = comboBox_SetCodepage.Text.Split(':');
+            string[] codepageParts = comboBox_SetCodepage.Text.Split(':');
 
             if (Connect_Printer())
             {
@@ -1107,7 +1093,7 @@ namespace MivoLia
                 SendData_Printer(rowgap);//RowGap
                 // The byte written after rowgap is 0x6b for the first table and 0x50 for the
                 // second.
-                temp[0] = (byte)0x6b;
+                temp[0] = 0x6b;
                 SendData_Printer(temp);
                 SendData_Printer(selectCodepage);
                 temp[0] = System.Convert.ToByte(codepageParts[0]);
@@ -1150,7 +1136,7 @@ namespace MivoLia
                 SendData_Printer(cls);
                 SendData_Printer(close2byte);// cancel gb2312
                 SendData_Printer(rowgap);//RowGap
-                temp[0] = (byte)0x50;
+                temp[0] = 0x50;
                 SendData_Printer(temp);
                 SendData_Printer(normal);
                 SendData_Printer(selectCodepage);
@@ -1201,7 +1187,6 @@ namespace MivoLia
             // ModeID must stay six bytes, matching the six fields shown in the text box.
             byte[] ModeID = new byte[6];
 
-            int[] raninitial = new int[3];
             ModeID[0] = 0x00;
             // The ID is 00, 'G', 'P' followed by three bytes from getRandomNum. Convert.ToByte
             // throws if any of those is above 255.
@@ -1211,7 +1196,7 @@ namespace MivoLia
 
             // Three values are requested from getRandomNum with bounds 0 and 255, one per random
             // byte.
-            raninitial = getRandomNum(3, 0, 255);
+            int[] raninitial = getRandomNum(3, 0, 255);
             ModeID[3] = System.Convert.ToByte(raninitial[0]);
             ModeID[4] = System.Convert.ToByte(raninitial[1]);
             ModeID[5] = System.Convert.ToByte(raninitial[2]);
@@ -1272,7 +1257,7 @@ namespace MivoLia
                 // OverflowException above 32767, which caps the accepted entry at 4095 (4095 * 8 =
                 // 32760).
                 int pulselength = int.Parse(textBox_BMLength.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(pulselength)), ref LengthData);
+                ConvertIntToByteArray(System.Convert.ToInt16(pulselength), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -1300,7 +1285,7 @@ namespace MivoLia
                 // This uses the same scaling and the same Int16 limit as the off-length button: at
                 // most 4095 * 8 = 32760 dots.
                 int pulselength = int.Parse(textBox3.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(pulselength)), ref LengthData);
+                ConvertIntToByteArray(System.Convert.ToInt16(pulselength), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -1330,7 +1315,7 @@ namespace MivoLia
                 // The entry is multiplied by 8, so 25 is sent as 200 dots. Entries above 4095
                 // overflow the Int16 conversion and throw.
                 int offsetDots = int.Parse(textBox4.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(offsetDots)), ref LengthData);
+                ConvertIntToByteArray(System.Convert.ToInt16(offsetDots), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -1358,7 +1343,7 @@ namespace MivoLia
                 // This has the same ×8 scaling and 4095 ceiling. Only the last CMD byte differs
                 // from the tear-feed command.
                 int offsetDots = int.Parse(textBox5.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(offsetDots)), ref LengthData);
+                ConvertIntToByteArray(System.Convert.ToInt16(offsetDots), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);
@@ -1386,7 +1371,7 @@ namespace MivoLia
                 // This has the same ×8 scaling and 4095 ceiling. The byte after the 0x04 0x00
                 // count is 0x02 here instead of 0x01.
                 int offsetDots = int.Parse(textBox_BMtoCutFW.Text) * 8;     //by Dot
-                ConvertIntToByteArray((int)(System.Convert.ToInt16(offsetDots)), ref LengthData);
+                ConvertIntToByteArray(System.Convert.ToInt16(offsetDots), ref LengthData);
                 if (Connect_Printer())
                 {
                     SendData_Printer(cls);

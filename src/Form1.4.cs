@@ -117,7 +117,7 @@ namespace MivoLia
                     pictureBox_NVLogo.Width = image2.Width;
                     pictureBox_NVLogo.Height = image2.Height;
                     pictureBox_NVLogo.Image?.Dispose();//上一张图片释放文件
-                    pictureBox_NVLogo.Image = (Image)image2;
+                    pictureBox_NVLogo.Image = image2;
                     //get pic width&height
                     Pic_width = image2.Width;
                     pic_height = image2.Height;
@@ -529,9 +529,7 @@ namespace MivoLia
                 socket.Close();
             }
 
-            var buf = obj.Stream.ToArray();
-
-            return buf;
+            return obj.Stream.ToArray();
         }
 
         /// <summary>

@@ -363,8 +363,7 @@ namespace MivoLia
 
         public static bool IsHexInput(string input)
         {
-            var hexPattern = new System.Text.RegularExpressions.Regex(@"^[0-9A-Fa-f]+$");
-            return hexPattern.IsMatch(input);
+            return System.Text.RegularExpressions.Regex.IsMatch(input, @"^[0-9A-Fa-f]+$");
         }
         /// <summary>
         /// Returns true when the checked port was handled. For COM it only reports whether
@@ -428,11 +427,9 @@ namespace MivoLia
                     if (reply != null) 
                     {
                         int buflen = reply.Length;//读取期间又到的字节留到下次
-                        int k = 0;
                         for (int l = 0; l < buflen; l++)
                         {
                             reply[l] = Convert.ToByte(serialPort1.ReadByte());
-                            k++;
                         }
                         received = reply;
                     }
@@ -459,7 +456,7 @@ namespace MivoLia
                         {
                             // Text display always decodes as GB18030 (code page 54936), whatever
                             // comboBox_encoding says.
-                            txtbox_RecData.Text += Encoding.GetEncoding(54936).GetString(received);
+                            txtbox_RecData.Text += GB18030.GetString(received);
                         }));
                     }
                 } 
@@ -514,9 +511,7 @@ namespace MivoLia
             // encoded bytes, not characters.
             byte[] sendData = Encoding.GetEncoding(sendCodePage).GetBytes(txtSend.Text);
 
-            long datalength = Convert.ToInt32(sendData.Length);
-            string datalength1 = Convert.ToString(datalength);
-            byte[] datalength2 = Encoding.GetEncoding("GB18030").GetBytes(datalength1);
+            long datalength = sendData.Length;
 
             // The QR width is checked on every send, even in hex or text mode. Non-numeric text
             // throws FormatException here, and a value above 16 or below 0 cancels the send before
@@ -558,13 +553,12 @@ namespace MivoLia
                     // Spaces and CRLF pairs are removed, so "1B 40\r\n0A" becomes "1B400A", which
                     // is three bytes. A lone "\n" or a tab is kept and reaches HexToByte.
                     string DataStr = txtSend.Text.Trim().Replace(" ","").Replace("\r\n", "");
-                    long hexDigits = Convert.ToInt32(DataStr.Length);
+                    long hexDigits = DataStr.Length;
                     // Two hex digits make one byte, so an odd count is rejected. The connection
                     // opened above is still closed at the end.
                     if (hexDigits % 2 == 0)
                     {
-                        byte[] bufer = HexToByte(DataStr);
-                        SendData_Printer(bufer);
+                        SendData_Printer(HexToByte(DataStr));
                     }
                     else
                         MessageBox.Show("Error Hex Data！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -629,10 +623,6 @@ namespace MivoLia
         //Send Data
         private void DataSend()
         {
-            byte[] qrcodeprint1 = { 0x1d, 0x28, 0x6b, 0x03, 0x00, 0x31, 0x51, 0x30 };
-            byte[] qrcodeprint2 = { 0x1d, 0x28, 0x6b };
-            byte[] qrcodeprint3 = { 0x00, 0x31, 0x50, 0x30 };
-
             // Always encodes as GB18030, regardless of comboBox_encoding. The send timer uses this
             // path.
             byte[] sendData = Encoding.GetEncoding("GB18030").GetBytes(txtSend.Text);

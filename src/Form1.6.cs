@@ -52,10 +52,10 @@ public partial class Form1 : Form
             index = (byte)(crc32val ^ b);
             crc32val = crc32val >> 4;
             // Only the low four bits of index select the entry.
-            crc32val = (uint)(crc32val ^ CRCtbl[index & 0xF]);
+            crc32val = crc32val ^ CRCtbl[index & 0xF];
             index = (byte)((crc32val ^ (b >> 4)) & 0xF);
             crc32val = crc32val >> 4;
-            crc32val = (uint)(crc32val ^ CRCtbl[index]);
+            crc32val = crc32val ^ CRCtbl[index];
         }
 
         crc32val = ~crc32val;
@@ -86,7 +86,7 @@ public partial class Form1 : Form
         // The offset is bumped before use and wraps from 200 to 0, so successive blocks get 1, 2,
         // ... 200, 0, 1 ...; its sum with enc_key[loop] is truncated to a byte.
         enc_key_inc++;
-        if (enc_key_inc > 200) enc_key_inc = 0;
+        if (enc_key_inc > KEY_INC_MAX) enc_key_inc = 0;
 
         byte tmp;
         for (var loop = 0; loop < data_len; loop++)
@@ -133,7 +133,6 @@ public partial class Form1 : Form
         {
             EncryptPro(ref block, blockLen);
             for (int p = data_p - blockLen, q = 0; p < data_p; p++, q++) data_encryption[p] = block[q];
-            blockLen = 0;
         }
 
         return data_encryption;
@@ -195,9 +194,6 @@ public partial class Form1 : Form
                 break;
         }
 
-        var DriverTestData = Resources.DriverTestPage;
-        var BlackLayout = Resources.PrintBlackBar;
-        var OneKeyTestData = Resources.onekeytestdata;
         var payload = Encoding.GetEncoding(codePage).GetBytes(txtSend.Text);
         int delayMs, Count_Begin, Count_End;
         if (!int.TryParse(txtTime.Text, out delayMs) || !int.TryParse(txtboxcountbegin.Text, out Count_Begin) || !int.TryParse(txtboxcountend.Text, out Count_End))
@@ -210,12 +206,9 @@ public partial class Form1 : Form
             return;
         }
         DoContinueTest(payload, delayMs, Count_Begin, Count_End);
-        // Reached when stop cleared Is_Count or isConn was dropped; the counters are zeroed and
-        // the worker thread is aborted.
+        // Reached when stop cleared Is_Count or isConn was dropped; the worker thread is aborted.
         if (!isConn || !Is_Count)
         {
-            Count_Begin = 0;
-            Count_End = 0;
             thdContinueTest.Abort();
         }
 
@@ -253,7 +246,6 @@ public partial class Form1 : Form
                 break;
         }
 
-        var NeedSend_Data = Encoding.GetEncoding(codePage).GetBytes(txtSend.Text);
         var DriverTestData = Resources.DriverTestPage;
         var OneKeyTestData = Resources.onekeytestdata;
         var printedCount = 0;
@@ -338,8 +330,7 @@ public partial class Form1 : Form
                             if (checkBoxHex.Checked && !checkBox_SendFile.Checked)
                             {
                                 var hexstr = txtSend.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                                var hexlength = Convert.ToInt32(hexstr.Length);
-                                if (hexlength % 2 == 0)
+                                if (hexstr.Length % 2 == 0)
                                 {
                                     var hexdata = HexToByte(hexstr);
                                     if (checkBoxtimestamp.Checked)
@@ -431,11 +422,9 @@ public partial class Form1 : Form
                     if (checkBoxHex.Checked)
                     {
                         var hexstr = txtSend.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                        var hexlength = Convert.ToInt32(hexstr.Length);
-                        if (hexlength % 2 == 0)
+                        if (hexstr.Length % 2 == 0)
                         {
-                            var hexdata = HexToByte(hexstr);
-                            SendData_Printer(hexdata);
+                            SendData_Printer(HexToByte(hexstr));
                         }
                         else
                         {
@@ -519,12 +508,10 @@ public partial class Form1 : Form
         var c = new char[t.Length];
         for (var i = 0; i < c.Length; i++)
         {
-            var a = Convert.ToInt32(t[i]);
-            c[i] = Convert.ToChar(a);
+            c[i] = Convert.ToChar(Convert.ToInt32(t[i]));
         }
 
-        var str = new string(c);
-        return str;
+        return new string(c);
     }
 
     /// <summary>
@@ -550,12 +537,10 @@ public partial class Form1 : Form
         //将int转为byte
         if (value < 0)
         {
-            var ret1 = Convert.ToByte(value + 256);
-            return ret1;
+            return Convert.ToByte(value + 256);
         }
 
-        var ret2 = Convert.ToByte(value - 256 * (value / 256));
-        return ret2;
+        return Convert.ToByte(value - 256 * (value / 256));
     }
 
     /// <summary>
@@ -624,10 +609,7 @@ public partial class Form1 : Form
 
     public string HexStrToStr(string[] str, Encoding encode)
     {
-        var sb = "";
-        var strbyte = HexStrToByte(str);
-        sb = encode.GetString(strbyte);
-        return sb;
+        return encode.GetString(HexStrToByte(str));
     }
 
     /// <summary>
@@ -761,7 +743,6 @@ public partial class Form1 : Form
 
         var strHex = "";
 
-        var sendDataBytes = new byte[SendData_Count];
         if (checkBoxHex.Checked)
         {
             var bytes = Encoding.Default.GetBytes(txtSend.Text);
@@ -802,7 +783,6 @@ public partial class Form1 : Form
         // Usually runs inside Delay's message pumping during a count; Is_Count is cleared first so
         // the running loop stops counting.
         countNUM = 0;
-        var LOCAL_address = ipAddressControl1.Text;
         Is_Count = false;
         if (Is_ContinueTest)
         {
@@ -959,16 +939,12 @@ public partial class Form1 : Form
     /// </summary>
     public void KS(object sender, DoWorkEventArgs e)
     {
-        SendData_Printer(new byte[] { 0x1B, 0x40 });
+        SendData_Printer(cls);
         SendData_Printer("KS韩文全字符测试\n\n");
 
         SendData_Printer(new byte[] { 0x1f, 0x1b, 0x1f, 0xef, 0x11, 0x12, 0x13, 0x33 });
         var bw = sender as BackgroundWorker;
         byte[] from = { 176, 161 }, to = { 253, 254 }, c = new byte[2];
-        int[] d =
-        {
-            to[0] - from[0], to[1] - from[1]
-        };
 
         var total = (to[0] - from[0] + 1) * (to[1] - from[1] + 1);
         var curr = 0;
@@ -1014,11 +990,11 @@ public partial class Form1 : Form
 
         #region Cut
 
-        SendData_Printer(new byte[] { 0x1D, 0x56, 0x41, 0x32 });
+        SendData_Printer(cutpaper);
 
         #endregion
 
-        SendData_Printer(new byte[] { 0x1B, 0x40 });
+        SendData_Printer(cls);
     }
 
 

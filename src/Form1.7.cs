@@ -45,10 +45,7 @@ namespace MivoLia
             }
             else
             {
-                DialogResult msgboxresult;
-                msgboxresult = MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-
-                if (DialogResult.Yes == msgboxresult)
+                if (MessageBox.Show(" Delete Data ??! ", "Attention", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
                     txtBoxBuffer2.Text = "";
                 }
@@ -375,8 +372,7 @@ namespace MivoLia
 
         private void InitLongConnect()
         {
-            string isreportip = ipAddressControl1.Text;
-            _scm = new GP80SettingTool.SocketClientManager(isreportip, 9100);
+            _scm = new GP80SettingTool.SocketClientManager(ipAddressControl1.Text, 9100);
             _scm.OnFaildConnect += OnFaildConnect;
             _scm.OnConnected += OnConnected;
             // IS_LongConnect stays false until the manager raises OnConnected. (Set before Start:
@@ -401,7 +397,7 @@ namespace MivoLia
         {
             System.Diagnostics.ProcessStartInfo pi = new System.Diagnostics.ProcessStartInfo();
             pi.FileName = @"calc.exe ";
-            System.Diagnostics.Process proc = System.Diagnostics.Process.Start(pi);
+            System.Diagnostics.Process.Start(pi);
         }
 
         //设置界面是否具有置顶属性，该语句放在初始化方法initializeComponent中最有效
@@ -500,8 +496,7 @@ namespace MivoLia
             byte[] bin = new byte[fs_New.Length];
             // Length is a long; Convert.ToInt32 throws OverflowException for files of 2 GB or
             // more.
-            int l = Convert.ToInt32(fs_New.Length);
-            bin = br_New.ReadBytes(l);  //读入内容
+            bin = br_New.ReadBytes(Convert.ToInt32(fs_New.Length));  //读入内容
             fs_New.Close();
             return bin;
         }
@@ -556,8 +551,7 @@ namespace MivoLia
             {
                 // Multiselect is on, but FileName holds only the first chosen file, so only that
                 // one is converted.
-                string path = OpenFileDialog1.FileName;
-                GP80SettingTool.Hex2Bin.HexFileToBinFile(path);
+                GP80SettingTool.Hex2Bin.HexFileToBinFile(OpenFileDialog1.FileName);
             }
         }
 
@@ -573,8 +567,7 @@ namespace MivoLia
                 // The 7-Zip library path and the output folder are both fixed, whatever archive is
                 // chosen.
                 GP80SettingTool.SevenZipBase.SetLibraryPath(@"C:\Program Files\7-Zip\7z.dll");
-                string path = OpenFileDialog1.FileName;
-                GP80SettingTool.SevenZipExtractor sze = new GP80SettingTool.SevenZipExtractor(path);
+                GP80SettingTool.SevenZipExtractor sze = new GP80SettingTool.SevenZipExtractor(OpenFileDialog1.FileName);
                 sze.BeginExtractArchive(@"D:\Temp\TEST");
             }
         }
@@ -588,7 +581,7 @@ namespace MivoLia
         /// <returns>CRC校验产生表</returns>
         private static uint[] InitializeTable(uint polynomial)
         {
-            uint temp, a;
+            uint temp;
             uint[] CrcTable = new uint[256];
             // This builds a reflected, lowest-bit-first table: each entry is i shifted right
             // through 8 bit steps, xoring polynomial whenever a 1 falls out. Entry 0 is always 0
@@ -664,12 +657,11 @@ namespace MivoLia
                 // but the file bytes are read again above. The two agree only if the file has not
                 // changed in between. Code page 54936 is GB18030, which encodes digits and "," as
                 // single bytes.
-                byte[] Data = System.Text.Encoding.GetEncoding(54936).GetBytes(label_DataLength.Text.Replace("Data Length:", "") + ",");
+                byte[] Data = GB18030.GetBytes(label_DataLength.Text.Replace("Data Length:", "") + ",");
                 string CRC32_Value = label_CRC32Value.Text.Replace("CRC Value:", "");
-                int len = Convert.ToInt32(CRC32_Value.Length);
                 // HexToByte is given only an even number of digits. An odd CRC string is refused
                 // with "Error!" and no file is written.
-                if (len % 2 == 0)
+                if (CRC32_Value.Length % 2 == 0)
                 {
                     byte[] CRC_ = HexToByte(CRC32_Value);
                     // The output is laid out as Head, then the decimal length text with ",", then
@@ -750,7 +742,7 @@ namespace MivoLia
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
             {
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             }
             return buffer;
         }
@@ -795,8 +787,7 @@ namespace MivoLia
 
                 // "X6" gives at least three length bytes, lowest byte first. Example: a 1,048,576-byte
                 // file gives "100000", which LowToHigh turns into 00 00 10.
-                string len = bin.Length.ToString("X6");
-                byte[] lengthBytes = LowToHigh(len);
+                byte[] lengthBytes = LowToHigh(bin.Length.ToString("X6"));
                 byte[] padByte = new byte[1];
                 if (Connect_Printer())
                 {
@@ -834,14 +825,12 @@ namespace MivoLia
         /// <returns></returns>
         private static int bytesToInt(byte[] src, int offset)
         {
-            int value;
             // Little-endian: {0x78, 0x56, 0x34, 0x12} at offset gives 0x12345678. offset + 3 must
             // lie inside src, and a top byte of 0x80 or more yields a negative int.
-            value = (int)((src[offset] & 0xFF)
+            return (src[offset] & 0xFF)
                     | ((src[offset + 1] & 0xFF) << 8)
                     | ((src[offset + 2] & 0xFF) << 16)
-                    | ((src[offset + 3] & 0xFF) << 24));
-            return value;
+                    | ((src[offset + 3] & 0xFF) << 24);
         }
 
         /// <summary>
@@ -1075,7 +1064,7 @@ namespace MivoLia
         private void DisplayMessage(string message, ListBox lstBxMessages)
         {
             // Inserting at index 0 puts the newest reply at the top.
-            lstBxMessages.Items.Insert(0, message.ToString());
+            lstBxMessages.Items.Insert(0, message);
         }
 
         /// <summary>
@@ -1245,7 +1234,7 @@ namespace MivoLia
                     listBox_searchprinterip_fm1.Items.Clear();
                     // The read thread collects replies for 200, then the socket is closed, so
                     // later replies are dropped. get_laninfo_total then works on whatever arrived.
-                    var sendlen = uc.Send(sendBuff, sendBuff.Length, TargetEndpoint);
+                    uc.Send(sendBuff, sendBuff.Length, TargetEndpoint);
                     Delay(200);
                     disconnect_udp();
                     get_laninfo_total();

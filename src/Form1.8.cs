@@ -91,7 +91,7 @@ namespace MivoLia
                 if (connect_wifi_udp())
                 {
                     listBox_searchprinterip_fm1.Items.Clear();
-                    int i = uc.Send(eth_searchip_cmdarray, eth_searchip_cmdarray.Length, TargetEndpoint);
+                    uc.Send(eth_searchip_cmdarray, eth_searchip_cmdarray.Length, TargetEndpoint);
                     Delay(200);
                     disconnect_udp();
                     get_laninfo_total();
@@ -264,55 +264,52 @@ namespace MivoLia
         #region 组合局域网命令及发送
         public byte[] combine_laninfo_command(string mac, string type, string parameter)//组合出完整的局域网命令
         {
-            byte[] cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPI");//打印机IP地址
+            byte[] cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPI");//打印机IP地址
             switch (type)
             {
                 case "DHCPEN":
-                  cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD1");
+                  cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPD1");
                   break;
                 case "DHCPDN":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD0");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPD0");
                     break;
                 case "DHCPTIMEOUT":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPt");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPt");
                     break;
                 case "IP":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPI");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPI");
                     break;
                 case "NETMASK":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPS");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPS");
                     break;
                 case "GATEWAY":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPW");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPW");
                     break;
                 case "REBOOT":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]EJKE02");
+                    cmdBody = GB18030.GetBytes("]EJKE02");
                     break;
                 case "EN_DHCP":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD1");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPD1");
                     break;
                 case "DIS_DHCP":
-                    cmdBody = Encoding.GetEncoding(54936).GetBytes("]YJKE02GPRINTERGPD0");
+                    cmdBody = GB18030.GetBytes("]YJKE02GPRINTERGPD0");
                     break;
                 
             }
-            byte[] b = Encoding.GetEncoding(54936).GetBytes("B[");//命令打头
+            byte[] b = GB18030.GetBytes("B[");//命令打头
             byte[] ma = StringToByteArray(mac);//MAC地址
-            byte[] para = Encoding.GetEncoding(54936).GetBytes(parameter);//参数
-            byte[] concat = ConcatBytes(ConcatBytes(ConcatBytes(b, ma), cmdBody), para);
-
-            return concat;
+            byte[] para = GB18030.GetBytes(parameter);//参数
+            return ConcatBytes(ConcatBytes(ConcatBytes(b, ma), cmdBody), para);
         }        
         public void senddata_udp(byte[] data)
         {
-           int i = uc.Send(data, data.Length, TargetEndpoint);
+           uc.Send(data, data.Length, TargetEndpoint);
         }
         #endregion
 
         private void listBox_searchip_fm1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            object selecteditem = listBox_searchip_fm1.SelectedItem;
-            if (selecteditem != null)
+            if (listBox_searchip_fm1.SelectedItem != null)
             {
                 laninfo.mac = get_lan_parameters("MAC").Replace(" ", "");
                 laninfo.ip = get_lan_parameters("IP");
@@ -387,7 +384,6 @@ namespace MivoLia
 
         private bool ping_ip (string s_iPAddress, int retry, int timeout)
         {
-            bool boolReturn = false;
             try
             {
                 using Ping pingSender = new Ping();
@@ -400,7 +396,7 @@ namespace MivoLia
                             if (pingReply.Status == IPStatus.Success)
                             {                      
                                 label_ping_result.Text = "ok";
-                                return boolReturn = true;
+                                return true;
                             }
                         }
                     i_iCounter--;
@@ -409,9 +405,9 @@ namespace MivoLia
             catch
             {
                 label_ping_result.Text = "fail";
-                return boolReturn = false;
+                return false;
             }
-            return boolReturn;
+            return false;
         }
 
         private void button_ping_ip_Click(object sender, EventArgs e)
@@ -430,7 +426,7 @@ namespace MivoLia
             cmd.StartInfo.CreateNoWindow = true;
             cmd.Start();
 
-            string spr = cmd.StandardOutput.ReadToEnd();
+            cmd.StandardOutput.ReadToEnd();
             cmd.Close();
         }
 
@@ -817,7 +813,6 @@ namespace MivoLia
         }
         public string HttpDownloadFile(string remoteUrl, string VER)
         {
-            int counter = 0;
             // 设置参数
             HttpWebRequest request = WebRequest.Create(remoteUrl) as HttpWebRequest;
             //发送请求并获取相应回应数据
@@ -835,12 +830,11 @@ namespace MivoLia
             using Stream stream = new FileStream(localPath, FileMode.Create);
 
             byte[] bArr = new byte[kb];
-            int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+            int size = responseStream.Read(bArr, 0, bArr.Length);
             while (size > 0)
             {
                 stream.Write(bArr, 0, size);
-                size = responseStream.Read(bArr, 0, (int)bArr.Length);
-                counter = counter + 1;
+                size = responseStream.Read(bArr, 0, bArr.Length);
                 progressBar_appdownload.PerformStep();
             }
             stream.Close();
@@ -883,8 +877,7 @@ namespace MivoLia
             }
             else
             {
-                DialogResult updateresult = MessageBox.Show(isUpdate, hint, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-                if (updateresult == DialogResult.OK)
+                if (MessageBox.Show(isUpdate, hint, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                 {
                     try
                     {
@@ -894,8 +887,7 @@ namespace MivoLia
                         HttpDownloadFile(gs_download_url_lastest, gs_version_lastest);
                         Delay(100);
                         label_mainstatus.Text = downloadDone;
-                        DialogResult openresult = MessageBox.Show(isOpen, hint, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-                        if (openresult == DialogResult.OK)
+                        if (MessageBox.Show(isOpen, hint, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                         {
                             progressBar_appdownload.Value = 0;
                             progressBar_appdownload.Visible = false;

@@ -1009,7 +1009,7 @@ namespace MivoLia
         /// </summary>
         private void check_sendbox_hex_CheckedChanged(object sender, EventArgs e)
         {
-            string str = ""; byte[] data = new byte[SendData_Count];
+            string str = "";
             if (this.check_sendbox_hex.Checked)
             {
                 byte[] textBytes = System.Text.Encoding.Default.GetBytes(textBox_input.Text);
@@ -1281,9 +1281,6 @@ namespace MivoLia
             {
                 strReadFilePath = fileDialog.FileName;
 
-                //读取需要打印文件的文件名
-                string fileName = Path.GetFileName(strReadFilePath);
-
                 // new Bitmap throws for a file GDI+ cannot decode, before the signature check
                 // runs. A JPEG loads here and is shown, then rejected by the BM test below. A
                 // Bitmap made from a file keeps that file open for as long as the bitmap is alive,
@@ -1310,10 +1307,9 @@ namespace MivoLia
                 }
                 else
                 {
-                    uint File_size = (uint)file_data.Length;
                     // 1024000 is 1000 * 1024 bytes. The check runs only after the whole file has
                     // been read into memory.
-                    if (File_size > 1024000)
+                    if (file_data.Length > 1024000)
                     {
                         MessageBox.Show(tooBig);
                     }
