@@ -9,7 +9,7 @@ using Xunit;
 
 namespace MivoLia.Tests
 {
-    /// <summary>Send box, replies, timed resend, count test, buffers, files and pro tools (jobs D1-D13).</summary>
+    /// <summary>Send box, replies, timed resend, count test, buffers, files and pro tools.</summary>
     public class DebugToolsTests
     {
         private static Form1 LanForm()

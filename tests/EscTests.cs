@@ -147,7 +147,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // E1 self-test page, E2 cash drawer, E21 hex mode, E24 restart, E34 threshold, E4 black-bar test
+        // Self-test page, cash drawer, hex mode, restart, threshold, black-bar test
         [InlineData("", "button8", "1B40 1F1B1FFF001F1208120C")]
         [InlineData("", "button7", "1B40 1F1B1FB20F1F1E1D1C1B1A191817161514131211 10")]
         [InlineData("", "button6", "1B40 1F1B1FB20F1F1E1D1C1B1A191817161514131211 10")]
@@ -156,7 +156,7 @@ namespace MivoLia.Tests
         [InlineData("", "btnreboot", "1B40 1F1B1FFF45")]
         [InlineData("", "label36", "1F1B1F6C14151616151413")]
         [InlineData("", "button16", "1F1B1F6C14151616151413")]
-        // E12 black mark on/off and its lengths in mm, sent in dots (x8) low byte first
+        // Black mark on/off and its lengths in mm, sent in dots (x8) low byte first
         [InlineData("", "button_Blackmark_en", "1F1B1F8004050644")]
         [InlineData("", "button_blackmark_dn", "1F1B1F8004050666")]
         [InlineData("textBox_BMLength=10", "button_BMMaxLength", "1B40 1F1B1F81040506 5000")]
@@ -166,9 +166,9 @@ namespace MivoLia.Tests
         [InlineData("textBox_BMtoCutFW=5", "button_BMtoCutFW", "1B40 1D28460400 0200 2800")]
         [InlineData("textBox_BMtoCutBK=6", "button_BMtoCutBK", "1B40 1D28460400 0201 3000")]
         [InlineData("comboBox_heibiao=5", "button36", "1F1B1F60050607080909 05")]
-        // E20 cut paper N times
+        // Cut paper N times
         [InlineData("txtbox_timescutpaper=2", "button29", "1D564132 1D564132 1B40")]
-        // E23 beeper: test beep n times, beep mode, beeper
+        // Beeper: test beep n times, beep mode, beeper
         [InlineData("comboBox_beep_times=2", "button14", "1B42 03 01")]
         [InlineData("comboBox2_usb=1", "button46", "1F1B1F23 33 0A")]
         [InlineData("comboBox7=1", "button34", "1F1B1FA0565758454647 84")]
@@ -178,10 +178,10 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // E5 language, E6 speed, E7 density, E8 PE copy, E10 code page, E13 auto-disconnect, E14 LED,
-        // E15 LAN address and speed, E16 USB mode and serial number, E17 Font B, MAC format, QR code,
-        // DHCP mode, E18 direction and width, E25 star mode, gap detection, cutter beep, E26 feedback,
-        // E27 Arabic, E28 reprint lock and direction, E30 printer type, E33 general settings
+        // Language, speed, density, PE copy, code page, auto-disconnect, LED,
+        // LAN address and speed, USB mode and serial number, Font B, MAC format, QR code,
+        // DHCP mode, direction and width, star mode, gap detection, cutter beep, feedback,
+        // Arabic, reprint lock and direction, printer type, general settings
         [InlineData("comboBox_SetLanguage=1", "button10", "1B40 1F1B1FEE11121333 0A")]
         [InlineData("comboBox_SetLanguage=4", "button10", "1B40 1F1B1F9E111213010203 55")]
         [InlineData("comboBox_speed=0", "button_Speed", "1B40 1F1B1F95090607 34")]
@@ -222,7 +222,7 @@ namespace MivoLia.Tests
         [Fact]
         public void TestDataAndBlackMarkTicketsCarryTheirResources()
         {
-            // E3 test data (GCComTest then PageModeTest), E4 black-bar print and black-mark tickets
+            // Test data (GCComTest then PageModeTest), black-bar print and black-mark tickets
             byte[] got = lan.Send("GCComTestchkbox=1; QRCodeTestchkbox=0; PageModechkbox=1", "button5");
             Assert.Equal("1B401B40" + LanPrinter.Hex(LanPrinter.Resource("GCComTest")) + "1B40" + LanPrinter.Hex(LanPrinter.Resource("PageModeTest")), LanPrinter.Hex(got));
             Assert.Equal("1B40" + LanPrinter.Hex(LanPrinter.Resource("PrintBlackBar")), LanPrinter.Hex(lan.Send("", "button40")));
@@ -234,7 +234,7 @@ namespace MivoLia.Tests
         [Fact]
         public void FontFlashImageFollowsItsSizeHeader()
         {
-            // E33 "Font - 8M": the 8 MiB header, a pause, then the image
+            // "Font - 8M": the 8 MiB header, a pause, then the image
             byte[] got = lan.Send("comboBox_GernalSetting=13", "button_GernalSetting");
             Assert.Equal(LanPrinter.Expect("1F1B1F20100120020000 8000") + LanPrinter.Hex(LanPrinter.Resource("W25Q64_ZK_8M")), LanPrinter.Hex(got));
         }
@@ -272,7 +272,7 @@ namespace MivoLia.Tests
         [Fact]
         public void SetIpByEscCommandSendsTheAddressBytes()
         {
-            // E9; the answer No keeps the connection address as it is
+            // The answer No keeps the connection address as it is
             Ui.Answer = DialogResult.No;
             byte[] got = lan.Send("ipAddressControl2=192.168.1.50", "button_set_ip");
             Ui.Answer = DialogResult.OK;
@@ -293,7 +293,7 @@ namespace MivoLia.Tests
         [Fact]
         public void CodePageTablePrintsBothPassesInTheChosenPage()
         {
-            // E10: each pass selects the page with ESC t n (1B 74 15 for "21:Thai") before its title
+            // Each pass selects the page with ESC t n (1B 74 15 for "21:Thai") before its title
             byte[] got = lan.Send("comboBox_SetCodepage=10", "button12");
             string hex = LanPrinter.Hex(got);
             string pass1 = LanPrinter.Expect("1B40 1B2100 1C2E 1B33 6B 1B74 15 1D2111 '21:Thai' 0A '  0123456789ABCDEF' 0A");
@@ -307,7 +307,7 @@ namespace MivoLia.Tests
         [Fact]
         public void ModuleIdIsWrittenAndShown()
         {
-            // E11: 00 'G' 'P' and three random bytes, shown in hex in the box
+            // 00 'G' 'P' and three random bytes, shown in hex in the box
             byte[] got = lan.Send("", "button3");
             Assert.Equal(15, got.Length);
             Assert.StartsWith(LanPrinter.Expect("1B40 1F1B1F91004944 004750"), LanPrinter.Hex(got));
@@ -317,7 +317,7 @@ namespace MivoLia.Tests
         [Fact]
         public void NvLogoIsLoadedDownloadedPrintedAndDeleted()
         {
-            // E19: a 12x10 picture with 5 black columns; width 2 units of 8 dots, height 2 bands,
+            // A 12x10 picture with 5 black columns; width 2 units of 8 dots, height 2 bands,
             // column-major, top row in bit 7
             Ui.NextFiles.Enqueue(LanPrinter.Picture(12, 10, 5));
             byte[] got = lan.Send("textBox_PrintLogos=1", "button_DownLoadNVLogo");
@@ -334,7 +334,7 @@ namespace MivoLia.Tests
         [Fact]
         public void DipSwitchesAreReadWrittenAndEnabled()
         {
-            // E22: the read shows reply byte 2 (bit set = checked); the write sends unchecked switches as set bits
+            // The read shows reply byte 2 (bit set = checked); the write sends unchecked switches as set bits
             lan.Printer.Reply = chunk => chunk.Contains(new byte[] { 0xAF, 0x10 }) ? new byte[] { 0x1F, 0xAF, 0x65, 0x00 } : null;
             Ui.Run(() => Ui.Get<TabControl>(lan.Form, "tabControl1").SelectedIndex = 4);
             byte[] got = lan.Send("", "button33");
@@ -362,7 +362,6 @@ namespace MivoLia.Tests
         [Fact]
         public void ShareNameVidPidAndBluetoothNameAreSent()
         {
-            // E30, E31
             Assert.Equal(LanPrinter.Expect("1F1B1FA4111213887766 'GP-1'"), LanPrinter.Hex(lan.Send("textBox_namee=GP-1", "button35")));
             Assert.Equal(LanPrinter.Expect("1F1B1F5F020304070809 5720 0483"), LanPrinter.Hex(lan.Send("textBox25_VID=0483; textBox_PID=5720", "button45")));
             Assert.Equal(new[] { "Success", "Success" }, Ui.TakeMessages());
@@ -370,7 +369,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // E31: the PIN of the advanced page and of the Bluetooth page, each from the box beside its button
+        // The PIN of the advanced page and of the Bluetooth page, each from the box beside its button
         [InlineData("textBox26_pin=4321; textBox25=0000", "button47")]
         [InlineData("textBox25=4321; textBox26_pin=0000", "button_PinSet")]
         public void BluetoothPinIsSentAndThePrinterFreed(string settings, string button)
@@ -400,7 +399,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // E32: each list holds both directions in its own order
+        // Each list holds both directions in its own order
         [InlineData("comboBox1_demo=1", "button_mode_tspl_esc", "1F1B1FFC01020333", true)]
         [InlineData("comboBox1_demoo=1", "button50", "'SET PRINTER_MODE ESC' 0D0A", false)]
         [InlineData("comboBox1_demoo=0", "button50", "1F1B1FFC01020333", true)]
@@ -416,7 +415,7 @@ namespace MivoLia.Tests
         }
     }
 
-    /// <summary>E29 status query over LAN: the query goes out (its reply is read over USB only).</summary>
+    /// <summary>Status query over LAN: the query goes out (its reply is read over USB only).</summary>
     public class EscStatusQueryTests
     {
         [Theory]

@@ -9,7 +9,7 @@ using Xunit;
 namespace MivoLia.Tests
 {
     /// <summary>
-    /// Finding printers and setting their network by UDP (jobs M6-M9) against the printer
+    /// Finding printers and setting their network by UDP against the printer
     /// stand-in, with the search address from tests/App.config (127.0.0.1).
     /// </summary>
     public class LanSearchTests

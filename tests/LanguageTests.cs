@@ -8,7 +8,7 @@ using Xunit;
 namespace MivoLia.Tests
 {
     /// <summary>
-    /// Interface language, kept settings, vendor links and the update check (jobs L1-L4, L6), with the
+    /// Interface language, kept settings, vendor links and the update check, with the
     /// web stand-in (stubs/web/server.py on 127.0.0.1:18888, as tests/App.config names it) and the
     /// browser stand-in (stubs/browser/xdg-open).
     /// </summary>

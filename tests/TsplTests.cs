@@ -24,7 +24,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // T2 paper and mode lines, each ended; T3 speed, density, beep, self-test, drawer test
+        // Paper and mode lines, each ended; speed, density, beep, self-test, drawer test
         [InlineData("radioButton_BLINE=1; radioButton_tsplPeel=1; checkBox_Ribbon=0", "button_Test_area_set", "'SIZE 80 mm ,  80 mm' 0A 'BLINE  2 mm , 0 mm' 0A 'CLS' 0A 'SET PEEL ON' 0A")]
         [InlineData("radioButton_continuity=1; checkBox_Ribbon=1", "button_Test_area_set", "'SIZE 80 mm ,  80 mm' 0A 'GAP 0 mm , 0 mm' 0A 'CLS' 0A 'SET RIBBON ON' 0A")]
         [InlineData("comboBox_speed_select=2", "button_test_speed", "'SPEED 3' 0A")]
@@ -34,14 +34,14 @@ namespace MivoLia.Tests
         [InlineData("", "button_beer_test", "'BEEP' 0A")]
         [InlineData("", "button_selftest", "'SELFTEST' 0D0A")]
         [InlineData("", "button_Cashbox_test", "1B7030FFFF")]
-        // T4 tear offset in dots (8 or 12 a mm, low byte first) and cut offset
+        // Tear offset in dots (8 or 12 a mm, low byte first) and cut offset
         [InlineData("radioButton_200dot=1; comboBox_tear_size=5", "button_tear_size", "1B40 1F1B1F5D020304070809 2800")]
         [InlineData("radioButton_200dot=1; comboBox_tear_size=20", "button_tear_size", "1B40 1F1B1F5D020304070809 A000")]
         [InlineData("radioButton_200dot=1; comboBox_tear_size=25", "button_tear_size", "1B40 1F1B1F5D020304070809 C800")]
         [InlineData("radioButton_300dot=1; comboBox_tear_size=23", "button_tear_size", "1B40 1F1B1F5D020304070809 1401")]
         [InlineData("radioButton_300dot=1; radioButton_backward=1; comboBox_cut_size_select='40'; comboBox_liukonsize_select='2'", "button_cut_size", "1F1B1F5E020304070809 01E00118")]
         [InlineData("radioButton_200dot=1; radioButton_forward=1; comboBox_cut_size_select='3'; comboBox_liukonsize_select='1'", "button_cut_size", "1F1B1F5E020304070809 00180008")]
-        // T5 lock density, first detection, sensor, line fade, wristband, first test, anti-sticking
+        // Lock density, first detection, sensor, line fade, wristband, first test, anti-sticking
         [InlineData("comboBox_lock_density=1", "button_lock_density", "1F1B1F7D141416161717 22")]
         [InlineData("comboBox__first_detection=0", "button22_first_detection", "1F1B1F7F121314151617 23")]
         [InlineData("comboBox__sensor_sensitivity_select=1", "button_sensor_sensitivity", "1F1B1F5E112233313233 88")]
@@ -50,9 +50,9 @@ namespace MivoLia.Tests
         [InlineData("comboBox__First_test=1", "button_First_test", "1F1B1F7F111213141516 78")]
         [InlineData("comboBox__prevent_Sticky_paper=2", "button_prevent_Sticky_paper", "1F1B1F7E151514141313 0102 1F1B1F7E151514141313 0E")]
         [InlineData("comboBox__prevent_Sticky_paper=0", "button_prevent_Sticky_paper", "1F1B1F7E151514141313 0D 1F1B1F7E151514141313 0000")]
-        // T6 label DIP: beeper and cutter checked at 115200 gives 21 - 1 + 2 + 64 + 128
+        // Label DIP: beeper and cutter checked at 115200 gives 21 - 1 + 2 + 64 + 128
         [InlineData("ck_beer=1; ck_cut=1; ck_ribbon_=0; ck_sensor=0; ck_power_on_correct=0; ck_miandan=0; radioButton_115200=1", "button_dip_set", "1F1B1FA1101112131415 D6")]
-        // T7 gap and black-line offset, T8 restart, T12 serial parameters
+        // Gap and black-line offset, restart, serial parameters
         [InlineData("radioButton_200dot=1; comboBox_gap_pianyi='3'; comboBox_bline_py='5'", "button30", "1F1B1F73020304070809 1828")]
         [InlineData("", "button_TSPL_restart_printer", "1F1B1FBB111213131211 66")]
         [InlineData("cb_set_baud=5; cb_set_verify=1; cb_set_data_bit=1; cb_set_stop_bit=1", "SetCom", "'SET COM1 57,E,7,2' 0D0A")]
@@ -71,7 +71,7 @@ namespace MivoLia.Tests
         [Fact]
         public void TestLabelCarriesTheMediaSettings()
         {
-            // T1 at 300 dpi: 40 x 30 mm is 480 x 360 dots
+            // At 300 dpi: 40 x 30 mm is 480 x 360 dots
             string got = Text("textBox_width=40; textBox_high=30; radioButton_GAP=1; comboBox_speed_select=3; comboBox_density_select=6; checkBox_Ribbon=0; " +
                 "radioButton_tsplCutter=1; checkBox_Cashbox=1; checkBox_beer=1; comboBox1_directio=2; checkBox_300di=1; textBox_tsplPrintPICs=2", "button22");
             Assert.StartsWith("SIZE 40 mm, 30 mm\r\nGAP 2 mm, 0 mm\r\nSPEED 4\r\nDENSITY 7\r\nSET RIBBON OFF\r\nSET PEEL OFF\r\nSET TEAR OFF\r\nSET CUTTER 1\r\n" +
@@ -91,7 +91,6 @@ namespace MivoLia.Tests
         [Fact]
         public void SizeBoxesTakeDigitsOnlyUpTo9999()
         {
-            // T13
             lan.Set("textBox_width=12345; textBox_high=40");
             Assert.Equal("9999", lan.Read("textBox_width", c => c.Text));
             Assert.Equal("40", lan.Read("textBox_high", c => c.Text));
@@ -105,7 +104,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // T10: each label of a series is its own job, counted [i/n]
+        // Each label of a series is its own job, counted [i/n]
         [InlineData("textBox24_1", "button52", 2)]
         [InlineData("textBox25_2", "button53", 3)]
         [InlineData("textBox24_3", "button54", 1)]
@@ -130,7 +129,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // T11: the click sends once, timer1 sends the rest, in hex when the hex box is checked
+        // The click sends once, timer1 sends the rest, in hex when the hex box is checked
         [InlineData("checkBox_hex=0; textBox_sendtxt='AB'", "4142 4142 4142")]
         [InlineData("checkBox_hex=1; textBox_sendtxt='1B 40 0A'", "1B400A 1B400A 1B400A")]
         public void SendBoxIsRepeatedByTheTimer(string settings, string expected)
@@ -169,7 +168,7 @@ namespace MivoLia.Tests
         [Fact]
         public void SendFilePageLoadsSendsAndClearsItsFile()
         {
-            // D6 on the TSPL "Send file" page: the chosen file is sent as it is, the clear button empties the box
+            // On the TSPL "Send file" page: the chosen file is sent as it is, the clear button empties the box
             string path = Path.Combine(Path.GetTempPath(), "mivolia_page7.txt");
             File.WriteAllText(path, "SIZE 40 mm, 30 mm\r\nPRINT 1\r\n");
             Ui.NextFiles.Enqueue(path);
@@ -185,7 +184,7 @@ namespace MivoLia.Tests
         [Fact]
         public void BitmapLabelPictureIsLoadedCheckedAndCleared()
         {
-            // T9: load and clear; printing goes to USB printers only
+            // Load and clear; printing goes to USB printers only
             Ui.NextFiles.Enqueue(LanPrinter.Picture(12, 10, 5));
             lan.Send("", "button25");
             Assert.Equal(new System.Drawing.Size(12, 10), lan.Read("tspl_pictureBox", c => ((PictureBox)c).Image.Size));

@@ -24,7 +24,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // Z2 factory default, self print, dump mode; Z3 print mode, speed, density, direction, paper, finishing, tear shift
+        // Factory default, self print, dump mode; print mode, speed, density, direction, paper, finishing, tear shift
         [InlineData("", "button_FactoryDefault", "^XA|^JUF|^JUS|^XZ|")]
         [InlineData("", "button_zplSelfprint", "^XA|~WC|^XZ|")]
         [InlineData("", "button_zplDumpmode", "^XA|~JD|^XZ|")]
@@ -36,12 +36,12 @@ namespace MivoLia.Tests
         [InlineData("comboBox_TearFunc=3", "button_TearFunc", "@^XA|^MMC,N|^XZ|")]
         [InlineData("textBox_zplTearshift=120", "button_zplTearshift", "@^XA|~TA120|^XZ|")]
         [InlineData("textBox_zplTearshift=-120", "button_zplTearshift", "@^XA|~TA-120|^XZ|")]
-        // Z4 width and height in mm, cm or inch (25.4 mm, whole dots) at 8 or 12 dots a mm
+        // Width and height in mm, cm or inch (25.4 mm, whole dots) at 8 or 12 dots a mm
         [InlineData("radioButton_zplMM=1; radioButton_zpl203dpi=1; textBox_zplHeight=30", "button_zplHeight", "@^XA|^LL240|^XZ|")]
         [InlineData("radioButton_zplCM=1; radioButton_zpl300dpi=1; textBox_zplWidth=3", "button_zplWidth", "@^XA|^PW360|^XZ|")]
         [InlineData("radioButton_zplINCH=1; radioButton_zpl203dpi=1; textBox_zplHeight=2", "button_zplHeight", "@^XA|^LL406|^XZ|")]
         [InlineData("radioButton_zplINCH=1; radioButton_zpl300dpi=1; textBox_zplWidth=2", "button_zplWidth", "@^XA|^PW610|^XZ|")]
-        // Z6 threshold, Z7 font list
+        // Threshold, font list
         [InlineData("", "button_printfontlist", "@^XA^WDE:*.*^XZ")]
         public void CommandReachesThePrinter(string settings, string control, string expected)
         {
@@ -79,7 +79,7 @@ namespace MivoLia.Tests
         [Fact]
         public void TestLabelIsLaidOutFromTheSize()
         {
-            // Z1: 40 x 30 mm at 203 dpi, speed and density printed as text
+            // 40 x 30 mm at 203 dpi, speed and density printed as text
             string got = Zpl("radioButton_zpl203dpi=1; textBox_zplWidth=40; textBox_zplHeight=30; textBox_zplPrintTest=1; comboBox_zplSpeed=2; comboBox_zplDensity=10", "button_zplPrintTest");
             Assert.Equal("@^XA|^CFD,40,20^FO40,40^FDPrinter Test!^FS|^FO80,120^FDSpeed 4^FS|^FO80,200^FDDensity 10^FS|" +
                 "^FO96,176^FWN,0^SN0001,1,Y^FS|^FO16,16^GB288,208,8,B,0^FS^PQ1,0,1,N|^XZ|", got);
@@ -96,7 +96,7 @@ namespace MivoLia.Tests
         [Fact]
         public void OneClickSetSendsEverySettingAndSavesIt()
         {
-            // Z5 at 300 dpi in cm: 4 x 3 cm is 480 x 360 dots
+            // At 300 dpi in cm: 4 x 3 cm is 480 x 360 dots
             string got = Zpl("radioButton_zpl300dpi=1; radioButton_zplCM=1; textBox_zplWidth=4; textBox_zplHeight=3; comboBox_zplPrintmode=1; comboBox_zplPaperType=2; " +
                 "comboBox_zplDirect=0; comboBox_zplSpeed=1; comboBox_zplDensity=20; comboBox_TearFunc=1; textBox_zplTearshift=010", "button_zplOneSet");
             Assert.Equal("@^XA|^MTT|^MNW|^PON|^PR3,3,3|~SD20|^PW480|^LL360|^PW480|^LL360|^MMP,Y|~TA010|^JUS|^XZ|", got);
@@ -106,7 +106,7 @@ namespace MivoLia.Tests
         [Fact]
         public void FontIsDeletedByTheNameTyped()
         {
-            // Z7: the name is asked in a small dialog
+            // The name is asked in a small dialog
             Ui.OnModal = form => form.Controls.OfType<TextBox>().First().Text = " ARIAL.TTF ";
             string got = Zpl("", "button_deletcharacter");
             Ui.OnModal = null;
@@ -124,7 +124,7 @@ namespace MivoLia.Tests
         }
 
         [Theory]
-        // Z8: the click sends once and timer1 repeats the ZPL box, not the TSPL one
+        // The click sends once and timer1 repeats the ZPL box, not the TSPL one
         [InlineData("checkBox_zplhex=0; textBox_zplsend='^XA^XZ'", "'^XA^XZ^XA^XZ^XA^XZ'")]
         [InlineData("checkBox_zplhex=1; textBox_zplsend='5E 58 41'", "'^XA^XA^XA'")]
         public void SendBoxIsRepeatedByTheTimer(string settings, string expected)
