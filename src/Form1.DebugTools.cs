@@ -566,8 +566,8 @@ namespace MivoLia
             {
                 // The 7-Zip library path and the output folder are both fixed, whatever archive is
                 // chosen.
-                GP80SettingTool.SevenZipBase.SetLibraryPath(@"C:\Program Files\7-Zip\7z.dll");
-                GP80SettingTool.SevenZipExtractor sze = new GP80SettingTool.SevenZipExtractor(OpenFileDialog1.FileName);
+                SevenZip.SevenZipBase.SetLibraryPath(@"C:\Program Files\7-Zip\7z.dll");
+                SevenZip.SevenZipExtractor sze = new SevenZip.SevenZipExtractor(OpenFileDialog1.FileName);
                 sze.BeginExtractArchive(@"D:\Temp\TEST");
             }
         }

@@ -175,7 +175,7 @@ namespace MivoLia
             public string gateway;
         }
         /// <summary>
-        /// Created with the form, so laninfo itself is never null. Its three fields stay null until
+        /// Created with the form, so laninfo itself is never null. Its fields stay null until
         /// something writes them, so readers need a null check.
         /// </summary>
         fm1_lan_parameters laninfo = new fm1_lan_parameters();

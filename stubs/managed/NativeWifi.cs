@@ -1,5 +1,5 @@
-// Stand-in for the Windows Native Wi-Fi API (wlanapi.dll), which neither this machine nor any
-// package registry offers. It reports the adapter and the networks of a Wi-Fi stand-in: a text
+// Stand-in for the ManagedNativeWifi library over the Windows Native Wi-Fi API (wlanapi.dll),
+// which neither this machine nor any package registry offers. It reports the adapter and the networks of a Wi-Fi stand-in: a text
 // file named by the environment variable MIVOLIA_WIFI, one network a line as "SSID;signal".
 // With no such file there is no Wi-Fi adapter.
 using System;
@@ -8,7 +8,7 @@ using System.IO;
 
 namespace ManagedNativeWifi
 {
-    public class AvailableNetwork
+    public class AvailableNetworkPack
     {
         public string Ssid { get; set; }
         public int SignalQuality { get; set; }
@@ -30,7 +30,7 @@ namespace ManagedNativeWifi
         }
 
         /// <summary>The networks the adapter sees now.</summary>
-        public static IEnumerable<AvailableNetwork> EnumerateAvailableNetworks()
+        public static IEnumerable<AvailableNetworkPack> EnumerateAvailableNetworks()
         {
             string file = StandInFile;
             if (string.IsNullOrEmpty(file) || !File.Exists(file))
@@ -42,7 +42,7 @@ namespace ManagedNativeWifi
                     continue;
                 int signal;
                 int.TryParse(parts.Length > 1 ? parts[1].Trim() : "0", out signal);
-                yield return new AvailableNetwork { Ssid = parts[0].Trim(), SignalQuality = signal };
+                yield return new AvailableNetworkPack { Ssid = parts[0].Trim(), SignalQuality = signal };
             }
         }
     }

@@ -1,11 +1,11 @@
-// Stand-in for the 7-Zip extractor classes (a wrapper around the native 7z.dll), which neither a
-// package registry nor this machine offers. It has only the members the program calls and hands
+// Stand-in for the SevenZipSharp extractor classes (namespace SevenZip, a wrapper around the
+// native 7z.dll), which neither a package registry nor this machine offers. It has only the members the program calls and hands
 // the extraction to SharpZipLib, so it opens zip archives.
 using System.IO;
 using System.Threading.Tasks;
 using ICSharpCode.SharpZipLib.Zip;
 
-namespace GP80SettingTool
+namespace SevenZip
 {
     public static class SevenZipBase
     {
